@@ -2,7 +2,6 @@ using System;
 using Crestron.SimplSharp;
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
-using Crestron.SimplSharp.CrestronIO;
 using UMC=Crestron.Logos.SplusObjects;
 namespace UserModule_RING_INTERLOCK_V1_8
 {

@@ -2,9 +2,6 @@ using System;
 using System.Linq;
 using Crestron.SimplSharp;
 using Crestron.SimplSharp.CrestronSockets;
-using Crestron.SimplSharp.CrestronIO;
-using Crestron.SimplSharp.Cryptography.X509Certificates;
-using Crestron.SimplSharp.Ssl;
 
 namespace TalbeVik
 {

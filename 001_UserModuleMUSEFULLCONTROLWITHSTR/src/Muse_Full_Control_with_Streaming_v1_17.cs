@@ -12,7 +12,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
         /// </summary>
         public override void LogosSimplSharpInitialize()
         {
-            GCLIENT = new TalbeVik.TybaClient();
+            GCLIENT = new TalbeVik.SeltatraClient();
             GMD5HASH = new TybaMD5.MD5Hash();
         }
         

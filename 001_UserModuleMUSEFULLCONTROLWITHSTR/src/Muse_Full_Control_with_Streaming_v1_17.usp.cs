@@ -3,33 +3,7 @@ using System.Collections.Generic;
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
-using UserModule_BAP;
-using UserModule_BAP_PRO;
-using UserModule_BAP_PRO_STREAMING;
-using UserModule_BAP_PRO_STREAMING_QOBUZ_PF_ONLY;
-using UserModule_BUFFERED_FILE_TRANSFER_MODULE;
-using UserModule_CODECOMPILER;
-using UserModule_DATE_TIME_USER_MODULE;
-using UserModule_FUSION_PARENT_MODULE_1_3_3_NETLINX_NONE_110314;
-using UserModule_GENERIC_SERIAL_CUSTOM_MODULE_ADVANCED_3083_NETWROKED_MODE_DISABLED;
-using UserModule_HTTP_MODULE_WITHOUT_HTTPS;
-using UserModule_HTTPS_ONLY_MODULE;
-using UserModule_HTTPS_SCGI_MODULE;
-using UserModule_LINUX_BUFFERED_FILE_TRANSFER_MODULE_240213A;
-using UserModule_MODULE_DEVELOPMENT_PROTOTYPING_V1_0_5;
-using UserModule_MODULE_ETHERNET_WITH_TCP;
-using UserModule_MUSE_AVAILABILITY_V8;
-using UserModule_MUSE_AVB_MODULE_V1_8_23_JULY_2017_FOR_MUSEHC;
-using UserModule_MUSE_BONJOUR_TXT_RECORD_PUBLISH_MODULE_VERSION_2_2_25;
-using UserModule_MUSE_BONJOUR_TXT_RECORD_PUBLISH_MODULE;
-using UserModule_MUSE_BONJOUR_TXT_RECORD_PUBLISH_MODULE_260415A;
-using UserModule_MUSE_BONJOUR_TXT_RECORD_PUBLISH_MODULE_300113A;
 using UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17;
-using UserModule_MUSE_FULL_GUI_CONTROL_V1_16_1;
-using UserModule_MUSE_HC_CLOUD_VERSION_2_0_18_FIRMWARE_COMPATIBLE_ONLY;
-using UserModule_PXD_PIONEER_DELIMITER;
-using UserModule_S_PLUS_LIBRARY_COMPATIBLE_VERSION_1017A;
-using UserModule_SGD_SYSTEM_PERSISTENT_VERSION_3;
 namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
 {
     public partial class UserModuleClass_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17 : SplusObject
@@ -179,7 +153,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         __context__.SourceCodeLine = 3329;
                         // From here on DATA.ISTATE holds the chosen state. The playlist branch may
                         // later overwrite it with 11.
-                        DATA . ISTATE = (int) ( ISTATETEMP ) ; 
+                        DATA . ISTATE = (ushort) ( ISTATETEMP ) ; 
                         __context__.SourceCodeLine = 3331;
                         // Every list opens at its first item. The server index starts at 0 and the
                         // module's own list position starts at 1. The request ranges below are
@@ -237,7 +211,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         __context__.SourceCodeLine = 3356;
                         // This receives DATA.ISTATE as it stands now. It does not see the later
                         // change to 11 in the playlist branch.
-                        FUNCCHANGESELECTEDSTATE (  __context__ , (int)( DATA.ISTATE )) ; 
+                        FUNCCHANGESELECTEDSTATE (  __context__ , (ushort)( DATA.ISTATE )) ; 
                         
                         __context__.SourceCodeLine = 3358;
                         // While a new playlist is being filled and it already has an id, the
@@ -379,7 +353,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                     __context__.SourceCodeLine = 3419;
                                                     // IMUSELISTPOS was already set to 0 above, so this
                                                     // stores 0.
-                                                    DATA . IPREVIOUSMUSELISTPOS = (int) ( DATA.IMUSELISTPOS ) ; 
+                                                    DATA . IPREVIOUSMUSELISTPOS = (ushort) ( DATA.IMUSELISTPOS ) ; 
                                                     __context__.SourceCodeLine = 3420;
                                                     DATA . IMUSELISTPOS = (int) ( 0 ) ; 
                                                     __context__.SourceCodeLine = 3421;

@@ -8,25 +8,6 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
     {
         
         
-        Crestron.Logos.SplusObjects.StringInput CLIENT_ID__DOLLAR__;
-        Crestron.Logos.SplusObjects.StringInput PLAYER_ID__DOLLAR__;
-        Crestron.Logos.SplusObjects.DigitalOutput NEW_PLAYLIST_BUTTON_AVAILABLE_FB;
-        Crestron.Logos.SplusObjects.DigitalOutput SEARCH_BUTTON_AVAILABLE_FB;
-        Crestron.Logos.SplusObjects.DigitalOutput STREAMING_SETTINGS_SUBPAGE_FB;
-        Crestron.Logos.SplusObjects.DigitalOutput NOW_PLAYING_ARTWORK_NORMAL_OPTIONS_FB;
-        Crestron.Logos.SplusObjects.DigitalOutput NOW_PLAYING_ARTWORK_DEEZER_OPTIONS_FB;
-        Crestron.Logos.SplusObjects.DigitalOutput NOW_PLAYING_ARTWORK_TIDAL_OPTIONS_FB;
-        Crestron.Logos.SplusObjects.InOutArray<Crestron.Logos.SplusObjects.DigitalOutput> DELETE_AVAILABLE_FB;
-        Crestron.Logos.SplusObjects.AnalogOutput NOW_PLAYING_BUTTON_STATE;
-        Crestron.Logos.SplusObjects.StringOutput LIST_HEADER__DOLLAR__;
-        Crestron.Logos.SplusObjects.AnalogOutput STREAMING_TYPE;
-        Crestron.Logos.SplusObjects.InOutArray<Crestron.Logos.SplusObjects.StringOutput> LIST__DOLLAR__;
-        Crestron.Logos.SplusObjects.InOutArray<Crestron.Logos.SplusObjects.AnalogOutput> NEW_PLAYLIST_STATE;
-        _DATA DATA;
-        _ITEM [] ITEMS;
-        _NOWPLAYING NOWPLAYING;
-        CrestronString [] GLIST__DOLLAR__;
-        TalbeVik.TybaClient GCLIENT;
         /// <summary>
         /// Handles the now-playing "add to playlist" press. It saves the current view, clears the
         /// lists and asks for the first page of playlists.

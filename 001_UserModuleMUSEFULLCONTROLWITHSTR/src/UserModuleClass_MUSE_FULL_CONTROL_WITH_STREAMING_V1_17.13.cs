@@ -2,11 +2,9 @@ using System;
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
-using Crestron.SimplSharp.CrestronIO;
 using Crestron.SimplSharp.CrestronSockets;
 using TybaMD5;
 using TalbeVik;
-using Thread = Crestron.SimplSharp.CrestronThread.Thread;
 
 namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
 {

@@ -424,7 +424,7 @@ private object CLOSE_NOW_PLAYING_OnPush_45(object __EventInfo__)
         SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         __context__.SourceCodeLine = 6734;
         // The page shown before now-playing was opened is restored from DATA.IPREVPAGE.
-        FUNCCHANGEPAGE (  __context__ , (int)( DATA.IPREVPAGE )) ; 
+        FUNCCHANGEPAGE (  __context__ , (ushort)( DATA.IPREVPAGE )) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }

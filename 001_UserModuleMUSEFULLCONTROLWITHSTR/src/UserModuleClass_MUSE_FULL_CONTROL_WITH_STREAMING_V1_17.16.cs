@@ -2,7 +2,6 @@ using System;
 using Crestron.Logos.SplusObjects;
 using Crestron.Logos.SplusLibrary;
 using Crestron.SimplSharp;
-using Crestron.SimplSharp.CrestronIO;
 
 namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
 {
@@ -373,7 +372,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     // is written after the search page has been requested. Both the stored search
                     // string and the panel's search text output are cleared. This keeps the panel
                     // showing the same value the module will search with.
-                    FUNCCHANGEPAGE (  __context__ , (short)( 3 )) ; 
+                    FUNCCHANGEPAGE (  __context__ , (ushort)( 3 )) ; 
                     __context__.SourceCodeLine = 6855;
                     // DATA.SSEARCHSTRING holds the text used for the search.
                     // SEARCH_STRING__DOLLAR__ is the text sent to the panel. The two are cleared
@@ -425,7 +424,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             // sees the artist type, not the browse state the user came from.
             DATA . ISTATE = (ushort) ( 33 ) ; 
             __context__.SourceCodeLine = 6865;
-            FUNCCHANGEPAGE (  __context__ , (short)( 3 )) ; 
+            FUNCCHANGEPAGE (  __context__ , (ushort)( 3 )) ; 
             __context__.SourceCodeLine = 6866;
             // The search text is emptied each time a type is chosen, so a new type never starts
             // from the previous query.
@@ -466,7 +465,7 @@ private object STREAMING_DEEZER_SEARCH_ALBUMS_OnPush_49(object __EventInfo__)
         __context__.SourceCodeLine = 6873;
         DATA . ISTATE = (ushort) ( 34 ) ; 
         __context__.SourceCodeLine = 6875;
-        FUNCCHANGEPAGE (  __context__ , (short)( 3 )) ; 
+        FUNCCHANGEPAGE (  __context__ , (ushort)( 3 )) ; 
         __context__.SourceCodeLine = 6876;
         DATA . SSEARCHSTRING  .UpdateValue ( ""  ) ; 
         __context__.SourceCodeLine = 6877;
@@ -505,7 +504,7 @@ private object STREAMING_DEEZER_SEARCH_TRACKS_OnPush_50(object __EventInfo__)
         __context__.SourceCodeLine = 6883;
         DATA . ISTATE = (ushort) ( 35 ) ; 
         __context__.SourceCodeLine = 6885;
-        FUNCCHANGEPAGE (  __context__ , (short)( 3 )) ; 
+        FUNCCHANGEPAGE (  __context__ , (ushort)( 3 )) ; 
         __context__.SourceCodeLine = 6886;
         DATA . SSEARCHSTRING  .UpdateValue ( ""  ) ; 
         __context__.SourceCodeLine = 6887;
@@ -545,7 +544,7 @@ private object STREAMING_TIDAL_SEARCH_PLAYLISTS_OnPush_51(object __EventInfo__)
         __context__.SourceCodeLine = 6893;
         DATA . ISTATE = (ushort) ( 55 ) ; 
         __context__.SourceCodeLine = 6895;
-        FUNCCHANGEPAGE (  __context__ , (short)( 3 )) ; 
+        FUNCCHANGEPAGE (  __context__ , (ushort)( 3 )) ; 
         __context__.SourceCodeLine = 6896;
         DATA . SSEARCHSTRING  .UpdateValue ( ""  ) ; 
         __context__.SourceCodeLine = 6897;
@@ -584,7 +583,7 @@ private object STREAMING_TIDAL_SEARCH_ARTISTS_OnPush_52(object __EventInfo__)
         __context__.SourceCodeLine = 6903;
         DATA . ISTATE = (ushort) ( 56 ) ; 
         __context__.SourceCodeLine = 6905;
-        FUNCCHANGEPAGE (  __context__ , (short)( 3 )) ; 
+        FUNCCHANGEPAGE (  __context__ , (ushort)( 3 )) ; 
         __context__.SourceCodeLine = 6906;
         DATA . SSEARCHSTRING  .UpdateValue ( ""  ) ; 
         __context__.SourceCodeLine = 6907;
@@ -622,7 +621,7 @@ private object STREAMING_TIDAL_SEARCH_ALBUMS_OnPush_53(object __EventInfo__)
         __context__.SourceCodeLine = 6913;
         DATA . ISTATE = (ushort) ( 57 ) ; 
         __context__.SourceCodeLine = 6915;
-        FUNCCHANGEPAGE (  __context__ , (short)( 3 )) ; 
+        FUNCCHANGEPAGE (  __context__ , (ushort)( 3 )) ; 
         __context__.SourceCodeLine = 6916;
         DATA . SSEARCHSTRING  .UpdateValue ( ""  ) ; 
         __context__.SourceCodeLine = 6917;
@@ -662,7 +661,7 @@ private object STREAMING_TIDAL_SEARCH_TRACKS_OnPush_54(object __EventInfo__)
         // State 58 is the top of the range that the search push maps to the Tidal subpage.
         DATA . ISTATE = (ushort) ( 58 ) ; 
         __context__.SourceCodeLine = 6925;
-        FUNCCHANGEPAGE (  __context__ , (short)( 3 )) ; 
+        FUNCCHANGEPAGE (  __context__ , (ushort)( 3 )) ; 
         __context__.SourceCodeLine = 6926;
         DATA . SSEARCHSTRING  .UpdateValue ( ""  ) ; 
         __context__.SourceCodeLine = 6927;

@@ -306,7 +306,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         __context__.SourceCodeLine = 7032;
                         // The playlist list reopens at the position saved before the dialog, not
                         // at the top, so the user returns to where they were.
-                        DATA.IMUSELISTPOS = (int) ( DATA.IPREVIOUSMUSELISTPOS ) ; 
+                        DATA.IMUSELISTPOS = (ushort) ( DATA.IPREVIOUSMUSELISTPOS ) ; 
                         __context__.SourceCodeLine = 7033;
                         // The module list position is 1-based, while the server list position
                         // starts at 0 after a reset.
@@ -324,7 +324,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         __context__.SourceCodeLine = 7040;
                         LIST_HEADER__DOLLAR__  .UpdateValue ( "Playlists"  ) ; 
                         __context__.SourceCodeLine = 7042;
-                        FUNCCHANGEPAGE (  __context__ , (short)( 2 )) ; 
+                        FUNCCHANGEPAGE (  __context__ , (ushort)( 2 )) ; 
                         __context__.SourceCodeLine = 7044;
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DATA.ISTATE == 18 ) )  ) ) 
                             {
@@ -393,14 +393,14 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 7071;
                             LIST_HEADER__DOLLAR__  .UpdateValue ( "Add Songs to '" + DATA.SNEWPLAYLISTNAME + "'"  ) ; 
                             __context__.SourceCodeLine = 7073;
-                            FUNCCHANGEPAGE (  __context__ , (short)( 2 )) ; 
+                            FUNCCHANGEPAGE (  __context__ , (ushort)( 2 )) ; 
                             __context__.SourceCodeLine = 7075;
                             // State 1 (artists) is set, and FUNCCHANGESELECTEDSTATE is called with
                             // 1, before getArtists is sent. This lets the reply fill the artist
                             // list.
                             DATA.ISTATE = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 7076;
-                            FUNCCHANGESELECTEDSTATE (  __context__ , (short)( 1 )) ; 
+                            FUNCCHANGESELECTEDSTATE (  __context__ , (ushort)( 1 )) ; 
                             __context__.SourceCodeLine = 7077;
                             // The search button is re-enabled so the user can search within the
                             // artist list while adding songs.
@@ -438,7 +438,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 7094;
                             // Unlike the empty-enter path below, this search path also calls
                             // FUNCCLEARITEMS.
-                            FUNCCHANGEPAGE (  __context__ , (short)( 2 )) ; 
+                            FUNCCHANGEPAGE (  __context__ , (ushort)( 2 )) ; 
                             __context__.SourceCodeLine = 7096;
                             
                             {
@@ -693,7 +693,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 7179;
                             FUNCCLEARLISTSTORE (  __context__  ) ; 
                             __context__.SourceCodeLine = 7180;
-                            FUNCCHANGEPAGE (  __context__ , (short)( 2 )) ; 
+                            FUNCCHANGEPAGE (  __context__ , (ushort)( 2 )) ; 
                             __context__.SourceCodeLine = 7182;
                             
                             {

@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Crestron.SimplSharp;
-using Crestron.SimplSharpPro;
-using Crestron.SimplSharpPro.CrestronThread;
-using Crestron.SimplSharpPro.DeviceSupport;
 using Crestron.Logos.SplusObjects;
 using Crestron.Logos.SplusLibrary;
-using SimplSharpHelperInterface;
 using TalbeVik;
 using TybaMD5;
 namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
@@ -276,7 +272,7 @@ object INIT_OnPush_3 ( Object __EventInfo__ )
         __context__.SourceCodeLine = 3041;
         NOWPLAYING . ITRACKPLAYING = (ushort) ( 0 ) ; 
         __context__.SourceCodeLine = 3042;
-        NOWPLAYING . IDURATION = (uint) ( 0 ) ; 
+        NOWPLAYING . IDURATION = (ushort) ( 0 ) ; 
         __context__.SourceCodeLine = 3044;
         DATA . IMUSELISTPOS = (ushort) ( 0 ) ; 
         __context__.SourceCodeLine = 3045;
@@ -318,14 +314,14 @@ object INIT_OnPush_3 ( Object __EventInfo__ )
         __context__.SourceCodeLine = 3067;
         GCLIENT . mPID = ((GPID__DOLLAR__).ToString()) ; 
         __context__.SourceCodeLine = 3069;
-        // 43000 is passed before the server port; both are sent on every start, so a change here
-        // changes every connection.
-        GCLIENT . Connect ( ((IP_ADDRESS__DOLLAR__).ToString()) , (ushort)( 43000 ) , (ushort)( MUSE_PORT ) ) ; 
+        // The server port comes before the 43000-byte receive buffer; both are sent on every start,
+        // so a change here changes every connection.
+        GCLIENT . Connect ( ((IP_ADDRESS__DOLLAR__).ToString()) , (ushort)( MUSE_PORT ) , (ushort)( 43000 ) ) ; 
         __context__.SourceCodeLine = 3071;
         if ( Functions.TestForTrue  ( ( Functions.BoolToInt (SCONNECT < 0 ))  ) ) 
             { 
             __context__.SourceCodeLine = 3073;
-            FUNCREPORTERROR (  __context__ , (ushort)( SCONNECT )) ; 
+            FUNCREPORTERROR (  __context__ , (short)( SCONNECT )) ; 
             } 
         
         __context__.SourceCodeLine = 3076;

@@ -344,9 +344,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 /// slices of at most 255 characters. Mid is 1-based, so IDX starts
                                 /// at 1.
                                 /// </summary>
-                                public void HANDLEMESSAGE ( object __sender__ , TybaSocketArgs  AARGS ) 
+                                public void HANDLEMESSAGE ( object __sender__ , SeltatraSocketArgs  AARGS ) 
                                         {
-                                        TybaClient DEV = (TybaClient)__sender__;
+                                        SeltatraClient DEV = (SeltatraClient)__sender__;
                                         ushort IDX = 0;
                                         try
                                         {
@@ -429,9 +429,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                     /// session and asks the player for its state. On disconnect it
                                     /// only clears the feedback and the progress flag.
                                     /// </summary>
-                                    public void HANDLECONNECTION ( object __sender__ , TybaSocketArgs  AARGS ) 
+                                    public void HANDLECONNECTION ( object __sender__ , SeltatraSocketArgs  AARGS ) 
                                         {
-                                        TybaClient DEV = (TybaClient)__sender__;
+                                        SeltatraClient DEV = (SeltatraClient)__sender__;
                                         try
                                         {
                                             SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -557,9 +557,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                             // MessageEvent and ConnectionEvent are added with +=
                                             // inside the critical section, so these handlers join
                                             // any others on the client instead of replacing them.
-                                            try {g_criticalSection.Enter(); GCLIENT . MessageEvent  += new TybaSocketEvent ( HANDLEMESSAGE ) ; } finally { g_criticalSection.Leave(); }
+                                            try {g_criticalSection.Enter(); GCLIENT . MessageEvent  += new SeltatraSocketEvent ( HANDLEMESSAGE ) ; } finally { g_criticalSection.Leave(); }
                                             __context__.SourceCodeLine = 8257;
-                                            try {g_criticalSection.Enter(); GCLIENT . ConnectionEvent  += new TybaSocketEvent ( HANDLECONNECTION ) ; } finally { g_criticalSection.Leave(); }
+                                            try {g_criticalSection.Enter(); GCLIENT . ConnectionEvent  += new SeltatraSocketEvent ( HANDLECONNECTION ) ; } finally { g_criticalSection.Leave(); }
                                             __context__.SourceCodeLine = 8258;
                                             // SendRX is assigned with =, not +=, so this replaces
                                             // any delegate already set and HANDLERX becomes the

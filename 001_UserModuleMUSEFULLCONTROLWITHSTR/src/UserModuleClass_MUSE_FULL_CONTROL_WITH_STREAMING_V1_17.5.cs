@@ -132,11 +132,11 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         
                         __context__.SourceCodeLine = 1517;
                         // Unlike line 87, this parses <dura> even when the tag is absent.
-                        NOWPLAYING . IDURATION = (int) ( Crestron.Logos.SplusLibrary.Functions.Atoi( FUNCEXTRACT (  __context__ , ASPLAYERSTATUS, "<dura>", "</dura>", 1 ) ) ) ; 
+                        NOWPLAYING . IDURATION = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( FUNCEXTRACT (  __context__ , ASPLAYERSTATUS, "<dura>", "</dura>", 1 ) ) ) ; 
                         __context__.SourceCodeLine = 1519;
                         // <ix> is stored as the last player position. Clearing at line 165 puts it
                         // back to 0.
-                        DATA . ILASTPLAYERPOS = (int) ( Crestron.Logos.SplusLibrary.Functions.Atoi( FUNCEXTRACT (  __context__ , ASPLAYERSTATUS, "<ix>", "</ix>", 1 ) ) ) ; 
+                        DATA . ILASTPLAYERPOS = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( FUNCEXTRACT (  __context__ , ASPLAYERSTATUS, "<ix>", "</ix>", 1 ) ) ) ; 
                         __context__.SourceCodeLine = 1521;
                         ARTIST__DOLLAR__  .UpdateValue ( NOWPLAYING . SARTISTNAME  ) ; 
                         __context__.SourceCodeLine = 1522;
@@ -346,38 +346,6 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             
             }
         
-        /// <summary>
-        /// When this input is 1, the first metadata message after a start sends a play-time request
-        /// (line 124). When it is 0, no request is sent.
-        /// </summary>
-        private Crestron.Logos.SplusObjects.DigitalInput SHOW_PLAYING_PROGRESS;
-        /// <summary>
-        /// This is sent as &lt;cid&gt; in every request this method builds.
-        /// </summary>
-        private Crestron.Logos.SplusObjects.StringInput CLIENT_ID__DOLLAR__;
-        /// <summary>
-        /// This player id is used both in the streaming art link and in the play-time request.
-        /// </summary>
-        private Crestron.Logos.SplusObjects.StringInput PLAYER_ID__DOLLAR__;
-        private Crestron.Logos.SplusObjects.StringInput IP_ADDRESS__DOLLAR__;
-        private Crestron.Logos.SplusObjects.DigitalOutput PLAY_FB;
-        private Crestron.Logos.SplusObjects.DigitalOutput PAUSE_FB;
-        private Crestron.Logos.SplusObjects.StringOutput ARTIST__DOLLAR__;
-        private Crestron.Logos.SplusObjects.StringOutput ALBUM__DOLLAR__;
-        private Crestron.Logos.SplusObjects.StringOutput TRACK__DOLLAR__;
-        private Crestron.Logos.SplusObjects.StringOutput DEVICE__DOLLAR__;
-        private Crestron.Logos.SplusObjects.StringOutput URL__DOLLAR__;
-        private Crestron.Logos.SplusObjects.StringOutput RADIO_STATION__DOLLAR__;
-        private Crestron.Logos.SplusObjects.StringOutput DEBUG_MESSAGE__DOLLAR__;
-        private Crestron.Logos.SplusObjects.StringOutput PLAY_PROGRESS__DOLLAR__;
-        private Crestron.Logos.SplusObjects.StringOutput PLAY_PROGRESS_TOTAL__DOLLAR__;
-        private _DATA DATA;
-        private _NOWPLAYING NOWPLAYING;
-        /// <summary>
-        /// Both requests built here go out through this client, each sent right after DATA.SBUFFER
-        /// is filled. The delay keeps them apart.
-        /// </summary>
-        private TalbeVik.TybaClient GCLIENT;
         
         
     }

@@ -1,7 +1,4 @@
 using Crestron.SimplSharp;
-using Crestron.SimplSharpPro;
-using Crestron.SimplSharpPro.CrestronThread;
-using Crestron.SimplSharpPro.DeviceSupport;
 using Crestron.Logos.SplusObjects;
 using Crestron.Logos.SplusLibrary;
 

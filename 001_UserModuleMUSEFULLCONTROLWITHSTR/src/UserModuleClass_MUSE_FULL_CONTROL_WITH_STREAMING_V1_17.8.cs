@@ -64,7 +64,7 @@ if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( ITEMS [ 
         // The list cursor goes back to the first row, and the item data, list store and playlist
         // flags are cleared. This happens before the reload, so rows from before the move are not
         // mixed with the reply.
-        DATA . IMODULELISTPOS = (short) ( 1 ) ; 
+        DATA . IMODULELISTPOS = (ushort) ( 1 ) ; 
         __context__.SourceCodeLine = 3205;
         FUNCCLEARNEWPLAYLISTSTATES (  __context__  ) ; 
         __context__.SourceCodeLine = 3206;
@@ -84,7 +84,7 @@ if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( ITEMS [ 
     if ( Functions.TestForTrue  ( ( Functions.BoolToInt (DATA.ISTATE == 11 ))  ) ) 
         { 
         __context__.SourceCodeLine = 3213;
-        DATA . IMODULELISTPOS = (short) ( 1 ) ; 
+        DATA . IMODULELISTPOS = (ushort) ( 1 ) ; 
         __context__.SourceCodeLine = 3214;
         FUNCCLEARNEWPLAYLISTSTATES (  __context__  ) ; 
         __context__.SourceCodeLine = 3215;
@@ -155,7 +155,7 @@ if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( ITEMS [ 
     if ( Functions.TestForTrue  ( ( Functions.BoolToInt (DATA.ISTATE == 14 ))  ) ) 
         { 
         __context__.SourceCodeLine = 3252;
-        DATA . IMODULELISTPOS = (short) ( 1 ) ; 
+        DATA . IMODULELISTPOS = (ushort) ( 1 ) ; 
         __context__.SourceCodeLine = 3253;
         FUNCCLEARNEWPLAYLISTSTATES (  __context__  ) ; 
         __context__.SourceCodeLine = 3254;
@@ -174,7 +174,7 @@ if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( ITEMS [ 
     if ( Functions.TestForTrue  ( ( Functions.BoolToInt (DATA.ISTATE == 11 ))  ) ) 
         { 
         __context__.SourceCodeLine = 3261;
-        DATA . IMODULELISTPOS = (short) ( 1 ) ; 
+        DATA . IMODULELISTPOS = (ushort) ( 1 ) ; 
         __context__.SourceCodeLine = 3262;
         FUNCCLEARNEWPLAYLISTSTATES (  __context__  ) ; 
         __context__.SourceCodeLine = 3263;

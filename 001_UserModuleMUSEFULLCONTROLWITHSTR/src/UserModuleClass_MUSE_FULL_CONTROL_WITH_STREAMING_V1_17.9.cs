@@ -3,7 +3,6 @@ using System;
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
-using Tyba;
 
 namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
 {

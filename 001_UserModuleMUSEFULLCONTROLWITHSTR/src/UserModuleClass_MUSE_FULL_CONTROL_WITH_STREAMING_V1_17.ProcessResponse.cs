@@ -687,7 +687,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             {
                 DATA.ISTATE = 0;
 
-                ITRACKCOUNT = Functions.Atoi(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<tn>", (CrestronString)"</tn>", 1));
+                ITRACKCOUNT = (ushort)Functions.Atoi(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<tn>", (CrestronString)"</tn>", 1));
 
                 // The second test checks that a <tn> field was actually present, so that the 0
                 // from a missing count cannot be mistaken for a real value.
@@ -737,7 +737,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             {
                 DATA.ISTATE = 0;
 
-                ITRACKCOUNT = Functions.Atoi(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<tn>", (CrestronString)"</tn>", 1));
+                ITRACKCOUNT = (ushort)Functions.Atoi(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<tn>", (CrestronString)"</tn>", 1));
 
                 if (ITRACKCOUNT > 0 && Functions.Find("<tn>", ASRESPONSE__DOLLAR__) > 0)
                 {

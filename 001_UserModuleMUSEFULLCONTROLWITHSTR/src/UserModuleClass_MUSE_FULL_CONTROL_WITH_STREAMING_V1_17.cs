@@ -264,6 +264,10 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
         private Crestron.Logos.SplusObjects.DigitalInput RENAME_PLAYLIST;
         private Crestron.Logos.SplusObjects.DigitalInput CONFIRM;
         private Crestron.Logos.SplusObjects.DigitalInput CANCEL;
+        /// <summary>
+        /// When this input is 1, the first metadata message after a start sends a play-time request
+        /// (line 124). When it is 0, no request is sent.
+        /// </summary>
         private Crestron.Logos.SplusObjects.DigitalInput SHOW_PLAYING_PROGRESS;
         private Crestron.Logos.SplusObjects.DigitalInput CANCEL_KEYBOARD_ENTRY;
         private Crestron.Logos.SplusObjects.DigitalInput REQUEST_TIME;
@@ -312,8 +316,12 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
         private Crestron.Logos.SplusObjects.AnalogInput DEBUG_MODE;
         /// <summary>
         /// The string inputs continue that run at 4 to 10, after the analog inputs.
+        /// This is sent as &lt;cid&gt; in every request this method builds.
         /// </summary>
         private Crestron.Logos.SplusObjects.StringInput CLIENT_ID__DOLLAR__;
+        /// <summary>
+        /// This player id is used both in the streaming art link and in the play-time request.
+        /// </summary>
         private Crestron.Logos.SplusObjects.StringInput PLAYER_ID__DOLLAR__;
         private Crestron.Logos.SplusObjects.StringInput IP_ADDRESS__DOLLAR__;
         private Crestron.Logos.SplusObjects.StringInput STREAMING_EMAIL__DOLLAR__;
@@ -440,7 +448,11 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
         private Crestron.Logos.SplusObjects.CrestronString GBUFFER__DOLLAR__;
         private Crestron.Logos.SplusObjects.CrestronString GPID__DOLLAR__;
         private Crestron.Logos.SplusObjects.CrestronString GLASTEVENT;
-        private TalbeVik.TybaClient GCLIENT;
+        /// <summary>
+        /// Both requests built here go out through this client, each sent right after DATA.SBUFFER
+        /// is filled. The delay keeps them apart.
+        /// </summary>
+        private TalbeVik.SeltatraClient GCLIENT;
         private TybaMD5.MD5Hash GMD5HASH;
         private SplusNVRAM _SplusNVRAM;
     }

@@ -223,20 +223,20 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
             
             __context__.SourceCodeLine = 6469;
-            // This is the default for the highest slider values, 63153 and above. Each check below
+            // This is the default for the highest slider values, 63135 and above. Each check below
             // overrides the one before it, so the lowest threshold that the value is still under
             // decides the letter.
             DATA . SALPHA  .UpdateValue ( "#"  ) ; 
             __context__.SourceCodeLine = 6471;
-            // The thresholds fall about 2400 apart, so each letter gets an equal band and the
+            // The thresholds fall 2400 apart, so each letter gets an equal band and the
             // letters run downward from A near the top to Z at the bottom. For example, 50000 is
             // under 51135 but not under 48735, so it gives "F".
-            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( ALPHA_SLIDER  .UshortValue < 63153 ))  ) ) 
+            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( ALPHA_SLIDER  .UshortValue < 63135 ))  ) ) 
                 {
                 __context__.SourceCodeLine = 6471;
                 // Because of the overriding, the order of these checks matters. Reordering them,
                 // or changing them to else-if from the top, would stop at "A" for every value
-                // under 63153.
+                // under 63135.
                 DATA . SALPHA  .UpdateValue ( "A"  ) ; 
                 }
             

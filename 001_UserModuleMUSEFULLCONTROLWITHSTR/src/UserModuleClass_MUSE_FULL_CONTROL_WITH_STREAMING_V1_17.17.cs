@@ -67,8 +67,8 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 6954;
                             // The pattern is rebuilt from the full search string on every
                             // keypress, so DATA.SSEARCHFORMAT always reflects the text currently
-                            // shown. For example, typing "ab" gives "ab.*".
-                            DATA.SSEARCHFORMAT  .UpdateValue ( DATA.SSEARCHSTRING + ".*" ) ; 
+                            // shown. For example, typing "ab" gives "^ab.*".
+                            DATA.SSEARCHFORMAT  .UpdateValue ( "^" + DATA.SSEARCHSTRING + ".*" ) ; 
                             __context__.SourceCodeLine = 6955;
                             SEARCH_STRING__DOLLAR__  .UpdateValue ( DATA.SSEARCHSTRING  ) ; 
                             } 
@@ -127,8 +127,8 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                     }
                                 
                                 __context__.SourceCodeLine = 6970;
-                                // Backspace, space, apostrophe and '#' all build the pattern
-                                // anchored at the start, so "ab" becomes "^ab.*".
+                                // Like the letter keys, backspace, space, apostrophe and '#' build
+                                // the pattern anchored at the start, so "ab" becomes "^ab.*".
                                 DATA.SSEARCHFORMAT  .UpdateValue ( "^" + DATA.SSEARCHSTRING + ".*" ) ; 
                                 __context__.SourceCodeLine = 6971;
                                 SEARCH_STRING__DOLLAR__  .UpdateValue ( DATA.SSEARCHSTRING  ) ; 

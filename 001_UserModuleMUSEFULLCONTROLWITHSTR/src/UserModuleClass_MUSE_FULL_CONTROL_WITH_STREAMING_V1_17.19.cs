@@ -1105,7 +1105,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 {
                                 __context__.SourceCodeLine = 7789;
                                 MakeString ( DATA.SBUFFER , 
-                                    "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>tracks</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)DATA.IMUSELISTPOS, (short)(DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1))
+                                    "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)DATA.IMUSELISTPOS, (short)(DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1))
                                     , DATA.SSEARCHFORMAT) ; 
                                 }
                             

@@ -659,9 +659,7 @@ private void FUNCCLEARDELETEAVAILABLE (  SplusExecutionContext __context__  )
         __context__.SourceCodeLine = 2945;
         DELETE_AVAILABLE_FB [ I]  .Value = (ushort) ( 0 ) ; 
         __context__.SourceCodeLine = 2946;
-        // This clears only the delete button at the current module list position, the same row on
-        // every pass, not row I.
-        DELETE_BUTTON_STATE [ DATA.IMODULELISTPOS]  .Value = (ushort) ( 0 ) ; 
+        DELETE_BUTTON_STATE [ I]  .Value = (ushort) ( 0 ) ; 
         __context__.SourceCodeLine = 2944;
         } 
     

@@ -910,9 +910,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             __context__.SourceCodeLine = 944;
             NOWPLAYING . SARTISTID  .UpdateValue ( ""  ) ; 
             __context__.SourceCodeLine = 945;
-            // The same field is cleared twice; track name, track ID and artist name are cleared
-            // once each.
-            NOWPLAYING . SARTISTID  .UpdateValue ( ""  ) ; 
+            NOWPLAYING . SALBUMID  .UpdateValue ( ""  ) ; 
             __context__.SourceCodeLine = 946;
             NOWPLAYING . STRACKID  .UpdateValue ( ""  ) ; 
             __context__.SourceCodeLine = 947;

@@ -319,6 +319,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
 
             if (Functions.Find("searchDeezerTracks", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<trnm>", ASRESPONSE__DOLLAR__) > 0)
             {
+                DATA.SARTISTALBUMID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<alid>", (CrestronString)"</alid>", 1));
                 while (Functions.Find("</tr>", ASRESPONSE__DOLLAR__) > 0)
                 {
                     FUNCPROCESSITEM(__context__, Functions.Remove("</tr>", ASRESPONSE__DOLLAR__), 35);
@@ -341,9 +342,6 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     }
                 }
 
-                // By this point the loop has removed everything up to the last </tr>, so only an
-                // <alid> that comes after the final track is found here.
-                DATA.SARTISTALBUMID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<alid>", (CrestronString)"</alid>", 1));
                 return;
             }
 
@@ -527,6 +525,10 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             {
                 if (Functions.Find("<trnm>", ASRESPONSE__DOLLAR__) == 0)
                 {
+                    // The playlist-empty feedback is set only for an empty first page of a
+                    // getPlaylistTracks reply. It is never cleared here.
+                    if (DATA.IMUSELISTPOS == 0 && Functions.Find("</getPlaylistTracks>", ASRESPONSE__DOLLAR__) > 0)
+                        PLAYLIST_EMPTY_FB.Value = 1;
                     DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
                     return;
                 }
@@ -538,7 +540,8 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             {
                 if (DATA.IMUSELISTPOS == 0)
                     PLAYQUEUE_EMPTY_FB.Value = 1;
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                else
+                    DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
                 return;
             }
 
@@ -848,11 +851,6 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 || Functions.Find("</searchDeezerTracks>", ASRESPONSE__DOLLAR__) > 0
                 || (Functions.Find("search", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("track", ASRESPONSE__DOLLAR__) > 0))
             {
-                // The playlist-empty feedback is set only for a getPlaylistTracks reply with no
-                // track names. It is never cleared here.
-                if (Functions.Find("<trnm>", ASRESPONSE__DOLLAR__) == 0 && Functions.Find("</getPlaylistTracks>", ASRESPONSE__DOLLAR__) > 0)
-                    PLAYLIST_EMPTY_FB.Value = 1;
-
                 // <alid> is read before the items are removed, so the album ID of the first track
                 // in the reply is kept.
                 DATA.SARTISTALBUMID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<alid>", (CrestronString)"</alid>", 1));

@@ -73,10 +73,10 @@ namespace Crestron.Logos.SplusLibrary
         public static int ToLongInteger(int value) => value;
         public static int Add(ushort a, int b) => a + b;
 
-        /// <summary>Waits the given hundredths of a second.</summary>
+        /// <summary>Waits the given hundredths of a second, letting the module's other events run meanwhile.</summary>
         public static void Delay(int hundredths)
         {
-            Thread.Sleep(Math.Max(hundredths, 0) * 10);
+            SplusObject.YieldTurnWhile(() => Thread.Sleep(Math.Max(hundredths, 0) * 10));
         }
 
         /// <summary>Ends the running event handler.</summary>

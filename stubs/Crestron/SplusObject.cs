@@ -25,6 +25,12 @@ namespace Crestron.Logos.SplusObjects
         private readonly ManualResetEventSlim initialized = new ManualResetEventSlim(false);
         private int runningHandlers;
 
+        // Only one thread runs a module's code at a time; a waiting thread gets its turn when the
+        // running one delays, waits or ends, as on the processor.
+        private readonly object turn = new object();
+        [ThreadStatic] private static SplusObject runningModule;
+        [ThreadStatic] private static int turnDepth;
+
         protected SplusObject(string InstanceName, string ReferenceID, CrestronStringEncoding nEncodingType)
         {
             this.InstanceName = InstanceName;
@@ -56,12 +62,47 @@ namespace Crestron.Logos.SplusObjects
 
         protected void WaitForInitializationComplete()
         {
-            initialized.Wait();
+            YieldTurnWhile(initialized.Wait);
         }
 
-        protected SplusExecutionContext SplusThreadStartCode(SignalEventArgs args) => new SplusExecutionContext();
-        protected SplusExecutionContext SplusFunctionMainStartCode() => new SplusExecutionContext();
-        protected SplusExecutionContext SplusSimplSharpDelegateThreadStartCode() => new SplusExecutionContext();
+        protected SplusExecutionContext SplusThreadStartCode(SignalEventArgs args) => TakeTurn();
+        protected SplusExecutionContext SplusFunctionMainStartCode() => TakeTurn();
+        protected SplusExecutionContext SplusSimplSharpDelegateThreadStartCode() => TakeTurn();
+
+        private SplusExecutionContext TakeTurn()
+        {
+            Monitor.Enter(turn);
+            runningModule = this;
+            turnDepth++;
+            return new SplusExecutionContext();
+        }
+
+        private void EndTurn()
+        {
+            if (runningModule != this || turnDepth == 0)
+                return;
+            if (--turnDepth == 0)
+                runningModule = null;
+            Monitor.Exit(turn);
+        }
+
+        /// <summary>Lets other threads run the module's code while the current one waits.</summary>
+        internal static void YieldTurnWhile(Action wait)
+        {
+            SplusObject module = runningModule;
+            int depth = turnDepth;
+            for (int i = 0; i < depth; i++)
+                Monitor.Exit(module.turn);
+            try
+            {
+                wait();
+            }
+            finally
+            {
+                for (int i = 0; i < depth; i++)
+                    Monitor.Enter(module.turn);
+            }
+        }
 
         /// <summary>TerminateEvent is a normal end; any other exception is logged.</summary>
         protected void ObjectCatchHandler(Exception e)
@@ -73,10 +114,12 @@ namespace Crestron.Logos.SplusObjects
 
         protected void ObjectFinallyHandler(SignalEventArgs args)
         {
+            EndTurn();
         }
 
         protected void ObjectFinallyHandler()
         {
+            EndTurn();
         }
 
         protected bool IsSignalDefined(Signal signal)

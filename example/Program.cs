@@ -1,6 +1,6 @@
 // The processor's part: creates a module by its class name, wires it, starts it, then takes typed
 // commands on standard input and prints every output change as "NAME = value".
-//   dotnet run --project example -- ring-interlock|play-progress [--wired NAME=COUNT] [--param NAME=VALUE]
+//   dotnet run --project example -- ring-interlock|play-progress|full-control [--wired NAME=COUNT] [--param NAME=VALUE]
 // Commands: push NAME, release NAME, set NAME VALUE (NAME as the module spells it, e.g. OUT[2], LIST$[1]).
 using System;
 using System.Collections.Generic;
@@ -12,6 +12,7 @@ static class Program
     {
         ["ring-interlock"] = "UserModule_RING_INTERLOCK_V1_8.UserModuleClass_RING_INTERLOCK_V1_8, UserModuleRINGINTERLOCKV18",
         ["play-progress"] = "UserModule_MUSE_PLAY_PROGRESS_V5.UserModuleClass_MUSE_PLAY_PROGRESS_V5, UserModuleMUSEPLAYPROGRESSV5",
+        ["full-control"] = "UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17.UserModuleClass_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17, UserModuleMUSEFULLCONTROLWITHSTR",
     };
 
     static int Main(string[] args)

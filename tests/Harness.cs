@@ -5,7 +5,7 @@ using ControlProcessor;
 using Xunit;
 
 /// <summary>Starts a module the way the example does and waits on its outputs.</summary>
-sealed class Harness
+public sealed class Harness
 {
     public readonly ModuleHost Host;
 

@@ -462,8 +462,8 @@ object LIST_ITEM_PLAY_NOW_OnPush_28 ( Object __EventInfo__ )
             } 
         
         __context__.SourceCodeLine = 6220;
-        // These states all send the row's track ID for play-now. States 14 and 9 appear only here,
-        // not in the queue handler.
+        // These states all send the row's track ID for play-now. State 14 appears only here, not
+        // in the queue handler.
         if (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 9) )) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 10) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 17) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 16) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 12) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 11) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 14) ))))) ))))
             { 
             __context__.SourceCodeLine = 6221;

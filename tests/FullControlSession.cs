@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using Xunit;
+
+/// <summary>Tests that take the module's fixed port (MUSE_PORT, 32000) run one at a time.</summary>
+[CollectionDefinition("music server port", DisableParallelization = true)]
+public class MusicServerPort
+{
+}
+
+/// <summary>
+/// The full-control module started as the example starts it, with the inputs a panel program sets,
+/// connected by INIT to the music server stand-in on 127.0.0.1 with a fresh copy of its library.
+/// </summary>
+public sealed class FullControlSession : IDisposable
+{
+    public const string Module = "UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17.UserModuleClass_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17, UserModuleMUSEFULLCONTROLWITHSTR";
+
+    public readonly MusicServer.Server Server;
+    public readonly Harness H;
+
+    public FullControlSession()
+    {
+        Server = new MusicServer.Server(MusicServer.Server.DefaultPort, Path.Combine(AppContext.BaseDirectory, "library.json"));
+        Server.Start();
+        H = Configured();
+        H.Host.Push("INIT");
+        // The last reply of the start-up sequence shows the version.
+        H.Expect("VERSION$", "5.1.0", 10000);
+    }
+
+    /// <summary>Starts the module and sets the inputs INIT reads.</summary>
+    public static Harness Configured()
+    {
+        var h = new Harness(Module);
+        Assert.True(h.Host.WaitForMain(3000));
+        h.Set("CLIENT_ID$", "CR1");
+        h.Set("PLAYER_ID$", "P1");
+        h.Set("TP_LIST_SIZE", "10");
+        h.Set("TP_SECOND_LIST_SIZE", "5");
+        h.Set("IP_ADDRESS$", "127.0.0.1");
+        return h;
+    }
+
+    /// <summary>A short press: a row held for a second opens its options instead.</summary>
+    public void Tap(string name)
+    {
+        H.Host.Push(name);
+        H.Host.Release(name);
+    }
+
+    /// <summary>The list rows 1 to 10 joined by '|'; blank rows stay as empty fields.</summary>
+    public string Rows(string name = "LIST$")
+    {
+        var rows = new string[10];
+        for (int i = 0; i < 10; i++)
+            rows[i] = H.Host.Get(name + "[" + (i + 1) + "]");
+        return string.Join("|", rows);
+    }
+
+    /// <summary>Waits until the list rows read as given.</summary>
+    public void ExpectRows(string rows, string name = "LIST$")
+    {
+        DateTime end = DateTime.UtcNow.AddSeconds(5);
+        while (Rows(name) != rows && DateTime.UtcNow < end)
+            System.Threading.Thread.Sleep(10);
+        Assert.Equal(rows, Rows(name));
+    }
+
+    public void Dispose()
+    {
+        Server.Stop();
+    }
+}

@@ -92,15 +92,7 @@ namespace Crestron.SimplSharp.CrestronSockets
                 return;
             Task.Run(async () =>
             {
-                int count;
-                try
-                {
-                    count = await current.ReceiveAsync(IncomingDataBuffer, SocketFlags.None);
-                }
-                catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
-                {
-                    count = 0;
-                }
+                int count = await ReceiveOnce(current, IncomingDataBuffer);
                 if (count > 0)
                     callback(this, count);
                 else
@@ -119,6 +111,19 @@ namespace Crestron.SimplSharp.CrestronSockets
             }
             Shut(closing);
             Change(null, status);
+        }
+
+        /// <summary>Reads what has come, up to the buffer's size; 0 when the connection has ended.</summary>
+        internal static async Task<int> ReceiveOnce(Socket socket, byte[] buffer)
+        {
+            try
+            {
+                return await socket.ReceiveAsync(buffer, SocketFlags.None);
+            }
+            catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
+            {
+                return 0;
+            }
         }
 
         /// <summary>Ends the connection in order, so the peer reads its end, then frees the socket.</summary>
@@ -225,15 +230,7 @@ namespace Crestron.SimplSharp.CrestronSockets
                 return;
             Task.Run(async () =>
             {
-                int count;
-                try
-                {
-                    count = await current.ReceiveAsync(IncomingDataBuffer, SocketFlags.None);
-                }
-                catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
-                {
-                    count = 0;
-                }
+                int count = await TCPClient.ReceiveOnce(current, IncomingDataBuffer);
                 if (count > 0)
                     callback(this, index, count);
                 else

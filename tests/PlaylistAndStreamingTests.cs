@@ -298,6 +298,11 @@ public class PlaylistAndStreamingTests
         s.H.Push("ADD_DELETE_LIST[1]");
         s.ExpectRows("Riverbend|||||||||");
         Assert.Equal(new[] { "tr0003" }, s.Server.Library.Playlists.Single(p => p.Name == "E").Tracks);
+        // The playlist buttons lit in this list act on the new playlist.
+        s.H.Push("DELETE_PLAYLIST");
+        s.H.Push("CONFIRM");
+        Until(() => s.Server.Library.Playlists.All(p => p.Name != "E"));
+        Assert.Equal(5, s.Server.Library.Playlists.Count);
     }
 
     [Fact]

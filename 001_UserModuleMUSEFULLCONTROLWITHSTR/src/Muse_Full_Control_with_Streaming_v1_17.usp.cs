@@ -346,6 +346,12 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                     ( DATA.SCURRENTLISTHEADER as ISplusString).UpdateValue ( "Delete Songs" ) ; 
                                                     __context__.SourceCodeLine = 3415;
                                                     DATA . ISTATE = (int) ( 11 ) ; 
+                                                    // The clear, delete, rename and paging handlers of
+                                                    // state 11 act on SACTIVEID, so it names the new
+                                                    // playlist here.
+                                                    DATA.SACTIVEID . UpdateValue ( DATA.SNEWPLAYLISTID ) ; 
+                                                    DATA.SPREVIOUSID . UpdateValue ( DATA.SNEWPLAYLISTID ) ; 
+                                                    DATA.SACTIVENAME . UpdateValue ( DATA.SNEWPLAYLISTNAME ) ; 
                                                     __context__.SourceCodeLine = 3417;
                                                     FUNCCLEARLISTS (  __context__  ) ; 
                                                     __context__.SourceCodeLine = 3418;

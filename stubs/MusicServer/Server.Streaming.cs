@@ -17,25 +17,18 @@ namespace MusicServer
         private static bool Open(Service service) => service.Type == 2 || service.LoggedIn;
 
         /// <summary>
-        /// Accepted (&lt;ret&gt;1) when the user name and the MD5 of the password match a service's
-        /// account; that service is then logged in. &lt;ty&gt; is not read: the module sends 0 for Deezer.
+        /// Accepted (&lt;ret&gt;1) when the user name and the MD5 of the password match the Deezer
+        /// account, which is then logged in: the module logs in only from STREAMING_LOGIN_DEEZER
+        /// (&lt;ty&gt;0), and Tidal needs no login.
         /// </summary>
         private string Login(string body)
         {
-            string user = Xml.Tag(body, "usnm") ?? "";
-            string md5 = Xml.Tag(body, "pswd") ?? "";
-            bool ok = false;
-            foreach (Service service in new[] { Library.Deezer, Library.Tidal })
-            {
-                Account account = service.Account;
-                if (account?.User != null && account.Md5 != null
-                    && string.Equals(account.User, user.Trim(), StringComparison.OrdinalIgnoreCase)
-                    && string.Equals(account.Md5, md5.Trim(), StringComparison.OrdinalIgnoreCase))
-                {
-                    service.LoggedIn = true;
-                    ok = true;
-                }
-            }
+            Account account = Library.Deezer.Account;
+            bool ok = account?.User != null && account.Md5 != null
+                && string.Equals(account.User, (Xml.Tag(body, "usnm") ?? "").Trim(), StringComparison.OrdinalIgnoreCase)
+                && string.Equals(account.Md5, (Xml.Tag(body, "pswd") ?? "").Trim(), StringComparison.OrdinalIgnoreCase);
+            if (ok)
+                Library.Deezer.LoggedIn = true;
             return Ack("userAccountLogin", ok);
         }
 

@@ -25,7 +25,8 @@ public sealed class FullControlSession : IDisposable
         Server.Start();
         H = Configured();
         H.Host.Push("INIT");
-        // The last reply of the start-up sequence shows the version.
+        // Replies are read once the connection handler's start-up requests are out; the version
+        // is among the first of them.
         H.Expect("VERSION$", "5.1.0", 10000);
     }
 
@@ -61,10 +62,15 @@ public sealed class FullControlSession : IDisposable
     /// <summary>Waits until the list rows read as given.</summary>
     public void ExpectRows(string rows, string name = "LIST$")
     {
-        DateTime end = DateTime.UtcNow.AddSeconds(5);
-        while (Rows(name) != rows && DateTime.UtcNow < end)
-            System.Threading.Thread.Sleep(10);
+        Harness.WaitFor(() => Rows(name) == rows, 5000);
         Assert.Equal(rows, Rows(name));
+    }
+
+    /// <summary>Keyboard keys one after the other: 1-26 A-Z, 27-36 0-9, 37 backspace, 38 space, 39 enter, 40 apostrophe.</summary>
+    public void Type(params int[] keys)
+    {
+        foreach (int key in keys)
+            H.Push("KEY[" + key + "]");
     }
 
     public void Dispose()

@@ -15,12 +15,19 @@ public sealed class Harness
         Host.Start();
     }
 
+    /// <summary>Waits until the condition holds or the time is up; tells which.</summary>
+    public static bool WaitFor(Func<bool> condition, int milliseconds)
+    {
+        DateTime end = DateTime.UtcNow.AddMilliseconds(milliseconds);
+        while (!condition() && DateTime.UtcNow < end)
+            Thread.Sleep(10);
+        return condition();
+    }
+
     /// <summary>Waits until the signal shows the value; fails with what it shows instead.</summary>
     public void Expect(string name, string value, int milliseconds = 3000)
     {
-        DateTime end = DateTime.UtcNow.AddMilliseconds(milliseconds);
-        while (Host.Get(name) != value && DateTime.UtcNow < end)
-            Thread.Sleep(10);
+        WaitFor(() => Host.Get(name) == value, milliseconds);
         Assert.Equal(value, Host.Get(name));
     }
 
@@ -34,9 +41,6 @@ public sealed class Harness
     {
         int before = Host.Module.RunningHandlers;
         action();
-        DateTime end = DateTime.UtcNow.AddMilliseconds(3000);
-        while (Host.Module.RunningHandlers > before && DateTime.UtcNow < end)
-            Thread.Sleep(5);
-        Assert.True(Host.Module.RunningHandlers <= before, "handlers still running");
+        Assert.True(WaitFor(() => Host.Module.RunningHandlers <= before, 3000), "handlers still running");
     }
 }

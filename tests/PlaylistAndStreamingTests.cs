@@ -15,7 +15,7 @@ public class PlaylistAndStreamingTests
     {
         using var s = new FullControlSession();
         s.H.Push("NEW_PLAYLIST");
-        Type(s, 18, 15, 3, 11);
+        s.Type(18, 15, 3, 11);
         Assert.Equal("ROCK", s.H.Host.Get("SEARCH_STRING$"));
         s.H.Push("KEY[39]");
         s.H.Expect("LIST_HEADER$", "Add Songs to 'ROCK'");
@@ -37,14 +37,14 @@ public class PlaylistAndStreamingTests
 
         s.H.Push("RENAME_PLAYLIST");
         Assert.Equal("ROCK", s.H.Host.Get("SEARCH_STRING$"));
-        Type(s, 28);
+        s.Type(28);
         s.H.Host.Push("KEY[39]");
         s.H.Expect("POPUP_MESSAGE$", "Playlist renamed OK");
         s.H.Expect("LIST$[6]", "ROCK1", 8000);
         s.Tap("SELECT_LIST[6]");
         s.H.Expect("LIST$[2]", "Riverbend");
         s.H.Push("SAVE_COPY");
-        Type(s, 3, 15, 16, 25);
+        s.Type(3, 15, 16, 25);
         s.H.Host.Push("KEY[39]");
         s.H.Expect("LIST$[7]", "COPY", 8000);
         Assert.Equal(new[] { "tr0001", "tr0003" }, s.Server.Library.Playlists.Single(p => p.Name == "COPY").Tracks);
@@ -137,7 +137,7 @@ public class PlaylistAndStreamingTests
         s.H.Push("SEARCH");
         s.H.Push("STREAMING_DEEZER_SEARCH_ARTISTS");
         Assert.Equal("1", s.H.Host.Get("SEARCH_PAGE_FB"));
-        Type(s, 12, 39);
+        s.Type(12, 39);
         s.ExpectRows("Lumen|||||||||");
         s.Tap("SELECT_LIST[1]");
         s.ExpectRows("Gleam|Fresh Paint||||||||");
@@ -263,7 +263,7 @@ public class PlaylistAndStreamingTests
     {
         using var s = new FullControlSession();
         s.H.Push("NEW_PLAYLIST");
-        Type(s, 5, 39);
+        s.Type(5, 39);
         s.H.Expect("LIST$[1]", "Alder Creek");
         s.H.Push("NOW_PLAYING");
         s.H.Expect("LIST$[6]", "E");
@@ -283,7 +283,7 @@ public class PlaylistAndStreamingTests
     {
         using var s = new FullControlSession();
         s.H.Push("NEW_PLAYLIST");
-        Type(s, 5, 39);
+        s.Type(5, 39);
         s.H.Expect("LIST$[1]", "Alder Creek");
         s.Tap("SELECT_LIST[1]");
         s.H.Expect("LIST$[3]", "Riverbend");
@@ -330,11 +330,11 @@ public class PlaylistAndStreamingTests
         LogIn(s);
         s.H.Push("SEARCH");
         s.H.Push("STREAMING_DEEZER_SEARCH_TRACKS");
-        Type(s, 17, 39);
+        s.Type(17, 39);
         s.H.Expect("NO_SEARCH_RESULTS_FB", "1");
         Assert.Equal("No search results for: Q", s.H.Host.Get("POPUP_MESSAGE$"));
         s.H.Push("KEY[37]");
-        Type(s, 23, 39);
+        s.Type(23, 39);
         s.ExpectRows("Wild Rose|Wet Paint||||||||");
         Assert.Equal("Second Nature - Polly Vance", s.H.Host.Get("LIST_SUB$[1]"));
         Assert.Equal("1", s.H.Host.Get("STREAMING_ICON_FB[1]"));
@@ -365,7 +365,7 @@ public class PlaylistAndStreamingTests
         Assert.Equal("0", s.H.Host.Get("TIDAL_SEARCH_TYPE_SUBPAGE_FB"));
         s.H.Push("SEARCH");
         s.H.Push("STREAMING_TIDAL_SEARCH_ALBUMS");
-        Type(s, 4, 39);
+        s.Type(4, 39);
         s.ExpectRows("Drift|||||||||");
         s.Tap("SELECT_LIST[1]");
         s.ExpectRows("Drift|Undertow||||||||");
@@ -388,18 +388,5 @@ public class PlaylistAndStreamingTests
     }
 
     /// <summary>Waits until the condition holds (the music server's state, or no handler running).</summary>
-    static void Until(Func<bool> condition)
-    {
-        DateTime end = DateTime.UtcNow.AddSeconds(5);
-        while (!condition() && DateTime.UtcNow < end)
-            Thread.Sleep(10);
-        Assert.True(condition());
-    }
-
-    /// <summary>Presses keyboard keys one after the other (1-26 A-Z, 27-36 0-9, 37 back, 39 enter).</summary>
-    static void Type(FullControlSession s, params int[] keys)
-    {
-        foreach (int key in keys)
-            s.H.Push("KEY[" + key + "]");
-    }
+    static void Until(Func<bool> condition) => Assert.True(Harness.WaitFor(condition, 5000));
 }

@@ -18,12 +18,6 @@ public class SearchAndQueueTests
         s.H.Host.Release(name);
     }
 
-    /// <summary>Keyboard keys: 1-26 are A-Z, 37 backspace, 38 space, 39 enter, 40 apostrophe.</summary>
-    static void Type(FullControlSession s, params int[] keys)
-    {
-        foreach (int key in keys)
-            s.H.Push("KEY[" + key + "]");
-    }
 
     /// <summary>The alpha slider pressed, moved to a value and let go.</summary>
     static void Slide(FullControlSession s, string value)
@@ -69,14 +63,14 @@ public class SearchAndQueueTests
         Assert.Equal("1", s.H.Host.Get("SEARCH_PAGE_FB"));
         // Live, each key searches: "C" lists only names starting with it, not "Recently Added".
         s.H.Host.Push("LIVE_SEARCH");
-        Type(s, 3);
+        s.Type(3);
         s.ExpectRows("Chart Hits|||||||||");
-        Type(s, 37);
+        s.Type(37);
         s.ExpectRows(AllPlaylists);
         s.H.Host.Release("LIVE_SEARCH");
-        Type(s, 4);
+        s.Type(4);
         Assert.Equal("D", s.H.Host.Get("SEARCH_STRING$"));
-        Type(s, 39);
+        s.Type(39);
         s.ExpectRows("Dinner|||||||||");
         s.H.Push("SEARCH");
         s.H.Push("CANCEL_KEYBOARD_ENTRY");
@@ -188,9 +182,9 @@ public class SearchAndQueueTests
         s.H.Push("SELECT_ARTISTS");
         s.H.Expect("LIST$[1]", "Alder Creek");
         s.H.Push("SEARCH");
-        Type(s, 13, 15, 24, 37, 40, 19, 38, 10);
+        s.Type(13, 15, 24, 37, 40, 19, 38, 10);
         Assert.Equal("MO'S J", s.H.Host.Get("SEARCH_STRING$"));
-        Type(s, 39);
+        s.Type(39);
         s.ExpectRows("Mo's Jukebox|||||||||");
     }
 
@@ -201,13 +195,13 @@ public class SearchAndQueueTests
         s.H.Push("SELECT_ARTISTS");
         s.H.Expect("LIST$[1]", "Alder Creek");
         s.H.Push("SEARCH");
-        Type(s, 17, 39);
+        s.Type(17, 39);
         s.H.Expect("POPUP_MESSAGE$", "No search results for: Q");
         Assert.Equal("1", s.H.Host.Get("NO_SEARCH_RESULTS_FB"));
         s.ExpectRows("|||||||||");
         s.H.Expect("NO_SEARCH_RESULTS_FB", "0", 5000);
         s.H.Push("SEARCH");
-        Type(s, 39);
+        s.Type(39);
         s.H.Expect("LIST$[1]", "Alder Creek");
         Assert.Equal("1", s.H.Host.Get("LIST_PAGE_FB"));
     }
@@ -283,7 +277,7 @@ public class SearchAndQueueTests
         using var s = new FullControlSession();
         // While songs are added to a new playlist, an artist row opens all the artist's tracks.
         s.H.Push("NEW_PLAYLIST");
-        Type(s, 13, 9, 24, 39);
+        s.Type(13, 9, 24, 39);
         s.H.Expect("LIST_HEADER$", "Add Songs to 'MIX'");
         s.H.Expect("LIST$[1]", "Alder Creek");
         s.Tap("SELECT_LIST[1]");

@@ -42,7 +42,8 @@ namespace Crestron.Logos.SplusObjects
 
     public class InputChangeHandlerWrapper
     {
-        public InputChangeHandlerWrapper(SplusEventHandler handler, bool allowsHeldRepeat)
+        /// <summary>The modules pass true for some handlers (browse, paging, list rows, INSEED); nothing here depends on it.</summary>
+        public InputChangeHandlerWrapper(SplusEventHandler handler, bool flag)
         {
             Handler = handler;
         }

@@ -1,9 +1,11 @@
 // The processor's part: creates a module by its class name, wires it, starts it, then takes typed
 // commands on standard input and prints every output change as "NAME = value".
 //   dotnet run --project example -- ring-interlock|play-progress|full-control [--wired NAME=COUNT] [--param NAME=VALUE]
-// Commands: push NAME, release NAME, set NAME VALUE (NAME as the module spells it, e.g. OUT[2], LIST$[1]).
+// Commands: push NAME, release NAME, tap NAME (a press of 0.1 s), set NAME VALUE (NAME as the
+// module spells it, e.g. OUT[2], LIST$[1]).
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using ControlProcessor;
 
 static class Program
@@ -48,10 +50,16 @@ static class Program
                     host.Push(words[1]);
                 else if (words.Length == 2 && words[0] == "release")
                     host.Release(words[1]);
+                else if (words.Length == 2 && words[0] == "tap")
+                {
+                    host.Push(words[1]);
+                    Thread.Sleep(100);
+                    host.Release(words[1]);
+                }
                 else if (words.Length >= 2 && words[0] == "set")
                     host.Set(words[1], words.Length == 3 ? words[2] : "");
                 else if (words.Length > 0)
-                    Console.Error.WriteLine("commands: push NAME, release NAME, set NAME VALUE");
+                    Console.Error.WriteLine("commands: push NAME, release NAME, tap NAME, set NAME VALUE");
             }
             catch (ArgumentException e)
             {

@@ -202,19 +202,11 @@ namespace Crestron.Logos.SplusObjects
 
     public class StringOutput : Signal
     {
-        private string shown = "";
-
+        /// <summary>Every write is passed on, the same text again too, as serial signals are.</summary>
         public StringOutput(uint index, SplusObject owner) : base(index, owner)
         {
             Buffer = new CrestronString(int.MaxValue, owner);
-            Buffer.Updated = () =>
-            {
-                string now = Buffer.ToString();
-                if (now == shown)
-                    return;
-                shown = now;
-                RaiseChanged();
-            };
+            Buffer.Updated = RaiseChanged;
         }
 
         /// <summary>The output's text; writing to it passes the text on.</summary>

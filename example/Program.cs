@@ -1,5 +1,6 @@
 // The processor's part: creates a module by its class name, wires it, starts it, then takes typed
-// commands on standard input and prints every output change as "NAME = value".
+// commands on standard input and prints every output change (every write, for string
+// outputs) as "NAME = value".
 //   dotnet run --project example -- ring-interlock|play-progress|full-control [--wired NAME=COUNT] [--param NAME=VALUE]
 // Commands: push NAME, release NAME, tap NAME (a press of 0.1 s), set NAME VALUE (NAME as the
 // module spells it, e.g. OUT[2], LIST$[1]).

@@ -50,6 +50,16 @@ public sealed class FullControlSession : IDisposable
         H.Host.Release(name);
     }
 
+    /// <summary>
+    /// A press let go once its handler is over: the browse handler reads every SELECT_* button,
+    /// and the last one still held wins, so a panel button is let go before the next is pressed.
+    /// </summary>
+    public void Press(string name)
+    {
+        H.Push(name);
+        H.Host.Release(name);
+    }
+
     /// <summary>The list rows 1 to 10 joined by '|'; blank rows stay as empty fields.</summary>
     public string Rows(string name = "LIST$")
     {

@@ -154,8 +154,7 @@ public class FullControlTests
     public void NowPlayingOpensWithTheTrackCloseReturnsAndRefreshSendsTheTextsAgain()
     {
         using var s = new FullControlSession();
-        s.H.Push("SELECT_TRACKS");
-        s.H.Host.Release("SELECT_TRACKS");
+        s.Press("SELECT_TRACKS");
         s.H.Expect("LIST$[2]", "Second Song");
         s.H.Push("LIST_ITEM_PLAY_NOW[2]");
         s.H.Expect("TRACK$", "Second Song");

@@ -374,8 +374,7 @@ public class PlaylistAndStreamingTests
     /// <summary>Opens the streaming chooser's Deezer login and logs in with the Deezer account.</summary>
     static void LogIn(FullControlSession s)
     {
-        s.H.Push("SELECT_STREAMING");
-        s.H.Host.Release("SELECT_STREAMING");
+        s.Press("SELECT_STREAMING");
         s.ExpectRows("Deezer|Tidal||||||||");
         s.Tap("SELECT_LIST[1]");
         s.H.Expect("DEEZER_LOGIN_SUBPAGE_FB", "1");

@@ -8,17 +8,6 @@ public class SearchAndQueueTests
 {
     const string AllPlaylists = "Party|Dinner|Chart Hits|Recently Added|Morning|||||";
 
-    /// <summary>
-    /// A press let go once its handler is over: the browse handler reads every SELECT_* button,
-    /// and the last one still held wins, so a panel button is let go before the next is pressed.
-    /// </summary>
-    static void Press(FullControlSession s, string name)
-    {
-        s.H.Push(name);
-        s.H.Host.Release(name);
-    }
-
-
     /// <summary>The alpha slider pressed, moved to a value and let go.</summary>
     static void Slide(FullControlSession s, string value)
     {
@@ -98,7 +87,7 @@ public class SearchAndQueueTests
     public void PlayNowAndAddToQueueFillTheQueueItShows()
     {
         using var s = new FullControlSession();
-        Press(s, "SELECT_TRACKS");
+        s.Press("SELECT_TRACKS");
         s.H.Expect("LIST$[3]", "Riverbend");
         // Held for over a second, a row opens its options; closing them lowers them again.
         s.H.Host.Push("SELECT_LIST[3]");
@@ -140,15 +129,15 @@ public class SearchAndQueueTests
     {
         using var s = new FullControlSession();
         string quiet = s.H.Host.Get("DEBUG_MESSAGE$");
-        Press(s, "SELECT_ARTISTS");
+        s.Press("SELECT_ARTISTS");
         s.H.Expect("LIST$[1]", "Alder Creek");
         Assert.Equal(quiet, s.H.Host.Get("DEBUG_MESSAGE$"));
         s.H.Set("DEBUG_MODE", "1");
-        Press(s, "SELECT_ARTISTS");
+        s.Press("SELECT_ARTISTS");
         // The last thing logged for an artist list is its total.
         s.H.Expect("DEBUG_MESSAGE$", "Muse Info: 13");
         s.H.Set("DEBUG_MODE", "0");
-        Press(s, "SELECT_ALBUMS");
+        s.Press("SELECT_ALBUMS");
         s.H.Expect("LIST$[1]", "First Light");
         Assert.Equal("Muse Info: 13", s.H.Host.Get("DEBUG_MESSAGE$"));
     }
@@ -223,13 +212,13 @@ public class SearchAndQueueTests
     public void AlphaSliderFiltersPlaylistsAndGenresAndHashListsAllPlaylists()
     {
         using var s = new FullControlSession();
-        Press(s, "SELECT_PLAYLISTS");
+        s.Press("SELECT_PLAYLISTS");
         s.ExpectRows(AllPlaylists);
         Slide(s, "21000");
         s.ExpectRows("Recently Added|||||||||");
         Slide(s, "64000");
         s.ExpectRows(AllPlaylists);
-        Press(s, "SELECT_GENRES");
+        s.Press("SELECT_GENRES");
         s.H.Expect("LIST$[1]", "Pop");
         Slide(s, "21000");
         s.ExpectRows("Rock|||||||||");
@@ -239,7 +228,7 @@ public class SearchAndQueueTests
     public void AlphaSliderInAnAlbumsTracksJumpsInTheAlbumsAndIsNotOfferedInTheQueue()
     {
         using var s = new FullControlSession();
-        Press(s, "SELECT_ALBUMS");
+        s.Press("SELECT_ALBUMS");
         s.H.Expect("LIST$[2]", "Open Water");
         s.Tap("SELECT_LIST[2]");
         s.H.Expect("LIST$[1]", "Riverbend");
@@ -249,7 +238,7 @@ public class SearchAndQueueTests
         // The list is albums again: a row opens that album's tracks.
         s.Tap("SELECT_LIST[1]");
         s.ExpectRows("Oak and Ash|Splinters||||||||");
-        Press(s, "SELECT_PLAYER_QUEUE");
+        s.Press("SELECT_PLAYER_QUEUE");
         s.H.Push("ALPHA_SLIDER_PRESS");
         Assert.Equal("0", s.H.Host.Get("DISPLAY_ALPHA_FB"));
     }
@@ -258,11 +247,11 @@ public class SearchAndQueueTests
     public void PlayNowOfAnAlbumReplacesTheQueueAndAddToQueueOfAnArtistAppends()
     {
         using var s = new FullControlSession();
-        Press(s, "SELECT_ALBUMS");
+        s.Press("SELECT_ALBUMS");
         s.H.Expect("LIST$[2]", "Open Water");
         s.H.Push("LIST_ITEM_PLAY_NOW[2]");
         s.H.Expect("TRACK$", "Riverbend");
-        Press(s, "SELECT_ARTISTS");
+        s.Press("SELECT_ARTISTS");
         s.H.Expect("LIST$[2]", "Aurora Fields");
         s.H.Host.Push("LIST_ITEM_ADD_TO_QUEUE[2]");
         s.H.Expect("POPUP_MESSAGE$", "Successfully added to player queue");

@@ -1,3 +1,4 @@
+using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -21,8 +22,11 @@ public class FullControlConnectTests
         return text.ToString();
     }
 
-    [Fact]
-    public void InitConnectsAndRegistersThePlayerAndDeInitDisconnects()
+    /// <summary>
+    /// Connects the module by INIT to a plain socket that plays the music server. What it sends is
+    /// read once the module's start-up requests are out, about 5 s after connecting.
+    /// </summary>
+    static void Serve(Action<Harness, Socket> session)
     {
         var listener = new TcpListener(IPAddress.Loopback, 32000);
         listener.Start();
@@ -32,6 +36,19 @@ public class FullControlConnectTests
             h.Host.Push("INIT");
             using Socket server = listener.AcceptSocket();
             h.Expect("CONNECTED_FB", "1");
+            session(h, server);
+        }
+        finally
+        {
+            listener.Stop();
+        }
+    }
+
+    [Fact]
+    public void InitConnectsAndRegistersThePlayerAndDeInitDisconnects()
+    {
+        Serve((h, server) =>
+        {
             string sent = ReadUntil(server, "</regForEvents>");
             Assert.StartsWith("<?xml version=\"1.0\" encoding=\"UTF-8\"?><sireq><cid>CR1</cid><fn><regForEvents><id>P1</id></regForEvents></fn></sireq>", sent);
 
@@ -42,10 +59,27 @@ public class FullControlConnectTests
             while (server.Receive(rest) > 0)
             {
             }
-        }
-        finally
+        });
+    }
+
+    [Fact]
+    public void ReplyAfterAnUnfinishedOneLongerThanTheBufferIsStillRead()
+    {
+        Serve((h, server) =>
         {
-            listener.Stop();
-        }
+            server.Send(Encoding.Latin1.GetBytes("<siresp>" + new string('a', 70000)));
+            server.Send(Encoding.Latin1.GetBytes("<siresp><fn><getVersion><mj>5</mj><mi>1</mi><inc>0</inc></getVersion></fn></siresp>"));
+            h.Expect("VERSION$", "5.1.0", 10000);
+        });
+    }
+
+    [Fact]
+    public void ThreeByteCharacterOfANameShowsAsOneQuestionMark()
+    {
+        Serve((h, server) =>
+        {
+            server.Send(Encoding.UTF8.GetBytes("<siresp><fn><getArtists><ar><arid>ar1</arid><arnm>Don\u2019t Stop</arnm></ar></getArtists></fn></siresp>"));
+            h.Expect("LIST$[1]", "Don?t Stop", 10000);
+        });
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using Xunit;
@@ -177,6 +178,23 @@ public class PlaylistAndStreamingTests
         s.H.Expect("TRACK$", "Gleam");
     }
 
+    [Fact]
+    public void DeezerLibraryRowIsTakenOutOfThePlayersLibrary()
+    {
+        using var s = new FullControlSession();
+        LogIn(s);
+        var sent = new StringWriter();
+        s.Server.Log = TextWriter.Synchronized(sent);
+        s.Tap("SELECT_LIST[4]");
+        s.ExpectRows("Gleam|||||||||");
+        Assert.Equal("Deezer - Library", s.H.Host.Get("LIST_HEADER$"));
+        s.H.Push("ADD_DELETE_LIST[1]");
+        Until(() => !s.Server.Library.Deezer.Lists["library"].Contains("dtr001"));
+        s.ExpectRows("|||||||||");
+        // The library is the account the player logged in with.
+        Assert.Contains("<removeDeezerTracksFromLibrary><uids><uid>P1</uid></uids>", sent.ToString());
+    }
+
     // Rules and branches the jobs rest on.
 
     [Fact]
@@ -270,6 +288,13 @@ public class PlaylistAndStreamingTests
         s.Tap("SELECT_LIST[6]");
         s.H.Expect("PLAYLIST_EMPTY_FB", "1");
         s.ExpectRows("|||||||||");
+        // The empty first page leaves the list at its start, so there is no page before it.
+        var sent = new StringWriter();
+        s.Server.Log = TextWriter.Synchronized(sent);
+        s.H.Host.Push("PAGE_UP");
+        Thread.Sleep(300);
+        s.H.Host.Release("PAGE_UP");
+        Assert.DoesNotContain("<getPlaylistTracks>", sent.ToString());
         s.H.Push("PREV_LIST");
         s.H.Expect("LIST$[1]", "Party");
         Assert.Equal("0", s.H.Host.Get("PLAYLIST_EMPTY_FB"));

@@ -105,6 +105,10 @@ public class SearchAndQueueTests
         s.ExpectRows("Second Song|Riverbend||||||||");
         Assert.Equal("Queue", s.H.Host.Get("LIST_HEADER$"));
         Assert.Equal("1", s.H.Host.Get("PLAYER_QUEUE_FB"));
+        // A row of the queue itself is queued once more.
+        s.H.Host.Push("LIST_ITEM_ADD_TO_QUEUE[1]");
+        s.H.Push("SELECT_PLAYER_QUEUE");
+        s.ExpectRows("Second Song|Riverbend|Second Song|||||||");
     }
 
     [Fact]

@@ -172,7 +172,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     // State 31 removes the track in the pressed row from the library and then
                     // rebuilds the same list, so ITEMS[I] must still hold the row's data here,
                     // before the clear calls below wipe it.
-                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><removeDeezerTracksFromLibrary><uids><uid>{1}</uid></uids><trids><trid>{2}</trid></trids></removeDeezerTracksFromLibrary></fn></sireq>" , CLIENT_ID__DOLLAR__ , CLIENT_ID__DOLLAR__ , ITEMS[ I ].STRACKID ) ; 
+                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><removeDeezerTracksFromLibrary><uids><uid>{1}</uid></uids><trids><trid>{2}</trid></trids></removeDeezerTracksFromLibrary></fn></sireq>" , CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , ITEMS[ I ].STRACKID ) ; 
                     __context__.SourceCodeLine = 4584;
                     GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
                     __context__.SourceCodeLine = 4586;
@@ -223,7 +223,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         { 
                         __context__.SourceCodeLine = 4609;
                         // This is the same sequence as state 31, for the other library type.
-                        MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><removeTidalTracksFromLibrary><uids><uid>{1}</uid></uids><trids><trid>{2}</trid></trids></removeTidalTracksFromLibrary></fn></sireq>" , CLIENT_ID__DOLLAR__ , CLIENT_ID__DOLLAR__ , ITEMS[ I ].STRACKID ) ; 
+                        MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><removeTidalTracksFromLibrary><uids><uid>{1}</uid></uids><trids><trid>{2}</trid></trids></removeTidalTracksFromLibrary></fn></sireq>" , CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , ITEMS[ I ].STRACKID ) ; 
                         __context__.SourceCodeLine = 4610;
                         GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
                         __context__.SourceCodeLine = 4612;

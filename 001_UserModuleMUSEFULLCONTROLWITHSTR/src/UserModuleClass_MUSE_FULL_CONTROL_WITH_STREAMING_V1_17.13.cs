@@ -358,9 +358,9 @@ object LIST_ITEM_ADD_TO_QUEUE_OnPush_27 ( Object __EventInfo__ )
             } 
         
         __context__.SourceCodeLine = 6164;
-        // These are the states whose rows are tracks when queueing: the play-now set without 14,
-        // the queue itself; play-now handles 3 separately.
-        if (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 3) )) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 16) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 17) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 12) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 10) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 11) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 9) )) ))))
+        // These are the states whose rows are tracks, the queue (14) among them. Play-now takes
+        // the same set, with 3 in a branch of its own.
+        if (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 3) )) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 16) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 17) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 12) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 10) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 11) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 9) )) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 14) )) ))))
             { 
             __context__.SourceCodeLine = 6165;
             MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><addToPlayer><id>{1}</id><app>on</app><items><trid>{2}</trid></items></addToPlayer></fn></sireq>", CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , ITEMS[ I ].STRACKID ) ; 
@@ -462,8 +462,7 @@ object LIST_ITEM_PLAY_NOW_OnPush_28 ( Object __EventInfo__ )
             } 
         
         __context__.SourceCodeLine = 6220;
-        // These states all send the row's track ID for play-now. State 14 appears only here, not
-        // in the queue handler.
+        // These states all send the row's track ID for play-now.
         if (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 9) )) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 10) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 17) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 16) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 12) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 11) ))))) || Functions.TestForTrue(Functions.BoolToInt( (DATA.ISTATE == 14) ))))) ))))
             { 
             __context__.SourceCodeLine = 6221;

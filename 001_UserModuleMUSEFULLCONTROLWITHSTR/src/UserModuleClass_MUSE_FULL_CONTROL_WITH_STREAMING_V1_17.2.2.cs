@@ -527,12 +527,16 @@ private void PROCESSRX (  SplusExecutionContext __context__, CrestronString ARX_
     
     
     __context__.SourceCodeLine = 2879;
-    // If the buffer would reach 64000 characters, the new data is dropped, so that chunk is lost
-    // and the buffer is not cleared.
+    // If the buffer would reach 64000 characters, the unfinished message it holds can never
+    // complete, so it is dropped and the buffer starts again from the new data.
     if ( Functions.TestForTrue  ( ( Functions.BoolToInt( (Functions.Length( GBUFFER__DOLLAR__ ) + Functions.Length( ARX__DOLLAR__ )) < 64000 ))  ) ) 
         { 
         __context__.SourceCodeLine = 2881;
         GBUFFER__DOLLAR__  .UpdateValue ( GBUFFER__DOLLAR__ + ARX__DOLLAR__  ) ; 
+        } 
+    else 
+        { 
+        GBUFFER__DOLLAR__  .UpdateValue ( ARX__DOLLAR__  ) ; 
         } 
     
     __context__.SourceCodeLine = 2884;

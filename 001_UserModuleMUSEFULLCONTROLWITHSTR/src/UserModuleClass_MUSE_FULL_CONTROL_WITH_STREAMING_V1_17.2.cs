@@ -248,11 +248,10 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             {
             
             __context__.SourceCodeLine = 577;
-            // Takes only the second byte of the string and adds 64 to it; every other byte is
-            // ignored. For a two-byte sequence whose second byte is 0xA9 (169), the result is the
-            // single character 233. A string shorter than two characters gives no meaningful
-            // second byte.
-            return ( Functions.Chr( (int)( Byte( SUTF8, (int)( 2 ) ) ) + 64 ) ) ; 
+            // Rebuilds the code point of the two-byte sequence in the first two bytes, as
+            // FUNCFORMATUTF8 does: 0xC3 0xA9 gives the single character 233, 0xC2 0xA9 gives 169.
+            // A string shorter than two characters gives no meaningful second byte.
+            return ( Functions.Chr( (Mod( Byte( SUTF8, (int)( 1 ) ), (int)( 32 ) ) * 64) + Mod( Byte( SUTF8, (int)( 2 ) ), (int)( 64 ) ) ) ) ; 
             
             }
             
@@ -289,9 +288,10 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 __context__.SourceCodeLine = 614;
                 // A byte above 193 is treated as the lead byte of a two-byte UTF-8 sequence; the
                 // pair is rebuilt into one code point and written as a numeric character
-                // reference. Lead bytes of three- and four-byte sequences also pass this test but
-                // are decoded as if they were two-byte.
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ((Byte( SUTF8 , (int)( I ) ) > 193)))  ) ) 
+                // reference. 226 ("â") leads the three-byte punctuation such as curly quotes and
+                // dashes, and is left to its own branch below. Lead bytes of other three- and
+                // four-byte sequences also pass this test but are decoded as if they were two-byte.
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ((Byte( SUTF8 , (int)( I ) ) > 193) && (Byte( SUTF8 , (int)( I ) ) != 226)))  ) ) 
                     {
                     __context__.SourceCodeLine = 616;
                     J = (ushort) ( Byte( SUTF8 , (int)( I ) ) ) ; 
@@ -382,11 +382,8 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                         __context__.SourceCodeLine = 663;
                                         // A lead character of this value is replaced by a single
                                         // "?" and the next two input characters are skipped (2
-                                        // here plus the loop increment). Because a byte of this
-                                        // value is also above 193, the first test in the loop
-                                        // catches it first whenever it arrives as a raw byte, so
-                                        // this branch only sees text that reached it some other
-                                        // way.
+                                        // here plus the loop increment), so a three-byte
+                                        // sequence such as a curly quote shows as one "?".
                                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ((Functions.Mid( SUTF8 , (int)( I ) , (int)( 1 ) ) == "â")))  ) ) 
                                             { 
                                             __context__.SourceCodeLine = 665;

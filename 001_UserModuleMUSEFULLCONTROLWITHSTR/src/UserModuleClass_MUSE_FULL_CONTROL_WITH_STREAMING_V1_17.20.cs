@@ -362,10 +362,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                 {
                                                 __context__.SourceCodeLine = 8158;
                                                 // For a 600-character message, slices start at 1,
-                                                // 256 and 511. Because the test is IDX < length, a
-                                                // message of one character or less produces no
-                                                // output.
-                                                while ( Functions.TestForTrue  ( ( Functions.BoolToInt (IDX < Functions.Length( AARGS.Data )))  ) ) 
+                                                // 256 and 511; a 256-character message ends with a
+                                                // one-character slice at 256.
+                                                while ( Functions.TestForTrue  ( ( Functions.BoolToInt (IDX <= Functions.Length( AARGS.Data )))  ) ) 
                                                     { 
                                                     __context__.SourceCodeLine = 8160;
                                                     FUNCDEBUG (  __context__ , Functions.Mid( AARGS.Data, (int)( IDX ), (int)( 255 ) ) ) ; 

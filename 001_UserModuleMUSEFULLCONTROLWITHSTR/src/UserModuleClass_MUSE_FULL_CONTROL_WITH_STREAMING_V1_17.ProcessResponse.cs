@@ -30,7 +30,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 // Positions are 1-based. The reply is logged in slices of 255 characters. For
                 // example, a 600-character reply is logged from positions 1, 256 and 511, and the
                 // last slice is 90 characters long.
-                while (IPOS < Functions.Length(ASRESPONSE__DOLLAR__))
+                while (IPOS <= Functions.Length(ASRESPONSE__DOLLAR__))
                 {
                     FUNCDEBUG(__context__, Functions.Mid(ASRESPONSE__DOLLAR__, IPOS, 255));
                     IPOS += 255;
@@ -478,7 +478,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             // popup is shown.
             if (Functions.Find("getDeezerAlbumTracks", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<trnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
@@ -529,7 +529,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     // getPlaylistTracks reply. It is never cleared here.
                     if (DATA.IMUSELISTPOS == 0 && Functions.Find("</getPlaylistTracks>", ASRESPONSE__DOLLAR__) > 0)
                         PLAYLIST_EMPTY_FB.Value = 1;
-                    DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                    DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                     return;
                 }
             }
@@ -547,101 +547,101 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
 
             // The remaining checks down to the radio stations all follow the same rule: when a
             // page comes back with none of its expected name tags, the paging position goes back
-            // by one list size and the reply is not processed further.
+            // by one list size, but not past 0, and the reply is not processed further.
             if (Functions.Find("getTracksByType", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<trnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if (Functions.Find("getDeezerGenreLatestAlbums", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<alnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if (Functions.Find("getDeezerTrackChart", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<trnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if (Functions.Find("getDeezerAlbumChart", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<alnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if (Functions.Find("getDeezerArtistChart", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<arnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if (Functions.Find("getDeezerPlaylistChart", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<plnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if (Functions.Find("getTidalCategoryAlbums", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<alnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if (Functions.Find("getTidalRisingAlbums", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<alnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if (Functions.Find("getTidalCategoryTracks", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<trnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if (Functions.Find("getTidalRisingTracks", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<trnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if (Functions.Find("getTidalCategoryPlaylists", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<plnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if (Functions.Find("getTidalAlbumTracks", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<trnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if (Functions.Find("getTidalPlaylistTracks", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<trnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if (Functions.Find("getArtists", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<arnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if ((Functions.Find("getAlbums", ASRESPONSE__DOLLAR__) > 0 || Functions.Find("getArtistAlbums", ASRESPONSE__DOLLAR__) > 0)
                 && Functions.Find("<alnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if (Functions.Find("getGenres", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<grnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
@@ -650,19 +650,19 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             if ((Functions.Find("getPlaylists3", ASRESPONSE__DOLLAR__) > 0 || Functions.Find("getPlaylists", ASRESPONSE__DOLLAR__) > 0)
                 && Functions.Find("<plnm>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if (Functions.Find("getComposers2", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<cp>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 
             if (Functions.Find("getRadioStations", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<rstn>", ASRESPONSE__DOLLAR__) == 0)
             {
-                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS - DATA.ILISTSIZE);
+                DATA.IMUSELISTPOS = (ushort)(DATA.IMUSELISTPOS >= DATA.ILISTSIZE ? DATA.IMUSELISTPOS - DATA.ILISTSIZE : 0);
                 return;
             }
 

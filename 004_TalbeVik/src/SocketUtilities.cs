@@ -418,8 +418,10 @@ namespace TalbeVik
             {
                 mServer.DisconnectAll();
                 mServer.Stop();
-                // Waiting again after Stop lets a new client connect without calling Start again.
-                mServer.WaitForConnectionAsync(HandleConnection);
+                // Waiting again after Stop lets a new client connect without calling Start again,
+                // unless the server itself was stopped.
+                if (mRunning)
+                    mServer.WaitForConnectionAsync(HandleConnection);
             }
 
 

@@ -49,155 +49,155 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             // Digital input joins run from 0 upward, and each one is added to the input list under
             // the same number it was constructed with. The two numbers must stay equal, or the
             // lookup by join returns the wrong signal.
-            INIT = new DigitalInput( 0, this );
-            m_DigitalInputList.Add( 0, INIT );
+            INIT = new DigitalInput( INIT__DigitalInput__, this );
+            m_DigitalInputList.Add( INIT__DigitalInput__, INIT );
             
-            DE_INIT = new DigitalInput( 1, this );
-            m_DigitalInputList.Add( 1, DE_INIT );
+            DE_INIT = new DigitalInput( DE_INIT__DigitalInput__, this );
+            m_DigitalInputList.Add( DE_INIT__DigitalInput__, DE_INIT );
             
-            REFRESH = new DigitalInput( 2, this );
-            m_DigitalInputList.Add( 2, REFRESH );
+            REFRESH = new DigitalInput( REFRESH__DigitalInput__, this );
+            m_DigitalInputList.Add( REFRESH__DigitalInput__, REFRESH );
             
-            SELECT_ARTISTS = new DigitalInput( 3, this );
-            m_DigitalInputList.Add( 3, SELECT_ARTISTS );
+            SELECT_ARTISTS = new DigitalInput( SELECT_ARTISTS__DigitalInput__, this );
+            m_DigitalInputList.Add( SELECT_ARTISTS__DigitalInput__, SELECT_ARTISTS );
             
-            SELECT_ALBUMS = new DigitalInput( 4, this );
-            m_DigitalInputList.Add( 4, SELECT_ALBUMS );
+            SELECT_ALBUMS = new DigitalInput( SELECT_ALBUMS__DigitalInput__, this );
+            m_DigitalInputList.Add( SELECT_ALBUMS__DigitalInput__, SELECT_ALBUMS );
             
-            SELECT_TRACKS = new DigitalInput( 5, this );
-            m_DigitalInputList.Add( 5, SELECT_TRACKS );
+            SELECT_TRACKS = new DigitalInput( SELECT_TRACKS__DigitalInput__, this );
+            m_DigitalInputList.Add( SELECT_TRACKS__DigitalInput__, SELECT_TRACKS );
             
-            SELECT_PLAYLISTS = new DigitalInput( 6, this );
-            m_DigitalInputList.Add( 6, SELECT_PLAYLISTS );
+            SELECT_PLAYLISTS = new DigitalInput( SELECT_PLAYLISTS__DigitalInput__, this );
+            m_DigitalInputList.Add( SELECT_PLAYLISTS__DigitalInput__, SELECT_PLAYLISTS );
             
-            SELECT_GENRES = new DigitalInput( 7, this );
-            m_DigitalInputList.Add( 7, SELECT_GENRES );
+            SELECT_GENRES = new DigitalInput( SELECT_GENRES__DigitalInput__, this );
+            m_DigitalInputList.Add( SELECT_GENRES__DigitalInput__, SELECT_GENRES );
             
-            SELECT_RADIO = new DigitalInput( 8, this );
-            m_DigitalInputList.Add( 8, SELECT_RADIO );
+            SELECT_RADIO = new DigitalInput( SELECT_RADIO__DigitalInput__, this );
+            m_DigitalInputList.Add( SELECT_RADIO__DigitalInput__, SELECT_RADIO );
             
-            SELECT_COMPOSERS = new DigitalInput( 9, this );
-            m_DigitalInputList.Add( 9, SELECT_COMPOSERS );
+            SELECT_COMPOSERS = new DigitalInput( SELECT_COMPOSERS__DigitalInput__, this );
+            m_DigitalInputList.Add( SELECT_COMPOSERS__DigitalInput__, SELECT_COMPOSERS );
             
-            SELECT_PLAYER_QUEUE = new DigitalInput( 10, this );
-            m_DigitalInputList.Add( 10, SELECT_PLAYER_QUEUE );
+            SELECT_PLAYER_QUEUE = new DigitalInput( SELECT_PLAYER_QUEUE__DigitalInput__, this );
+            m_DigitalInputList.Add( SELECT_PLAYER_QUEUE__DigitalInput__, SELECT_PLAYER_QUEUE );
             
-            PAGE_UP = new DigitalInput( 11, this );
-            m_DigitalInputList.Add( 11, PAGE_UP );
+            PAGE_UP = new DigitalInput( PAGE_UP__DigitalInput__, this );
+            m_DigitalInputList.Add( PAGE_UP__DigitalInput__, PAGE_UP );
             
-            PAGE_DOWN = new DigitalInput( 12, this );
-            m_DigitalInputList.Add( 12, PAGE_DOWN );
+            PAGE_DOWN = new DigitalInput( PAGE_DOWN__DigitalInput__, this );
+            m_DigitalInputList.Add( PAGE_DOWN__DigitalInput__, PAGE_DOWN );
             
-            SECOND_PAGE_UP = new DigitalInput( 13, this );
-            m_DigitalInputList.Add( 13, SECOND_PAGE_UP );
+            SECOND_PAGE_UP = new DigitalInput( SECOND_PAGE_UP__DigitalInput__, this );
+            m_DigitalInputList.Add( SECOND_PAGE_UP__DigitalInput__, SECOND_PAGE_UP );
             
-            SECOND_PAGE_DOWN = new DigitalInput( 14, this );
-            m_DigitalInputList.Add( 14, SECOND_PAGE_DOWN );
+            SECOND_PAGE_DOWN = new DigitalInput( SECOND_PAGE_DOWN__DigitalInput__, this );
+            m_DigitalInputList.Add( SECOND_PAGE_DOWN__DigitalInput__, SECOND_PAGE_DOWN );
             
-            SINGLE_UP = new DigitalInput( 15, this );
-            m_DigitalInputList.Add( 15, SINGLE_UP );
+            SINGLE_UP = new DigitalInput( SINGLE_UP__DigitalInput__, this );
+            m_DigitalInputList.Add( SINGLE_UP__DigitalInput__, SINGLE_UP );
             
-            SINGLE_DOWN = new DigitalInput( 16, this );
-            m_DigitalInputList.Add( 16, SINGLE_DOWN );
+            SINGLE_DOWN = new DigitalInput( SINGLE_DOWN__DigitalInput__, this );
+            m_DigitalInputList.Add( SINGLE_DOWN__DigitalInput__, SINGLE_DOWN );
             
-            PLAY = new DigitalInput( 17, this );
-            m_DigitalInputList.Add( 17, PLAY );
+            PLAY = new DigitalInput( PLAY__DigitalInput__, this );
+            m_DigitalInputList.Add( PLAY__DigitalInput__, PLAY );
             
-            STOP = new DigitalInput( 18, this );
-            m_DigitalInputList.Add( 18, STOP );
+            STOP = new DigitalInput( STOP__DigitalInput__, this );
+            m_DigitalInputList.Add( STOP__DigitalInput__, STOP );
             
-            PAUSE = new DigitalInput( 19, this );
-            m_DigitalInputList.Add( 19, PAUSE );
+            PAUSE = new DigitalInput( PAUSE__DigitalInput__, this );
+            m_DigitalInputList.Add( PAUSE__DigitalInput__, PAUSE );
             
-            PREV = new DigitalInput( 20, this );
-            m_DigitalInputList.Add( 20, PREV );
+            PREV = new DigitalInput( PREV__DigitalInput__, this );
+            m_DigitalInputList.Add( PREV__DigitalInput__, PREV );
             
-            NEXT = new DigitalInput( 21, this );
-            m_DigitalInputList.Add( 21, NEXT );
+            NEXT = new DigitalInput( NEXT__DigitalInput__, this );
+            m_DigitalInputList.Add( NEXT__DigitalInput__, NEXT );
             
-            SHUFFLE_ON = new DigitalInput( 22, this );
-            m_DigitalInputList.Add( 22, SHUFFLE_ON );
+            SHUFFLE_ON = new DigitalInput( SHUFFLE_ON__DigitalInput__, this );
+            m_DigitalInputList.Add( SHUFFLE_ON__DigitalInput__, SHUFFLE_ON );
             
-            SHUFFLE_OFF = new DigitalInput( 23, this );
-            m_DigitalInputList.Add( 23, SHUFFLE_OFF );
+            SHUFFLE_OFF = new DigitalInput( SHUFFLE_OFF__DigitalInput__, this );
+            m_DigitalInputList.Add( SHUFFLE_OFF__DigitalInput__, SHUFFLE_OFF );
             
-            REPEAT_OFF = new DigitalInput( 24, this );
-            m_DigitalInputList.Add( 24, REPEAT_OFF );
+            REPEAT_OFF = new DigitalInput( REPEAT_OFF__DigitalInput__, this );
+            m_DigitalInputList.Add( REPEAT_OFF__DigitalInput__, REPEAT_OFF );
             
-            REPEAT_ITEM = new DigitalInput( 25, this );
-            m_DigitalInputList.Add( 25, REPEAT_ITEM );
+            REPEAT_ITEM = new DigitalInput( REPEAT_ITEM__DigitalInput__, this );
+            m_DigitalInputList.Add( REPEAT_ITEM__DigitalInput__, REPEAT_ITEM );
             
-            REPEAT_ALL = new DigitalInput( 26, this );
-            m_DigitalInputList.Add( 26, REPEAT_ALL );
+            REPEAT_ALL = new DigitalInput( REPEAT_ALL__DigitalInput__, this );
+            m_DigitalInputList.Add( REPEAT_ALL__DigitalInput__, REPEAT_ALL );
             
-            PREV_LIST = new DigitalInput( 27, this );
-            m_DigitalInputList.Add( 27, PREV_LIST );
+            PREV_LIST = new DigitalInput( PREV_LIST__DigitalInput__, this );
+            m_DigitalInputList.Add( PREV_LIST__DigitalInput__, PREV_LIST );
             
-            NOW_PLAYING = new DigitalInput( 28, this );
-            m_DigitalInputList.Add( 28, NOW_PLAYING );
+            NOW_PLAYING = new DigitalInput( NOW_PLAYING__DigitalInput__, this );
+            m_DigitalInputList.Add( NOW_PLAYING__DigitalInput__, NOW_PLAYING );
             
-            CLOSE_NOW_PLAYING = new DigitalInput( 29, this );
-            m_DigitalInputList.Add( 29, CLOSE_NOW_PLAYING );
+            CLOSE_NOW_PLAYING = new DigitalInput( CLOSE_NOW_PLAYING__DigitalInput__, this );
+            m_DigitalInputList.Add( CLOSE_NOW_PLAYING__DigitalInput__, CLOSE_NOW_PLAYING );
             
-            SEARCH = new DigitalInput( 30, this );
-            m_DigitalInputList.Add( 30, SEARCH );
+            SEARCH = new DigitalInput( SEARCH__DigitalInput__, this );
+            m_DigitalInputList.Add( SEARCH__DigitalInput__, SEARCH );
             
-            LIVE_SEARCH = new DigitalInput( 31, this );
-            m_DigitalInputList.Add( 31, LIVE_SEARCH );
+            LIVE_SEARCH = new DigitalInput( LIVE_SEARCH__DigitalInput__, this );
+            m_DigitalInputList.Add( LIVE_SEARCH__DigitalInput__, LIVE_SEARCH );
             
-            ALPHA_SLIDER_PRESS = new DigitalInput( 32, this );
-            m_DigitalInputList.Add( 32, ALPHA_SLIDER_PRESS );
+            ALPHA_SLIDER_PRESS = new DigitalInput( ALPHA_SLIDER_PRESS__DigitalInput__, this );
+            m_DigitalInputList.Add( ALPHA_SLIDER_PRESS__DigitalInput__, ALPHA_SLIDER_PRESS );
             
-            CLOSE_LIST_ITEM_SUBPAGES = new DigitalInput( 33, this );
-            m_DigitalInputList.Add( 33, CLOSE_LIST_ITEM_SUBPAGES );
+            CLOSE_LIST_ITEM_SUBPAGES = new DigitalInput( CLOSE_LIST_ITEM_SUBPAGES__DigitalInput__, this );
+            m_DigitalInputList.Add( CLOSE_LIST_ITEM_SUBPAGES__DigitalInput__, CLOSE_LIST_ITEM_SUBPAGES );
             
-            SAVE_COPY = new DigitalInput( 34, this );
-            m_DigitalInputList.Add( 34, SAVE_COPY );
+            SAVE_COPY = new DigitalInput( SAVE_COPY__DigitalInput__, this );
+            m_DigitalInputList.Add( SAVE_COPY__DigitalInput__, SAVE_COPY );
             
-            NEW_PLAYLIST = new DigitalInput( 35, this );
-            m_DigitalInputList.Add( 35, NEW_PLAYLIST );
+            NEW_PLAYLIST = new DigitalInput( NEW_PLAYLIST__DigitalInput__, this );
+            m_DigitalInputList.Add( NEW_PLAYLIST__DigitalInput__, NEW_PLAYLIST );
             
-            CLEAR_PLAYLIST = new DigitalInput( 36, this );
-            m_DigitalInputList.Add( 36, CLEAR_PLAYLIST );
+            CLEAR_PLAYLIST = new DigitalInput( CLEAR_PLAYLIST__DigitalInput__, this );
+            m_DigitalInputList.Add( CLEAR_PLAYLIST__DigitalInput__, CLEAR_PLAYLIST );
             
-            DELETE_PLAYLIST = new DigitalInput( 37, this );
-            m_DigitalInputList.Add( 37, DELETE_PLAYLIST );
+            DELETE_PLAYLIST = new DigitalInput( DELETE_PLAYLIST__DigitalInput__, this );
+            m_DigitalInputList.Add( DELETE_PLAYLIST__DigitalInput__, DELETE_PLAYLIST );
             
-            RENAME_PLAYLIST = new DigitalInput( 38, this );
-            m_DigitalInputList.Add( 38, RENAME_PLAYLIST );
+            RENAME_PLAYLIST = new DigitalInput( RENAME_PLAYLIST__DigitalInput__, this );
+            m_DigitalInputList.Add( RENAME_PLAYLIST__DigitalInput__, RENAME_PLAYLIST );
             
-            CONFIRM = new DigitalInput( 39, this );
-            m_DigitalInputList.Add( 39, CONFIRM );
+            CONFIRM = new DigitalInput( CONFIRM__DigitalInput__, this );
+            m_DigitalInputList.Add( CONFIRM__DigitalInput__, CONFIRM );
             
-            CANCEL = new DigitalInput( 40, this );
-            m_DigitalInputList.Add( 40, CANCEL );
+            CANCEL = new DigitalInput( CANCEL__DigitalInput__, this );
+            m_DigitalInputList.Add( CANCEL__DigitalInput__, CANCEL );
             
-            SHOW_PLAYING_PROGRESS = new DigitalInput( 41, this );
-            m_DigitalInputList.Add( 41, SHOW_PLAYING_PROGRESS );
+            SHOW_PLAYING_PROGRESS = new DigitalInput( SHOW_PLAYING_PROGRESS__DigitalInput__, this );
+            m_DigitalInputList.Add( SHOW_PLAYING_PROGRESS__DigitalInput__, SHOW_PLAYING_PROGRESS );
             
-            CANCEL_KEYBOARD_ENTRY = new DigitalInput( 42, this );
-            m_DigitalInputList.Add( 42, CANCEL_KEYBOARD_ENTRY );
+            CANCEL_KEYBOARD_ENTRY = new DigitalInput( CANCEL_KEYBOARD_ENTRY__DigitalInput__, this );
+            m_DigitalInputList.Add( CANCEL_KEYBOARD_ENTRY__DigitalInput__, CANCEL_KEYBOARD_ENTRY );
             
-            REQUEST_TIME = new DigitalInput( 43, this );
-            m_DigitalInputList.Add( 43, REQUEST_TIME );
+            REQUEST_TIME = new DigitalInput( REQUEST_TIME__DigitalInput__, this );
+            m_DigitalInputList.Add( REQUEST_TIME__DigitalInput__, REQUEST_TIME );
             
-            STREAMING_LOGIN_DEEZER = new DigitalInput( 44, this );
-            m_DigitalInputList.Add( 44, STREAMING_LOGIN_DEEZER );
+            STREAMING_LOGIN_DEEZER = new DigitalInput( STREAMING_LOGIN_DEEZER__DigitalInput__, this );
+            m_DigitalInputList.Add( STREAMING_LOGIN_DEEZER__DigitalInput__, STREAMING_LOGIN_DEEZER );
             
-            STREAMING_LOGIN_TIDAL = new DigitalInput( 45, this );
-            m_DigitalInputList.Add( 45, STREAMING_LOGIN_TIDAL );
+            STREAMING_LOGIN_TIDAL = new DigitalInput( STREAMING_LOGIN_TIDAL__DigitalInput__, this );
+            m_DigitalInputList.Add( STREAMING_LOGIN_TIDAL__DigitalInput__, STREAMING_LOGIN_TIDAL );
             
-            SELECT_STREAMING = new DigitalInput( 46, this );
-            m_DigitalInputList.Add( 46, SELECT_STREAMING );
+            SELECT_STREAMING = new DigitalInput( SELECT_STREAMING__DigitalInput__, this );
+            m_DigitalInputList.Add( SELECT_STREAMING__DigitalInput__, SELECT_STREAMING );
             
-            STREAMING_DEEZER_SEARCH_ARTISTS = new DigitalInput( 47, this );
-            m_DigitalInputList.Add( 47, STREAMING_DEEZER_SEARCH_ARTISTS );
+            STREAMING_DEEZER_SEARCH_ARTISTS = new DigitalInput( STREAMING_DEEZER_SEARCH_ARTISTS__DigitalInput__, this );
+            m_DigitalInputList.Add( STREAMING_DEEZER_SEARCH_ARTISTS__DigitalInput__, STREAMING_DEEZER_SEARCH_ARTISTS );
             
-            STREAMING_DEEZER_SEARCH_ALBUMS = new DigitalInput( 48, this );
-            m_DigitalInputList.Add( 48, STREAMING_DEEZER_SEARCH_ALBUMS );
+            STREAMING_DEEZER_SEARCH_ALBUMS = new DigitalInput( STREAMING_DEEZER_SEARCH_ALBUMS__DigitalInput__, this );
+            m_DigitalInputList.Add( STREAMING_DEEZER_SEARCH_ALBUMS__DigitalInput__, STREAMING_DEEZER_SEARCH_ALBUMS );
             
-            STREAMING_DEEZER_SEARCH_TRACKS = new DigitalInput( 49, this );
-            m_DigitalInputList.Add( 49, STREAMING_DEEZER_SEARCH_TRACKS );
+            STREAMING_DEEZER_SEARCH_TRACKS = new DigitalInput( STREAMING_DEEZER_SEARCH_TRACKS__DigitalInput__, this );
+            m_DigitalInputList.Add( STREAMING_DEEZER_SEARCH_TRACKS__DigitalInput__, STREAMING_DEEZER_SEARCH_TRACKS );
             
             // From here some joins come from named constants rather than literals. They must not
             // collide with the literal joins on either side, 49 and 53.
@@ -211,8 +211,8 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             m_DigitalInputList.Add( STREAMING_TIDAL_SEARCH_ARTISTS__DigitalInput__, STREAMING_TIDAL_SEARCH_ARTISTS );
             
             // This join is a literal 53, in between joins given by constants.
-            STREAMING_TIDAL_SEARCH_ALBUMS = new DigitalInput( 53, this );
-            m_DigitalInputList.Add( 53, STREAMING_TIDAL_SEARCH_ALBUMS );
+            STREAMING_TIDAL_SEARCH_ALBUMS = new DigitalInput( STREAMING_TIDAL_SEARCH_ALBUMS__DigitalInput__, this );
+            m_DigitalInputList.Add( STREAMING_TIDAL_SEARCH_ALBUMS__DigitalInput__, STREAMING_TIDAL_SEARCH_ALBUMS );
             
             STREAMING_TIDAL_SEARCH_TRACKS = new DigitalInput( STREAMING_TIDAL_SEARCH_TRACKS__DigitalInput__, this );
             m_DigitalInputList.Add( STREAMING_TIDAL_SEARCH_TRACKS__DigitalInput__, STREAMING_TIDAL_SEARCH_TRACKS );
@@ -231,8 +231,8 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             
             // A literal 59 sits among joins set by constants. Keep it unique if those constants
             // change.
-            STREAMING_SETTINGS_LOGOUT = new DigitalInput( 59, this );
-            m_DigitalInputList.Add( 59, STREAMING_SETTINGS_LOGOUT );
+            STREAMING_SETTINGS_LOGOUT = new DigitalInput( STREAMING_SETTINGS_LOGOUT__DigitalInput__, this );
+            m_DigitalInputList.Add( STREAMING_SETTINGS_LOGOUT__DigitalInput__, STREAMING_SETTINGS_LOGOUT );
             
             STREAMING_SETTINGS_CANCEL = new DigitalInput( STREAMING_SETTINGS_CANCEL__DigitalInput__, this );
             m_DigitalInputList.Add( STREAMING_SETTINGS_CANCEL__DigitalInput__, STREAMING_SETTINGS_CANCEL );
@@ -320,159 +320,159 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             
             // Digital output joins 0–48 are single signals. Per-row arrays follow from 49, so a
             // new single output must not take 49 or higher without moving the arrays.
-            CONNECTED_FB = new DigitalOutput( 0, this );
-            m_DigitalOutputList.Add( 0, CONNECTED_FB );
+            CONNECTED_FB = new DigitalOutput( CONNECTED_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( CONNECTED_FB__DigitalOutput__, CONNECTED_FB );
             
-            PLAY_FB = new DigitalOutput( 1, this );
-            m_DigitalOutputList.Add( 1, PLAY_FB );
+            PLAY_FB = new DigitalOutput( PLAY_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( PLAY_FB__DigitalOutput__, PLAY_FB );
             
-            PAUSE_FB = new DigitalOutput( 2, this );
-            m_DigitalOutputList.Add( 2, PAUSE_FB );
+            PAUSE_FB = new DigitalOutput( PAUSE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( PAUSE_FB__DigitalOutput__, PAUSE_FB );
             
-            SHUFFLE_ON_FB = new DigitalOutput( 3, this );
-            m_DigitalOutputList.Add( 3, SHUFFLE_ON_FB );
+            SHUFFLE_ON_FB = new DigitalOutput( SHUFFLE_ON_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( SHUFFLE_ON_FB__DigitalOutput__, SHUFFLE_ON_FB );
             
-            SHUFFLE_OFF_FB = new DigitalOutput( 4, this );
-            m_DigitalOutputList.Add( 4, SHUFFLE_OFF_FB );
+            SHUFFLE_OFF_FB = new DigitalOutput( SHUFFLE_OFF_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( SHUFFLE_OFF_FB__DigitalOutput__, SHUFFLE_OFF_FB );
             
-            REPEAT_OFF_FB = new DigitalOutput( 5, this );
-            m_DigitalOutputList.Add( 5, REPEAT_OFF_FB );
+            REPEAT_OFF_FB = new DigitalOutput( REPEAT_OFF_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( REPEAT_OFF_FB__DigitalOutput__, REPEAT_OFF_FB );
             
-            REPEAT_ITEM_FB = new DigitalOutput( 6, this );
-            m_DigitalOutputList.Add( 6, REPEAT_ITEM_FB );
+            REPEAT_ITEM_FB = new DigitalOutput( REPEAT_ITEM_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( REPEAT_ITEM_FB__DigitalOutput__, REPEAT_ITEM_FB );
             
-            REPEAT_ALL_FB = new DigitalOutput( 7, this );
-            m_DigitalOutputList.Add( 7, REPEAT_ALL_FB );
+            REPEAT_ALL_FB = new DigitalOutput( REPEAT_ALL_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( REPEAT_ALL_FB__DigitalOutput__, REPEAT_ALL_FB );
             
-            NOW_PLAYING_PAGE_FB = new DigitalOutput( 8, this );
-            m_DigitalOutputList.Add( 8, NOW_PLAYING_PAGE_FB );
+            NOW_PLAYING_PAGE_FB = new DigitalOutput( NOW_PLAYING_PAGE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( NOW_PLAYING_PAGE_FB__DigitalOutput__, NOW_PLAYING_PAGE_FB );
             
-            NOW_PLAYING_RADIO_PAGE_FB = new DigitalOutput( 9, this );
-            m_DigitalOutputList.Add( 9, NOW_PLAYING_RADIO_PAGE_FB );
+            NOW_PLAYING_RADIO_PAGE_FB = new DigitalOutput( NOW_PLAYING_RADIO_PAGE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( NOW_PLAYING_RADIO_PAGE_FB__DigitalOutput__, NOW_PLAYING_RADIO_PAGE_FB );
             
-            LIST_PAGE_FB = new DigitalOutput( 10, this );
-            m_DigitalOutputList.Add( 10, LIST_PAGE_FB );
+            LIST_PAGE_FB = new DigitalOutput( LIST_PAGE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( LIST_PAGE_FB__DigitalOutput__, LIST_PAGE_FB );
             
-            AIRPLAY_PAGE_FB = new DigitalOutput( 11, this );
-            m_DigitalOutputList.Add( 11, AIRPLAY_PAGE_FB );
+            AIRPLAY_PAGE_FB = new DigitalOutput( AIRPLAY_PAGE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( AIRPLAY_PAGE_FB__DigitalOutput__, AIRPLAY_PAGE_FB );
             
-            SEARCH_PAGE_FB = new DigitalOutput( 12, this );
-            m_DigitalOutputList.Add( 12, SEARCH_PAGE_FB );
+            SEARCH_PAGE_FB = new DigitalOutput( SEARCH_PAGE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( SEARCH_PAGE_FB__DigitalOutput__, SEARCH_PAGE_FB );
             
-            LIST_EDIT_PAGE_FB = new DigitalOutput( 13, this );
-            m_DigitalOutputList.Add( 13, LIST_EDIT_PAGE_FB );
+            LIST_EDIT_PAGE_FB = new DigitalOutput( LIST_EDIT_PAGE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( LIST_EDIT_PAGE_FB__DigitalOutput__, LIST_EDIT_PAGE_FB );
             
-            DISPLAY_ALPHA_FB = new DigitalOutput( 14, this );
-            m_DigitalOutputList.Add( 14, DISPLAY_ALPHA_FB );
+            DISPLAY_ALPHA_FB = new DigitalOutput( DISPLAY_ALPHA_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( DISPLAY_ALPHA_FB__DigitalOutput__, DISPLAY_ALPHA_FB );
             
-            ARTISTS_FB = new DigitalOutput( 15, this );
-            m_DigitalOutputList.Add( 15, ARTISTS_FB );
+            ARTISTS_FB = new DigitalOutput( ARTISTS_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( ARTISTS_FB__DigitalOutput__, ARTISTS_FB );
             
-            ALBUMS_FB = new DigitalOutput( 16, this );
-            m_DigitalOutputList.Add( 16, ALBUMS_FB );
+            ALBUMS_FB = new DigitalOutput( ALBUMS_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( ALBUMS_FB__DigitalOutput__, ALBUMS_FB );
             
-            TRACKS_FB = new DigitalOutput( 17, this );
-            m_DigitalOutputList.Add( 17, TRACKS_FB );
+            TRACKS_FB = new DigitalOutput( TRACKS_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( TRACKS_FB__DigitalOutput__, TRACKS_FB );
             
-            PLAYLISTS_FB = new DigitalOutput( 18, this );
-            m_DigitalOutputList.Add( 18, PLAYLISTS_FB );
+            PLAYLISTS_FB = new DigitalOutput( PLAYLISTS_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( PLAYLISTS_FB__DigitalOutput__, PLAYLISTS_FB );
             
-            GENRES_FB = new DigitalOutput( 19, this );
-            m_DigitalOutputList.Add( 19, GENRES_FB );
+            GENRES_FB = new DigitalOutput( GENRES_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( GENRES_FB__DigitalOutput__, GENRES_FB );
             
-            RADIO_FB = new DigitalOutput( 20, this );
-            m_DigitalOutputList.Add( 20, RADIO_FB );
+            RADIO_FB = new DigitalOutput( RADIO_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( RADIO_FB__DigitalOutput__, RADIO_FB );
             
-            COMPOSERS_FB = new DigitalOutput( 21, this );
-            m_DigitalOutputList.Add( 21, COMPOSERS_FB );
+            COMPOSERS_FB = new DigitalOutput( COMPOSERS_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( COMPOSERS_FB__DigitalOutput__, COMPOSERS_FB );
             
-            PLAYER_QUEUE_FB = new DigitalOutput( 22, this );
-            m_DigitalOutputList.Add( 22, PLAYER_QUEUE_FB );
+            PLAYER_QUEUE_FB = new DigitalOutput( PLAYER_QUEUE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( PLAYER_QUEUE_FB__DigitalOutput__, PLAYER_QUEUE_FB );
             
-            PLAYLIST_EMPTY_FB = new DigitalOutput( 23, this );
-            m_DigitalOutputList.Add( 23, PLAYLIST_EMPTY_FB );
+            PLAYLIST_EMPTY_FB = new DigitalOutput( PLAYLIST_EMPTY_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( PLAYLIST_EMPTY_FB__DigitalOutput__, PLAYLIST_EMPTY_FB );
             
-            PLAYQUEUE_EMPTY_FB = new DigitalOutput( 24, this );
-            m_DigitalOutputList.Add( 24, PLAYQUEUE_EMPTY_FB );
+            PLAYQUEUE_EMPTY_FB = new DigitalOutput( PLAYQUEUE_EMPTY_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( PLAYQUEUE_EMPTY_FB__DigitalOutput__, PLAYQUEUE_EMPTY_FB );
             
-            SAVE_COPY_BUTTON_AVAILABLE_FB = new DigitalOutput( 25, this );
-            m_DigitalOutputList.Add( 25, SAVE_COPY_BUTTON_AVAILABLE_FB );
+            SAVE_COPY_BUTTON_AVAILABLE_FB = new DigitalOutput( SAVE_COPY_BUTTON_AVAILABLE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( SAVE_COPY_BUTTON_AVAILABLE_FB__DigitalOutput__, SAVE_COPY_BUTTON_AVAILABLE_FB );
             
-            NEW_PLAYLIST_BUTTON_AVAILABLE_FB = new DigitalOutput( 26, this );
-            m_DigitalOutputList.Add( 26, NEW_PLAYLIST_BUTTON_AVAILABLE_FB );
+            NEW_PLAYLIST_BUTTON_AVAILABLE_FB = new DigitalOutput( NEW_PLAYLIST_BUTTON_AVAILABLE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( NEW_PLAYLIST_BUTTON_AVAILABLE_FB__DigitalOutput__, NEW_PLAYLIST_BUTTON_AVAILABLE_FB );
             
-            CLEAR_PLAYLIST_BUTTON_AVAILABLE_FB = new DigitalOutput( 27, this );
-            m_DigitalOutputList.Add( 27, CLEAR_PLAYLIST_BUTTON_AVAILABLE_FB );
+            CLEAR_PLAYLIST_BUTTON_AVAILABLE_FB = new DigitalOutput( CLEAR_PLAYLIST_BUTTON_AVAILABLE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( CLEAR_PLAYLIST_BUTTON_AVAILABLE_FB__DigitalOutput__, CLEAR_PLAYLIST_BUTTON_AVAILABLE_FB );
             
-            DELETE_PLAYLIST_BUTTON_AVAILABLE_FB = new DigitalOutput( 28, this );
-            m_DigitalOutputList.Add( 28, DELETE_PLAYLIST_BUTTON_AVAILABLE_FB );
+            DELETE_PLAYLIST_BUTTON_AVAILABLE_FB = new DigitalOutput( DELETE_PLAYLIST_BUTTON_AVAILABLE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( DELETE_PLAYLIST_BUTTON_AVAILABLE_FB__DigitalOutput__, DELETE_PLAYLIST_BUTTON_AVAILABLE_FB );
             
-            RENAME_PLAYLIST_BUTTON_AVAILABLE_FB = new DigitalOutput( 29, this );
-            m_DigitalOutputList.Add( 29, RENAME_PLAYLIST_BUTTON_AVAILABLE_FB );
+            RENAME_PLAYLIST_BUTTON_AVAILABLE_FB = new DigitalOutput( RENAME_PLAYLIST_BUTTON_AVAILABLE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( RENAME_PLAYLIST_BUTTON_AVAILABLE_FB__DigitalOutput__, RENAME_PLAYLIST_BUTTON_AVAILABLE_FB );
             
-            CONFIRM_CANCEL_SUBPAGE_FB = new DigitalOutput( 30, this );
-            m_DigitalOutputList.Add( 30, CONFIRM_CANCEL_SUBPAGE_FB );
+            CONFIRM_CANCEL_SUBPAGE_FB = new DigitalOutput( CONFIRM_CANCEL_SUBPAGE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( CONFIRM_CANCEL_SUBPAGE_FB__DigitalOutput__, CONFIRM_CANCEL_SUBPAGE_FB );
             
-            POPUP_MESSAGE_SUBPAGE_FB = new DigitalOutput( 31, this );
-            m_DigitalOutputList.Add( 31, POPUP_MESSAGE_SUBPAGE_FB );
+            POPUP_MESSAGE_SUBPAGE_FB = new DigitalOutput( POPUP_MESSAGE_SUBPAGE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( POPUP_MESSAGE_SUBPAGE_FB__DigitalOutput__, POPUP_MESSAGE_SUBPAGE_FB );
             
-            SEARCH_BUTTON_AVAILABLE_FB = new DigitalOutput( 32, this );
-            m_DigitalOutputList.Add( 32, SEARCH_BUTTON_AVAILABLE_FB );
+            SEARCH_BUTTON_AVAILABLE_FB = new DigitalOutput( SEARCH_BUTTON_AVAILABLE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( SEARCH_BUTTON_AVAILABLE_FB__DigitalOutput__, SEARCH_BUTTON_AVAILABLE_FB );
             
-            NO_SEARCH_RESULTS_FB = new DigitalOutput( 33, this );
-            m_DigitalOutputList.Add( 33, NO_SEARCH_RESULTS_FB );
+            NO_SEARCH_RESULTS_FB = new DigitalOutput( NO_SEARCH_RESULTS_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( NO_SEARCH_RESULTS_FB__DigitalOutput__, NO_SEARCH_RESULTS_FB );
             
-            CANCEL_KEYBOARD_AVAILABLE_FB = new DigitalOutput( 34, this );
-            m_DigitalOutputList.Add( 34, CANCEL_KEYBOARD_AVAILABLE_FB );
+            CANCEL_KEYBOARD_AVAILABLE_FB = new DigitalOutput( CANCEL_KEYBOARD_AVAILABLE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( CANCEL_KEYBOARD_AVAILABLE_FB__DigitalOutput__, CANCEL_KEYBOARD_AVAILABLE_FB );
             
-            STREAMING_FB = new DigitalOutput( 35, this );
-            m_DigitalOutputList.Add( 35, STREAMING_FB );
+            STREAMING_FB = new DigitalOutput( STREAMING_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( STREAMING_FB__DigitalOutput__, STREAMING_FB );
             
-            DEEZER_LOGIN_SUBPAGE_FB = new DigitalOutput( 36, this );
-            m_DigitalOutputList.Add( 36, DEEZER_LOGIN_SUBPAGE_FB );
+            DEEZER_LOGIN_SUBPAGE_FB = new DigitalOutput( DEEZER_LOGIN_SUBPAGE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( DEEZER_LOGIN_SUBPAGE_FB__DigitalOutput__, DEEZER_LOGIN_SUBPAGE_FB );
             
-            TIDAL_LOGIN_SUBPAGE_FB = new DigitalOutput( 37, this );
-            m_DigitalOutputList.Add( 37, TIDAL_LOGIN_SUBPAGE_FB );
+            TIDAL_LOGIN_SUBPAGE_FB = new DigitalOutput( TIDAL_LOGIN_SUBPAGE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( TIDAL_LOGIN_SUBPAGE_FB__DigitalOutput__, TIDAL_LOGIN_SUBPAGE_FB );
             
-            DEEZER_SEARCH_TYPE_SUBPAGE_FB = new DigitalOutput( 38, this );
-            m_DigitalOutputList.Add( 38, DEEZER_SEARCH_TYPE_SUBPAGE_FB );
+            DEEZER_SEARCH_TYPE_SUBPAGE_FB = new DigitalOutput( DEEZER_SEARCH_TYPE_SUBPAGE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( DEEZER_SEARCH_TYPE_SUBPAGE_FB__DigitalOutput__, DEEZER_SEARCH_TYPE_SUBPAGE_FB );
             
-            TIDAL_SEARCH_TYPE_SUBPAGE_FB = new DigitalOutput( 39, this );
-            m_DigitalOutputList.Add( 39, TIDAL_SEARCH_TYPE_SUBPAGE_FB );
+            TIDAL_SEARCH_TYPE_SUBPAGE_FB = new DigitalOutput( TIDAL_SEARCH_TYPE_SUBPAGE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( TIDAL_SEARCH_TYPE_SUBPAGE_FB__DigitalOutput__, TIDAL_SEARCH_TYPE_SUBPAGE_FB );
             
-            STREAMING_NOW_PLAYING_ICON_FB = new DigitalOutput( 40, this );
-            m_DigitalOutputList.Add( 40, STREAMING_NOW_PLAYING_ICON_FB );
+            STREAMING_NOW_PLAYING_ICON_FB = new DigitalOutput( STREAMING_NOW_PLAYING_ICON_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( STREAMING_NOW_PLAYING_ICON_FB__DigitalOutput__, STREAMING_NOW_PLAYING_ICON_FB );
             
-            STREAMING_SETTINGS_SUBPAGE_FB = new DigitalOutput( 41, this );
-            m_DigitalOutputList.Add( 41, STREAMING_SETTINGS_SUBPAGE_FB );
+            STREAMING_SETTINGS_SUBPAGE_FB = new DigitalOutput( STREAMING_SETTINGS_SUBPAGE_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( STREAMING_SETTINGS_SUBPAGE_FB__DigitalOutput__, STREAMING_SETTINGS_SUBPAGE_FB );
             
-            STREAMING_SETTINGS_QUALITY_NORMAL_FB = new DigitalOutput( 42, this );
-            m_DigitalOutputList.Add( 42, STREAMING_SETTINGS_QUALITY_NORMAL_FB );
+            STREAMING_SETTINGS_QUALITY_NORMAL_FB = new DigitalOutput( STREAMING_SETTINGS_QUALITY_NORMAL_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( STREAMING_SETTINGS_QUALITY_NORMAL_FB__DigitalOutput__, STREAMING_SETTINGS_QUALITY_NORMAL_FB );
             
-            STREAMING_SETTINGS_QUALITY_HIGH_FB = new DigitalOutput( 43, this );
-            m_DigitalOutputList.Add( 43, STREAMING_SETTINGS_QUALITY_HIGH_FB );
+            STREAMING_SETTINGS_QUALITY_HIGH_FB = new DigitalOutput( STREAMING_SETTINGS_QUALITY_HIGH_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( STREAMING_SETTINGS_QUALITY_HIGH_FB__DigitalOutput__, STREAMING_SETTINGS_QUALITY_HIGH_FB );
             
-            NOW_PLAYING_ARTWORK_NORMAL_OPTIONS_FB = new DigitalOutput( 44, this );
-            m_DigitalOutputList.Add( 44, NOW_PLAYING_ARTWORK_NORMAL_OPTIONS_FB );
+            NOW_PLAYING_ARTWORK_NORMAL_OPTIONS_FB = new DigitalOutput( NOW_PLAYING_ARTWORK_NORMAL_OPTIONS_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( NOW_PLAYING_ARTWORK_NORMAL_OPTIONS_FB__DigitalOutput__, NOW_PLAYING_ARTWORK_NORMAL_OPTIONS_FB );
             
-            NOW_PLAYING_ARTWORK_DEEZER_OPTIONS_FB = new DigitalOutput( 45, this );
-            m_DigitalOutputList.Add( 45, NOW_PLAYING_ARTWORK_DEEZER_OPTIONS_FB );
+            NOW_PLAYING_ARTWORK_DEEZER_OPTIONS_FB = new DigitalOutput( NOW_PLAYING_ARTWORK_DEEZER_OPTIONS_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( NOW_PLAYING_ARTWORK_DEEZER_OPTIONS_FB__DigitalOutput__, NOW_PLAYING_ARTWORK_DEEZER_OPTIONS_FB );
             
-            NOW_PLAYING_ARTWORK_TIDAL_OPTIONS_FB = new DigitalOutput( 46, this );
-            m_DigitalOutputList.Add( 46, NOW_PLAYING_ARTWORK_TIDAL_OPTIONS_FB );
+            NOW_PLAYING_ARTWORK_TIDAL_OPTIONS_FB = new DigitalOutput( NOW_PLAYING_ARTWORK_TIDAL_OPTIONS_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( NOW_PLAYING_ARTWORK_TIDAL_OPTIONS_FB__DigitalOutput__, NOW_PLAYING_ARTWORK_TIDAL_OPTIONS_FB );
             
-            DISPLAY_AZ_SLIDER_FB = new DigitalOutput( 47, this );
-            m_DigitalOutputList.Add( 47, DISPLAY_AZ_SLIDER_FB );
+            DISPLAY_AZ_SLIDER_FB = new DigitalOutput( DISPLAY_AZ_SLIDER_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( DISPLAY_AZ_SLIDER_FB__DigitalOutput__, DISPLAY_AZ_SLIDER_FB );
             
-            STREAMING_SHOW_FLOW_FB = new DigitalOutput( 48, this );
-            m_DigitalOutputList.Add( 48, STREAMING_SHOW_FLOW_FB );
+            STREAMING_SHOW_FLOW_FB = new DigitalOutput( STREAMING_SHOW_FLOW_FB__DigitalOutput__, this );
+            m_DigitalOutputList.Add( STREAMING_SHOW_FLOW_FB__DigitalOutput__, STREAMING_SHOW_FLOW_FB );
             
             // LIST_FB[1..10] take joins 49–58.
             LIST_FB = new InOutArray<DigitalOutput>( 10, this );
             for( uint i = 0; i < 10; i++ )
             {
-                LIST_FB[i+1] = new DigitalOutput( 49 + i, this );
-                m_DigitalOutputList.Add( 49 + i, LIST_FB[i+1] );
+                LIST_FB[i+1] = new DigitalOutput( LIST_FB__DigitalOutput__ + i, this );
+                m_DigitalOutputList.Add( LIST_FB__DigitalOutput__ + i, LIST_FB[i+1] );
             }
             
             // READ_ONLY_FB[1..10] take joins 59–68, starting right after LIST_FB. Changing either
@@ -480,8 +480,8 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             READ_ONLY_FB = new InOutArray<DigitalOutput>( 10, this );
             for( uint i = 0; i < 10; i++ )
             {
-                READ_ONLY_FB[i+1] = new DigitalOutput( 59 + i, this );
-                m_DigitalOutputList.Add( 59 + i, READ_ONLY_FB[i+1] );
+                READ_ONLY_FB[i+1] = new DigitalOutput( READ_ONLY_FB__DigitalOutput__ + i, this );
+                m_DigitalOutputList.Add( READ_ONLY_FB__DigitalOutput__ + i, READ_ONLY_FB[i+1] );
             }
             
             // The remaining per-row outputs use named base constants. Their ranges must stay clear
@@ -508,147 +508,147 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             }
             
             // The analog inputs take joins 0–3.
-            TP_LIST_SIZE = new AnalogInput( 0, this );
-            m_AnalogInputList.Add( 0, TP_LIST_SIZE );
+            TP_LIST_SIZE = new AnalogInput( TP_LIST_SIZE__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( TP_LIST_SIZE__AnalogSerialInput__, TP_LIST_SIZE );
             
-            TP_SECOND_LIST_SIZE = new AnalogInput( 1, this );
-            m_AnalogInputList.Add( 1, TP_SECOND_LIST_SIZE );
+            TP_SECOND_LIST_SIZE = new AnalogInput( TP_SECOND_LIST_SIZE__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( TP_SECOND_LIST_SIZE__AnalogSerialInput__, TP_SECOND_LIST_SIZE );
             
-            ALPHA_SLIDER = new AnalogInput( 2, this );
-            m_AnalogInputList.Add( 2, ALPHA_SLIDER );
+            ALPHA_SLIDER = new AnalogInput( ALPHA_SLIDER__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( ALPHA_SLIDER__AnalogSerialInput__, ALPHA_SLIDER );
             
-            DEBUG_MODE = new AnalogInput( 3, this );
-            m_AnalogInputList.Add( 3, DEBUG_MODE );
+            DEBUG_MODE = new AnalogInput( DEBUG_MODE__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( DEBUG_MODE__AnalogSerialInput__, DEBUG_MODE );
             
             // Analog outputs leave 1–19 unused. The singles sit at 0 and 20–22, and the row arrays
             // start at 43.
-            NOW_PLAYING_BUTTON_STATE = new AnalogOutput( 0, this );
-            m_AnalogOutputList.Add( 0, NOW_PLAYING_BUTTON_STATE );
+            NOW_PLAYING_BUTTON_STATE = new AnalogOutput( NOW_PLAYING_BUTTON_STATE__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( NOW_PLAYING_BUTTON_STATE__AnalogSerialOutput__, NOW_PLAYING_BUTTON_STATE );
             
-            STREAMING_TYPE = new AnalogOutput( 20, this );
-            m_AnalogOutputList.Add( 20, STREAMING_TYPE );
+            STREAMING_TYPE = new AnalogOutput( STREAMING_TYPE__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( STREAMING_TYPE__AnalogSerialOutput__, STREAMING_TYPE );
             
-            STREAMING_ICON_TYPE = new AnalogOutput( 21, this );
-            m_AnalogOutputList.Add( 21, STREAMING_ICON_TYPE );
+            STREAMING_ICON_TYPE = new AnalogOutput( STREAMING_ICON_TYPE__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( STREAMING_ICON_TYPE__AnalogSerialOutput__, STREAMING_ICON_TYPE );
             
-            NOW_PLAYING_TRACK_IS_IN_LIBRARY = new AnalogOutput( 22, this );
-            m_AnalogOutputList.Add( 22, NOW_PLAYING_TRACK_IS_IN_LIBRARY );
+            NOW_PLAYING_TRACK_IS_IN_LIBRARY = new AnalogOutput( NOW_PLAYING_TRACK_IS_IN_LIBRARY__AnalogSerialOutput__, this );
+            m_AnalogOutputList.Add( NOW_PLAYING_TRACK_IS_IN_LIBRARY__AnalogSerialOutput__, NOW_PLAYING_TRACK_IS_IN_LIBRARY );
             
             // NEW_PLAYLIST_STATE[1..10] take joins 43–52.
             NEW_PLAYLIST_STATE = new InOutArray<AnalogOutput>( 10, this );
             for( uint i = 0; i < 10; i++ )
             {
-                NEW_PLAYLIST_STATE[i+1] = new AnalogOutput( 43 + i, this );
-                m_AnalogOutputList.Add( 43 + i, NEW_PLAYLIST_STATE[i+1] );
+                NEW_PLAYLIST_STATE[i+1] = new AnalogOutput( NEW_PLAYLIST_STATE__AnalogSerialOutput__ + i, this );
+                m_AnalogOutputList.Add( NEW_PLAYLIST_STATE__AnalogSerialOutput__ + i, NEW_PLAYLIST_STATE[i+1] );
             }
             
             // DELETE_BUTTON_STATE[1..10] take joins 53–62, right after NEW_PLAYLIST_STATE.
             DELETE_BUTTON_STATE = new InOutArray<AnalogOutput>( 10, this );
             for( uint i = 0; i < 10; i++ )
             {
-                DELETE_BUTTON_STATE[i+1] = new AnalogOutput( 53 + i, this );
-                m_AnalogOutputList.Add( 53 + i, DELETE_BUTTON_STATE[i+1] );
+                DELETE_BUTTON_STATE[i+1] = new AnalogOutput( DELETE_BUTTON_STATE__AnalogSerialOutput__ + i, this );
+                m_AnalogOutputList.Add( DELETE_BUTTON_STATE__AnalogSerialOutput__ + i, DELETE_BUTTON_STATE[i+1] );
             }
             
             // String inputs start at join 4. The second argument is the maximum length: 32 for the
             // IDs, 16 for the IP address, and 255 for credentials and autoplay values.
-            CLIENT_ID__DOLLAR__ = new StringInput( 4, 32, this );
-            m_StringInputList.Add( 4, CLIENT_ID__DOLLAR__ );
+            CLIENT_ID__DOLLAR__ = new StringInput( CLIENT_ID__DOLLAR____AnalogSerialInput__, 32, this );
+            m_StringInputList.Add( CLIENT_ID__DOLLAR____AnalogSerialInput__, CLIENT_ID__DOLLAR__ );
             
-            PLAYER_ID__DOLLAR__ = new StringInput( 5, 32, this );
-            m_StringInputList.Add( 5, PLAYER_ID__DOLLAR__ );
+            PLAYER_ID__DOLLAR__ = new StringInput( PLAYER_ID__DOLLAR____AnalogSerialInput__, 32, this );
+            m_StringInputList.Add( PLAYER_ID__DOLLAR____AnalogSerialInput__, PLAYER_ID__DOLLAR__ );
             
             // Sixteen characters is exactly enough for a dotted IPv4 address at its longest, 15
             // characters, plus one spare.
-            IP_ADDRESS__DOLLAR__ = new StringInput( 6, 16, this );
-            m_StringInputList.Add( 6, IP_ADDRESS__DOLLAR__ );
+            IP_ADDRESS__DOLLAR__ = new StringInput( IP_ADDRESS__DOLLAR____AnalogSerialInput__, 16, this );
+            m_StringInputList.Add( IP_ADDRESS__DOLLAR____AnalogSerialInput__, IP_ADDRESS__DOLLAR__ );
             
-            STREAMING_EMAIL__DOLLAR__ = new StringInput( 7, 255, this );
-            m_StringInputList.Add( 7, STREAMING_EMAIL__DOLLAR__ );
+            STREAMING_EMAIL__DOLLAR__ = new StringInput( STREAMING_EMAIL__DOLLAR____AnalogSerialInput__, 255, this );
+            m_StringInputList.Add( STREAMING_EMAIL__DOLLAR____AnalogSerialInput__, STREAMING_EMAIL__DOLLAR__ );
             
             // The password arrives as a plain 255-character serial input like the other strings.
-            STREAMING_PASSWORD__DOLLAR__ = new StringInput( 8, 255, this );
-            m_StringInputList.Add( 8, STREAMING_PASSWORD__DOLLAR__ );
+            STREAMING_PASSWORD__DOLLAR__ = new StringInput( STREAMING_PASSWORD__DOLLAR____AnalogSerialInput__, 255, this );
+            m_StringInputList.Add( STREAMING_PASSWORD__DOLLAR____AnalogSerialInput__, STREAMING_PASSWORD__DOLLAR__ );
             
-            AUTOPLAY_PLAYLIST_NAME__DOLLAR__ = new StringInput( 9, 255, this );
-            m_StringInputList.Add( 9, AUTOPLAY_PLAYLIST_NAME__DOLLAR__ );
+            AUTOPLAY_PLAYLIST_NAME__DOLLAR__ = new StringInput( AUTOPLAY_PLAYLIST_NAME__DOLLAR____AnalogSerialInput__, 255, this );
+            m_StringInputList.Add( AUTOPLAY_PLAYLIST_NAME__DOLLAR____AnalogSerialInput__, AUTOPLAY_PLAYLIST_NAME__DOLLAR__ );
             
-            AUTOPLAY_PLAYLIST_ID__DOLLAR__ = new StringInput( 10, 255, this );
-            m_StringInputList.Add( 10, AUTOPLAY_PLAYLIST_ID__DOLLAR__ );
+            AUTOPLAY_PLAYLIST_ID__DOLLAR__ = new StringInput( AUTOPLAY_PLAYLIST_ID__DOLLAR____AnalogSerialInput__, 255, this );
+            m_StringInputList.Add( AUTOPLAY_PLAYLIST_ID__DOLLAR____AnalogSerialInput__, AUTOPLAY_PLAYLIST_ID__DOLLAR__ );
             
             // String outputs start at join 1. Joins 1–19 are single fields, 20–22 are unused, and
             // the lists start at 23.
-            ARTIST__DOLLAR__ = new StringOutput( 1, this );
-            m_StringOutputList.Add( 1, ARTIST__DOLLAR__ );
+            ARTIST__DOLLAR__ = new StringOutput( ARTIST__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( ARTIST__DOLLAR____AnalogSerialOutput__, ARTIST__DOLLAR__ );
             
-            ALBUM__DOLLAR__ = new StringOutput( 2, this );
-            m_StringOutputList.Add( 2, ALBUM__DOLLAR__ );
+            ALBUM__DOLLAR__ = new StringOutput( ALBUM__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( ALBUM__DOLLAR____AnalogSerialOutput__, ALBUM__DOLLAR__ );
             
-            TRACK__DOLLAR__ = new StringOutput( 3, this );
-            m_StringOutputList.Add( 3, TRACK__DOLLAR__ );
+            TRACK__DOLLAR__ = new StringOutput( TRACK__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( TRACK__DOLLAR____AnalogSerialOutput__, TRACK__DOLLAR__ );
             
-            DEVICE__DOLLAR__ = new StringOutput( 4, this );
-            m_StringOutputList.Add( 4, DEVICE__DOLLAR__ );
+            DEVICE__DOLLAR__ = new StringOutput( DEVICE__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( DEVICE__DOLLAR____AnalogSerialOutput__, DEVICE__DOLLAR__ );
             
-            URL__DOLLAR__ = new StringOutput( 5, this );
-            m_StringOutputList.Add( 5, URL__DOLLAR__ );
+            URL__DOLLAR__ = new StringOutput( URL__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( URL__DOLLAR____AnalogSerialOutput__, URL__DOLLAR__ );
             
-            RADIO_STATION__DOLLAR__ = new StringOutput( 6, this );
-            m_StringOutputList.Add( 6, RADIO_STATION__DOLLAR__ );
+            RADIO_STATION__DOLLAR__ = new StringOutput( RADIO_STATION__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( RADIO_STATION__DOLLAR____AnalogSerialOutput__, RADIO_STATION__DOLLAR__ );
             
-            RADIO_GENRE__DOLLAR__ = new StringOutput( 7, this );
-            m_StringOutputList.Add( 7, RADIO_GENRE__DOLLAR__ );
+            RADIO_GENRE__DOLLAR__ = new StringOutput( RADIO_GENRE__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( RADIO_GENRE__DOLLAR____AnalogSerialOutput__, RADIO_GENRE__DOLLAR__ );
             
-            RADIO_BITRATE__DOLLAR__ = new StringOutput( 8, this );
-            m_StringOutputList.Add( 8, RADIO_BITRATE__DOLLAR__ );
+            RADIO_BITRATE__DOLLAR__ = new StringOutput( RADIO_BITRATE__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( RADIO_BITRATE__DOLLAR____AnalogSerialOutput__, RADIO_BITRATE__DOLLAR__ );
             
-            LIST_HEADER__DOLLAR__ = new StringOutput( 9, this );
-            m_StringOutputList.Add( 9, LIST_HEADER__DOLLAR__ );
+            LIST_HEADER__DOLLAR__ = new StringOutput( LIST_HEADER__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( LIST_HEADER__DOLLAR____AnalogSerialOutput__, LIST_HEADER__DOLLAR__ );
             
-            SEARCH_STRING__DOLLAR__ = new StringOutput( 10, this );
-            m_StringOutputList.Add( 10, SEARCH_STRING__DOLLAR__ );
+            SEARCH_STRING__DOLLAR__ = new StringOutput( SEARCH_STRING__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( SEARCH_STRING__DOLLAR____AnalogSerialOutput__, SEARCH_STRING__DOLLAR__ );
             
-            DEBUG_MESSAGE__DOLLAR__ = new StringOutput( 11, this );
-            m_StringOutputList.Add( 11, DEBUG_MESSAGE__DOLLAR__ );
+            DEBUG_MESSAGE__DOLLAR__ = new StringOutput( DEBUG_MESSAGE__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( DEBUG_MESSAGE__DOLLAR____AnalogSerialOutput__, DEBUG_MESSAGE__DOLLAR__ );
             
-            ALPHA_LETTER__DOLLAR__ = new StringOutput( 12, this );
-            m_StringOutputList.Add( 12, ALPHA_LETTER__DOLLAR__ );
+            ALPHA_LETTER__DOLLAR__ = new StringOutput( ALPHA_LETTER__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( ALPHA_LETTER__DOLLAR____AnalogSerialOutput__, ALPHA_LETTER__DOLLAR__ );
             
-            CONFIRM_CANCEL_MESSAGE__DOLLAR__ = new StringOutput( 13, this );
-            m_StringOutputList.Add( 13, CONFIRM_CANCEL_MESSAGE__DOLLAR__ );
+            CONFIRM_CANCEL_MESSAGE__DOLLAR__ = new StringOutput( CONFIRM_CANCEL_MESSAGE__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( CONFIRM_CANCEL_MESSAGE__DOLLAR____AnalogSerialOutput__, CONFIRM_CANCEL_MESSAGE__DOLLAR__ );
             
-            POPUP_MESSAGE__DOLLAR__ = new StringOutput( 14, this );
-            m_StringOutputList.Add( 14, POPUP_MESSAGE__DOLLAR__ );
+            POPUP_MESSAGE__DOLLAR__ = new StringOutput( POPUP_MESSAGE__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( POPUP_MESSAGE__DOLLAR____AnalogSerialOutput__, POPUP_MESSAGE__DOLLAR__ );
             
-            TIME_PASSED__DOLLAR__ = new StringOutput( 15, this );
-            m_StringOutputList.Add( 15, TIME_PASSED__DOLLAR__ );
+            TIME_PASSED__DOLLAR__ = new StringOutput( TIME_PASSED__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( TIME_PASSED__DOLLAR____AnalogSerialOutput__, TIME_PASSED__DOLLAR__ );
             
-            TIME_REMAINING__DOLLAR__ = new StringOutput( 16, this );
-            m_StringOutputList.Add( 16, TIME_REMAINING__DOLLAR__ );
+            TIME_REMAINING__DOLLAR__ = new StringOutput( TIME_REMAINING__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( TIME_REMAINING__DOLLAR____AnalogSerialOutput__, TIME_REMAINING__DOLLAR__ );
             
-            PLAY_PROGRESS__DOLLAR__ = new StringOutput( 17, this );
-            m_StringOutputList.Add( 17, PLAY_PROGRESS__DOLLAR__ );
+            PLAY_PROGRESS__DOLLAR__ = new StringOutput( PLAY_PROGRESS__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( PLAY_PROGRESS__DOLLAR____AnalogSerialOutput__, PLAY_PROGRESS__DOLLAR__ );
             
-            PLAY_PROGRESS_TOTAL__DOLLAR__ = new StringOutput( 18, this );
-            m_StringOutputList.Add( 18, PLAY_PROGRESS_TOTAL__DOLLAR__ );
+            PLAY_PROGRESS_TOTAL__DOLLAR__ = new StringOutput( PLAY_PROGRESS_TOTAL__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( PLAY_PROGRESS_TOTAL__DOLLAR____AnalogSerialOutput__, PLAY_PROGRESS_TOTAL__DOLLAR__ );
             
-            VERSION__DOLLAR__ = new StringOutput( 19, this );
-            m_StringOutputList.Add( 19, VERSION__DOLLAR__ );
+            VERSION__DOLLAR__ = new StringOutput( VERSION__DOLLAR____AnalogSerialOutput__, this );
+            m_StringOutputList.Add( VERSION__DOLLAR____AnalogSerialOutput__, VERSION__DOLLAR__ );
             
             // LIST$[1..10] take joins 23–32.
             LIST__DOLLAR__ = new InOutArray<StringOutput>( 10, this );
             for( uint i = 0; i < 10; i++ )
             {
-                LIST__DOLLAR__[i+1] = new StringOutput( 23 + i, this );
-                m_StringOutputList.Add( 23 + i, LIST__DOLLAR__[i+1] );
+                LIST__DOLLAR__[i+1] = new StringOutput( LIST__DOLLAR____AnalogSerialOutput__ + i, this );
+                m_StringOutputList.Add( LIST__DOLLAR____AnalogSerialOutput__ + i, LIST__DOLLAR__[i+1] );
             }
             
             // LIST_SUB$[1..10] take joins 33–42, following directly after LIST$.
             LIST_SUB__DOLLAR__ = new InOutArray<StringOutput>( 10, this );
             for( uint i = 0; i < 10; i++ )
             {
-                LIST_SUB__DOLLAR__[i+1] = new StringOutput( 33 + i, this );
-                m_StringOutputList.Add( 33 + i, LIST_SUB__DOLLAR__[i+1] );
+                LIST_SUB__DOLLAR__[i+1] = new StringOutput( LIST_SUB__DOLLAR____AnalogSerialOutput__ + i, this );
+                m_StringOutputList.Add( LIST_SUB__DOLLAR____AnalogSerialOutput__ + i, LIST_SUB__DOLLAR__[i+1] );
             }
             
             

@@ -30,7 +30,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 __context__.SourceCodeLine = 4510;
                 DATA.SPREVIOUSSEARCHSTRING . UpdateValue ( DATA.SSEARCHSTRING  ) ; 
                 __context__.SourceCodeLine = 4512;
-                ((Crestron.Logos.SplusObjects.CrestronString)LIST_HEADER__DOLLAR__) . UpdateValue ( "Add to which Playlist?"  ) ; 
+                LIST_HEADER__DOLLAR__ . UpdateValue ( "Add to which Playlist?"  ) ; 
                 __context__.SourceCodeLine = 4514;
                 SEARCH_BUTTON_AVAILABLE_FB . Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 4516;
@@ -59,7 +59,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 // for the {d} format.
                 MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getPlaylists3><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><flt2><ro>0</ro><tys><ty>0</ty></tys></flt2></getPlaylists3></fn></sireq>" , CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                 __context__.SourceCodeLine = 4530;
-                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                 __context__.SourceCodeLine = 4532;
                 // The page changes only after the request is sent. The three artwork option
                 // feedbacks are then dropped so that the options panel closes.
@@ -97,7 +97,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 __context__.SourceCodeLine = 4542;
                 DATA.ISTATE = (ushort) ( 38 ) ; 
                 __context__.SourceCodeLine = 4544;
-                ((Crestron.Logos.SplusObjects.CrestronString)LIST_HEADER__DOLLAR__) . UpdateValue ( "Login to streaming account"  ) ; 
+                LIST_HEADER__DOLLAR__ . UpdateValue ( "Login to streaming account"  ) ; 
                 __context__.SourceCodeLine = 4545;
                 DATA.SPREVIOUSLISTHEADER . UpdateValue ( "Login to streaming account"  ) ; 
                 __context__.SourceCodeLine = 4546;
@@ -109,9 +109,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 __context__.SourceCodeLine = 4549;
                 NEW_PLAYLIST_BUTTON_AVAILABLE_FB . Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 4551;
-                ((Crestron.Logos.SplusObjects.CrestronString)LIST__DOLLAR__[ 1 ]) . UpdateValue ( "Deezer"  ) ; 
+                LIST__DOLLAR__[ 1 ] . UpdateValue ( "Deezer"  ) ; 
                 __context__.SourceCodeLine = 4552;
-                ((Crestron.Logos.SplusObjects.CrestronString)LIST__DOLLAR__[ 2 ]) . UpdateValue ( "Tidal"  ) ; 
+                LIST__DOLLAR__[ 2 ] . UpdateValue ( "Tidal"  ) ; 
                 __context__.SourceCodeLine = 4553;
                 // GLIST holds the same entries as the panel outputs, so a later row press can read
                 // them back.
@@ -126,7 +126,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     __context__.SourceCodeLine = 4558;
                     MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><userAccountLogout><uid>{1}</uid></userAccountLogout></fn></sireq>" , CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ ) ; 
                     __context__.SourceCodeLine = 4559;
-                    GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                    GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                     } 
                 
                 __context__.SourceCodeLine = 4562;
@@ -174,7 +174,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     // before the clear calls below wipe it.
                     MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><removeDeezerTracksFromLibrary><uids><uid>{1}</uid></uids><trids><trid>{2}</trid></trids></removeDeezerTracksFromLibrary></fn></sireq>" , CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , ITEMS[ I ].STRACKID ) ; 
                     __context__.SourceCodeLine = 4584;
-                    GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                    GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                     __context__.SourceCodeLine = 4586;
                     DATA.IMODULELISTPOS = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 4587;
@@ -201,7 +201,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     // are not handled as if delete mode were still on.
                     DATA.IDELETEMODEACTIVE = (ushort) ( 0 ) ; 
                     __context__.SourceCodeLine = 4597;
-                    GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                    GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                     __context__.SourceCodeLine = 4599;
                     Functions.Delay ( (int) ( 80 ) ) ; 
                     __context__.SourceCodeLine = 4601;
@@ -213,7 +213,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     // now-playing indicator can follow the removal.
                     MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><isTrackInLibrary><trnm>{1}</trnm><arnm>{2}</arnm><alnm>{3}</alnm></isTrackInLibrary></fn></sireq>" , CLIENT_ID__DOLLAR__ , NOWPLAYING.STRACKNAME , NOWPLAYING.SARTISTNAME , NOWPLAYING.SALBUMNAME ) ; 
                     __context__.SourceCodeLine = 4605;
-                    GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                    GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                     } 
                 
                 else 
@@ -225,7 +225,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         // This is the same sequence as state 31, for the other library type.
                         MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><removeTidalTracksFromLibrary><uids><uid>{1}</uid></uids><trids><trid>{2}</trid></trids></removeTidalTracksFromLibrary></fn></sireq>" , CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , ITEMS[ I ].STRACKID ) ; 
                         __context__.SourceCodeLine = 4610;
-                        GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                        GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                         __context__.SourceCodeLine = 4612;
                         DATA.IMODULELISTPOS = (ushort) ( 1 ) ; 
                         __context__.SourceCodeLine = 4613;
@@ -248,7 +248,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         __context__.SourceCodeLine = 4621;
                         DATA.IDELETEMODEACTIVE = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 4623;
-                        GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                        GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                         __context__.SourceCodeLine = 4625;
                         Functions.Delay ( (int) ( 80 ) ) ; 
                         __context__.SourceCodeLine = 4627;
@@ -258,7 +258,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         __context__.SourceCodeLine = 4630;
                         MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><isTrackInLibrary><trnm>{1}</trnm><arnm>{2}</arnm><alnm>{3}</alnm></isTrackInLibrary></fn></sireq>" , CLIENT_ID__DOLLAR__ , NOWPLAYING.STRACKNAME , NOWPLAYING.SARTISTNAME , NOWPLAYING.SALBUMNAME ) ; 
                         __context__.SourceCodeLine = 4631;
-                        GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                        GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                         } 
                     
                     else 
@@ -294,12 +294,12 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 // SBUFFER is sent whatever ISTATE is. Only states 14 and 11 fill
                                 // it just above, so in any other state it still holds the last
                                 // message built.
-                                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                 __context__.SourceCodeLine = 4646;
                                 // After the delete, a play request goes to the same player id.
                                 MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><play><id>{1}</id></play></fn></sireq>" , CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ ) ; 
                                 __context__.SourceCodeLine = 4648;
-                                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                 __context__.SourceCodeLine = 4650;
                                 // The short delays give the server time to act on one request
                                 // before the next is sent, and the code relies on that spacing to
@@ -366,7 +366,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 __context__.SourceCodeLine = 4679;
                                 // This sends the refresh request built by whichever of the state
                                 // 14 or state 11 branches ran.
-                                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                 __context__.SourceCodeLine = 4682;
                                 // The longer wait gives the refreshed list time to arrive before
                                 // the selection highlight is updated.
@@ -391,7 +391,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 // SACTIVEID.
                                 MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><deleteFromPlaylist><id>{1}</id><items><ix>{2:d}</ix></items></deleteFromPlaylist></fn></sireq>" , CLIENT_ID__DOLLAR__ , DATA.SNEWPLAYLISTID , (short)( (DATA.IMUSELISTPOS + (I - 1)) ) ) ; 
                                 __context__.SourceCodeLine = 4691;
-                                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                 __context__.SourceCodeLine = 4693;
                                 DATA.IMODULELISTPOS = (ushort) ( 1 ) ; 
                                 __context__.SourceCodeLine = 4694;
@@ -412,7 +412,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 __context__.SourceCodeLine = 4701;
                                 MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getPlaylistTracks><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getPlaylistTracks></fn></sireq>" , CLIENT_ID__DOLLAR__ , DATA.SNEWPLAYLISTID , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                 __context__.SourceCodeLine = 4703;
-                                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                 } 
                             
                             else 
@@ -423,7 +423,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                     __context__.SourceCodeLine = 4706;
                                     MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><addToPlaylist><id>{1}</id><items><trid>{2}</trid></items><tok>1</tok></addToPlaylist></fn></sireq>" , CLIENT_ID__DOLLAR__ , DATA.SNEWPLAYLISTID , ITEMS[ I ].STRACKID ) ; 
                                     __context__.SourceCodeLine = 4708;
-                                    GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                    GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                     __context__.SourceCodeLine = 4710;
                                     // SBUFFER is reused as the popup text, so it no longer holds
                                     // the request sent just above.

@@ -654,7 +654,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         __context__.SourceCodeLine = 3848;
                         // The buffer is sent once per page step, only when FIRST was set,
                         // whichever branch above built it.
-                        GCLIENT.SendData( ((object)(DATA.SBUFFER)).ToString() ) ;
+                        GCLIENT.SendData( DATA.SBUFFER.ToString() ) ;
                         } 
                     
                     __context__.SourceCodeLine = 3851;

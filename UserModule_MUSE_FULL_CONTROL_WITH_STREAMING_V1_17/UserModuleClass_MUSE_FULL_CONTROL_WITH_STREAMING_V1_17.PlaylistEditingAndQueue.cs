@@ -386,7 +386,7 @@ object LIST_ITEM_ADD_TO_QUEUE_OnPush_27 ( Object __EventInfo__ )
         GCLIENT.SendData( DATA.SBUFFER.ToString()) ; 
         __context__.SourceCodeLine = 6178;
         // The popup is shown right after sending. It does not wait for any reply from the server.
-        FUNCPOPUPMESSAGEOPEN (  __context__ , (CrestronString)"Successfully added to player queue" ) ; 
+        FUNCPOPUPMESSAGEOPEN (  __context__ , "Successfully added to player queue" ) ; 
         
         
     }

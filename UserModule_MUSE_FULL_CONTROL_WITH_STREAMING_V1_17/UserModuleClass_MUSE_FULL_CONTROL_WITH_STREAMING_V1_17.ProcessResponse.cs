@@ -26,7 +26,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             // frequent, and echoing them would bury the other replies.
             if (Functions.Find("PlayerTime", ASRESPONSE__DOLLAR__) == 0)
             {
-                FUNCDEBUG(__context__, (CrestronString)"Processing Response");
+                FUNCDEBUG(__context__, "Processing Response");
                 // Positions are 1-based. The reply is logged in slices of 255 characters. For
                 // example, a 600-character reply is logged from positions 1, 256 and 511, and the
                 // last slice is 90 characters long.
@@ -68,11 +68,11 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             // <mj>5</mj><mi>2</mi><inc>7</inc> gives "5.2.7".
             if (Functions.Find("getVersion", ASRESPONSE__DOLLAR__) > 0)
             {
-                SMAJOR.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<mj>", (CrestronString)"</mj>", 1));
-                SMINOR.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<mi>", (CrestronString)"</mi>", 1));
-                SINCREMENT.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<inc>", (CrestronString)"</inc>", 1));
+                SMAJOR.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, "<mj>", "</mj>", 1));
+                SMINOR.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, "<mi>", "</mi>", 1));
+                SINCREMENT.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, "<inc>", "</inc>", 1));
 
-                MakeString((CrestronString)VERSION__DOLLAR__, "{0}.{1}.{2}", SMAJOR, SMINOR, SINCREMENT);
+                MakeString(VERSION__DOLLAR__, "{0}.{1}.{2}", SMAJOR, SMINOR, SINCREMENT);
 
                 // GNEWVERSION is set for any major version above 5, or for 5 with minor 2 or
                 // higher. For example, 6.0 and 5.2 set it, and 5.1 does not. It is never cleared
@@ -151,18 +151,18 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     DATA.ISTATE = 23;
 
                     MakeString(DATA.SBUFFER, "");
-                    ((CrestronString)LIST_HEADER__DOLLAR__).UpdateValue("Deezer");
+                    LIST_HEADER__DOLLAR__.UpdateValue("Deezer");
                     DATA.SPREVIOUSLISTHEADER.UpdateValue("Deezer");
                     SEARCH_BUTTON_AVAILABLE_FB.Value = 1;
                     DATA.INEWPLAYLISTMODE = 0;
                     NOW_PLAYING_BUTTON_STATE.Value = 0;
                     NEW_PLAYLIST_BUTTON_AVAILABLE_FB.Value = 0;
 
-                    ((CrestronString)LIST__DOLLAR__[1]).UpdateValue("Top Charts");
-                    ((CrestronString)LIST__DOLLAR__[2]).UpdateValue("New Releases");
-                    ((CrestronString)LIST__DOLLAR__[3]).UpdateValue("Mixes");
-                    ((CrestronString)LIST__DOLLAR__[4]).UpdateValue("Library");
-                    ((CrestronString)LIST__DOLLAR__[5]).UpdateValue("Settings");
+                    LIST__DOLLAR__[1].UpdateValue("Top Charts");
+                    LIST__DOLLAR__[2].UpdateValue("New Releases");
+                    LIST__DOLLAR__[3].UpdateValue("Mixes");
+                    LIST__DOLLAR__[4].UpdateValue("Library");
+                    LIST__DOLLAR__[5].UpdateValue("Settings");
 
                     // The panel labels in LIST$ and the copies in GLIST$ are set together. The two
                     // arrays must keep the same entries for each row.
@@ -183,18 +183,18 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     DATA.ISTATE = 39;
 
                     MakeString(DATA.SBUFFER, "");
-                    ((CrestronString)LIST_HEADER__DOLLAR__).UpdateValue("Tidal");
+                    LIST_HEADER__DOLLAR__.UpdateValue("Tidal");
                     DATA.SPREVIOUSLISTHEADER.UpdateValue("Tidal");
                     SEARCH_BUTTON_AVAILABLE_FB.Value = 1;
                     DATA.INEWPLAYLISTMODE = 0;
                     NOW_PLAYING_BUTTON_STATE.Value = 0;
                     NEW_PLAYLIST_BUTTON_AVAILABLE_FB.Value = 0;
 
-                    ((CrestronString)LIST__DOLLAR__[1]).UpdateValue("Top Albums/Tracks");
-                    ((CrestronString)LIST__DOLLAR__[2]).UpdateValue("What's New");
-                    ((CrestronString)LIST__DOLLAR__[3]).UpdateValue("Tidal Rising");
-                    ((CrestronString)LIST__DOLLAR__[4]).UpdateValue("Library");
-                    ((CrestronString)LIST__DOLLAR__[5]).UpdateValue("Settings");
+                    LIST__DOLLAR__[1].UpdateValue("Top Albums/Tracks");
+                    LIST__DOLLAR__[2].UpdateValue("What's New");
+                    LIST__DOLLAR__[3].UpdateValue("Tidal Rising");
+                    LIST__DOLLAR__[4].UpdateValue("Library");
+                    LIST__DOLLAR__[5].UpdateValue("Settings");
                     GLIST__DOLLAR__[1].UpdateValue("Top Albums/Tracks");
                     GLIST__DOLLAR__[2].UpdateValue("What's New");
                     GLIST__DOLLAR__[3].UpdateValue("Tidal Rising");
@@ -214,7 +214,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 if (DATA.IMUSELISTPOS == 0)
                 {
                     NO_SEARCH_RESULTS_FB.Value = 1;
-                    ((CrestronString)POPUP_MESSAGE__DOLLAR__).UpdateValue("No search results for: " + DATA.SSEARCHSTRING);
+                    POPUP_MESSAGE__DOLLAR__.UpdateValue("No search results for: " + DATA.SSEARCHSTRING);
                     Functions.Delay(300);
                     NO_SEARCH_RESULTS_FB.Value = 0;
                     return;
@@ -247,9 +247,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 {
                     for (I = (ushort)(ICOUNT + 1); I <= DATA.ILISTSIZE; I++)
                     {
-                        ((CrestronString)LIST__DOLLAR__[I]).UpdateValue("");
+                        LIST__DOLLAR__[I].UpdateValue("");
                         GLIST__DOLLAR__[I].UpdateValue("");
-                        ((CrestronString)LIST_SUB__DOLLAR__[I]).UpdateValue("");
+                        LIST_SUB__DOLLAR__[I].UpdateValue("");
                         ITEMS[I].SARTISTID.UpdateValue("");
                         ITEMS[I].SALBUMID.UpdateValue("");
                         ITEMS[I].STRACKID.UpdateValue("");
@@ -266,7 +266,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 if (DATA.IMUSELISTPOS == 0)
                 {
                     NO_SEARCH_RESULTS_FB.Value = 1;
-                    ((CrestronString)POPUP_MESSAGE__DOLLAR__).UpdateValue("No search results for: " + DATA.SSEARCHSTRING);
+                    POPUP_MESSAGE__DOLLAR__.UpdateValue("No search results for: " + DATA.SSEARCHSTRING);
                     Functions.Delay(300);
                     NO_SEARCH_RESULTS_FB.Value = 0;
                     return;
@@ -288,9 +288,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 {
                     for (I = (ushort)(ICOUNT + 1); I <= DATA.ILISTSIZE; I++)
                     {
-                        ((CrestronString)LIST__DOLLAR__[I]).UpdateValue("");
+                        LIST__DOLLAR__[I].UpdateValue("");
                         GLIST__DOLLAR__[I].UpdateValue("");
-                        ((CrestronString)LIST_SUB__DOLLAR__[I]).UpdateValue("");
+                        LIST_SUB__DOLLAR__[I].UpdateValue("");
                         ITEMS[I].SARTISTID.UpdateValue("");
                         ITEMS[I].SALBUMID.UpdateValue("");
                         ITEMS[I].STRACKID.UpdateValue("");
@@ -307,7 +307,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 if (DATA.IMUSELISTPOS == 0)
                 {
                     NO_SEARCH_RESULTS_FB.Value = 1;
-                    ((CrestronString)POPUP_MESSAGE__DOLLAR__).UpdateValue("No search results for: " + DATA.SSEARCHSTRING);
+                    POPUP_MESSAGE__DOLLAR__.UpdateValue("No search results for: " + DATA.SSEARCHSTRING);
                     Functions.Delay(300);
                     NO_SEARCH_RESULTS_FB.Value = 0;
                     return;
@@ -319,7 +319,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
 
             if (Functions.Find("searchDeezerTracks", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<trnm>", ASRESPONSE__DOLLAR__) > 0)
             {
-                DATA.SARTISTALBUMID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<alid>", (CrestronString)"</alid>", 1));
+                DATA.SARTISTALBUMID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, "<alid>", "</alid>", 1));
                 while (Functions.Find("</tr>", ASRESPONSE__DOLLAR__) > 0)
                 {
                     FUNCPROCESSITEM(__context__, Functions.Remove("</tr>", ASRESPONSE__DOLLAR__), 35);
@@ -330,9 +330,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 {
                     for (I = (ushort)(ICOUNT + 1); I <= DATA.ILISTSIZE; I++)
                     {
-                        ((CrestronString)LIST__DOLLAR__[I]).UpdateValue("");
+                        LIST__DOLLAR__[I].UpdateValue("");
                         GLIST__DOLLAR__[I].UpdateValue("");
-                        ((CrestronString)LIST_SUB__DOLLAR__[I]).UpdateValue("");
+                        LIST_SUB__DOLLAR__[I].UpdateValue("");
                         ITEMS[I].SARTISTID.UpdateValue("");
                         ITEMS[I].SALBUMID.UpdateValue("");
                         ITEMS[I].STRACKID.UpdateValue("");
@@ -357,7 +357,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 if (DATA.IMUSELISTPOS == 0)
                 {
                     NO_SEARCH_RESULTS_FB.Value = 1;
-                    ((CrestronString)POPUP_MESSAGE__DOLLAR__).UpdateValue("No search results for: " + DATA.SSEARCHSTRING);
+                    POPUP_MESSAGE__DOLLAR__.UpdateValue("No search results for: " + DATA.SSEARCHSTRING);
                     Functions.Delay(300);
                     NO_SEARCH_RESULTS_FB.Value = 0;
                     return;
@@ -382,9 +382,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 {
                     for (I = (ushort)(ICOUNT + 1); I <= DATA.ILISTSIZE; I++)
                     {
-                        ((CrestronString)LIST__DOLLAR__[I]).UpdateValue("");
+                        LIST__DOLLAR__[I].UpdateValue("");
                         GLIST__DOLLAR__[I].UpdateValue("");
-                        ((CrestronString)LIST_SUB__DOLLAR__[I]).UpdateValue("");
+                        LIST_SUB__DOLLAR__[I].UpdateValue("");
                         ITEMS[I].SARTISTID.UpdateValue("");
                         ITEMS[I].SALBUMID.UpdateValue("");
                         ITEMS[I].STRACKID.UpdateValue("");
@@ -408,9 +408,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 {
                     for (I = (ushort)(ICOUNT + 1); I <= DATA.ILISTSIZE; I++)
                     {
-                        ((CrestronString)LIST__DOLLAR__[I]).UpdateValue("");
+                        LIST__DOLLAR__[I].UpdateValue("");
                         GLIST__DOLLAR__[I].UpdateValue("");
-                        ((CrestronString)LIST_SUB__DOLLAR__[I]).UpdateValue("");
+                        LIST_SUB__DOLLAR__[I].UpdateValue("");
                         ITEMS[I].SARTISTID.UpdateValue("");
                         ITEMS[I].SALBUMID.UpdateValue("");
                         ITEMS[I].STRACKID.UpdateValue("");
@@ -434,9 +434,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 {
                     for (I = (ushort)(ICOUNT + 1); I <= DATA.ILISTSIZE; I++)
                     {
-                        ((CrestronString)LIST__DOLLAR__[I]).UpdateValue("");
+                        LIST__DOLLAR__[I].UpdateValue("");
                         GLIST__DOLLAR__[I].UpdateValue("");
-                        ((CrestronString)LIST_SUB__DOLLAR__[I]).UpdateValue("");
+                        LIST_SUB__DOLLAR__[I].UpdateValue("");
                         ITEMS[I].SARTISTID.UpdateValue("");
                         ITEMS[I].SALBUMID.UpdateValue("");
                         ITEMS[I].STRACKID.UpdateValue("");
@@ -460,9 +460,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 {
                     for (I = (ushort)(ICOUNT + 1); I <= DATA.ILISTSIZE; I++)
                     {
-                        ((CrestronString)LIST__DOLLAR__[I]).UpdateValue("");
+                        LIST__DOLLAR__[I].UpdateValue("");
                         GLIST__DOLLAR__[I].UpdateValue("");
-                        ((CrestronString)LIST_SUB__DOLLAR__[I]).UpdateValue("");
+                        LIST_SUB__DOLLAR__[I].UpdateValue("");
                         ITEMS[I].SARTISTID.UpdateValue("");
                         ITEMS[I].SALBUMID.UpdateValue("");
                         ITEMS[I].STRACKID.UpdateValue("");
@@ -486,7 +486,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             // sits in the reply.
             if (Functions.Find("getDeezerAlbumTracks", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<trnm>", ASRESPONSE__DOLLAR__) > 0)
             {
-                DATA.SARTISTALBUMID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<alid>", (CrestronString)"</alid>", 1));
+                DATA.SARTISTALBUMID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, "<alid>", "</alid>", 1));
 
                 Functions.SetArray(STREAMING_ICON_FB, 0);
 
@@ -500,9 +500,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 {
                     for (I = (ushort)(ICOUNT + 1); I <= DATA.ILISTSIZE; I++)
                     {
-                        ((CrestronString)LIST__DOLLAR__[I]).UpdateValue("");
+                        LIST__DOLLAR__[I].UpdateValue("");
                         GLIST__DOLLAR__[I].UpdateValue("");
-                        ((CrestronString)LIST_SUB__DOLLAR__[I]).UpdateValue("");
+                        LIST_SUB__DOLLAR__[I].UpdateValue("");
                         ITEMS[I].SARTISTID.UpdateValue("");
                         ITEMS[I].SALBUMID.UpdateValue("");
                         ITEMS[I].STRACKID.UpdateValue("");
@@ -677,20 +677,20 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             // <ctm> value.
             if (Functions.Find("</ctm>", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("</getPlayerTime>", ASRESPONSE__DOLLAR__) > 0)
             {
-                ((CrestronString)PLAY_PROGRESS__DOLLAR__).UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<ctm>", (CrestronString)"</ctm>", 1));
+                PLAY_PROGRESS__DOLLAR__.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, "<ctm>", "</ctm>", 1));
             }
 
             // An empty playlist that has just been created has its ID stored for later use. This
             // takes priority over the state 59 and 60 checks for that reply.
             if (Functions.Find("</createPlaylist>", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<items></items>", ASRESPONSE__DOLLAR__) > 0)
             {
-                DATA.SNEWPLAYLISTID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<id>", (CrestronString)"</id>", 1));
+                DATA.SNEWPLAYLISTID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, "<id>", "</id>", 1));
             }
             else if (DATA.ISTATE == 59)
             {
                 DATA.ISTATE = 0;
 
-                ITRACKCOUNT = (ushort)Functions.Atoi(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<tn>", (CrestronString)"</tn>", 1));
+                ITRACKCOUNT = (ushort)Functions.Atoi(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, "<tn>", "</tn>", 1));
 
                 // The second test checks that a <tn> field was actually present, so that the 0
                 // from a missing count cannot be mistaken for a real value.
@@ -710,7 +710,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
 
                     // The extracted value is inserted directly into the load request without
                     // surrounding tags. State 60 wraps its ID in <plid> instead.
-                    DATA.SFULLID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<plid>", (CrestronString)"</plid>", 0));
+                    DATA.SFULLID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, "<plid>", "</plid>", 0));
                     // The player ID is sent both as the target and as <uid>. With <app>off</app>
                     // sent, the playlist is loaded without the append option.
                     MakeString(DATA.SBUFFER, "<sireq><cid>{0}</cid><fn><addPlaylistToPlayer><id>{1}</id><uid>{2}</uid><app>off</app>{3}</addPlaylistToPlayer></fn></sireq>",
@@ -740,7 +740,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             {
                 DATA.ISTATE = 0;
 
-                ITRACKCOUNT = (ushort)Functions.Atoi(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<tn>", (CrestronString)"</tn>", 1));
+                ITRACKCOUNT = (ushort)Functions.Atoi(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, "<tn>", "</tn>", 1));
 
                 if (ITRACKCOUNT > 0 && Functions.Find("<tn>", ASRESPONSE__DOLLAR__) > 0)
                 {
@@ -754,7 +754,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     PLAYER_QUEUE_FB.Value = 0;
                     STREAMING_FB.Value = 0;
 
-                    DATA.SFULLID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<id>", (CrestronString)"</id>", 1));
+                    DATA.SFULLID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, "<id>", "</id>", 1));
                     MakeString(DATA.SBUFFER, "<sireq><cid>{0}</cid><fn><addPlaylistToPlayer><id>{1}</id><uid>{2}</uid><app>off</app><plid>{3}</plid></addPlaylistToPlayer></fn></sireq>",
                         CLIENT_ID__DOLLAR__, PLAYER_ID__DOLLAR__, PLAYER_ID__DOLLAR__, DATA.SFULLID);
                     GCLIENT.SendData(DATA.SBUFFER.ToString());
@@ -777,7 +777,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             {
                 // The total count in <tn> is only logged. The number of rows filled comes from the
                 // items actually present in the reply.
-                FUNCDEBUG(__context__, FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<tn>", (CrestronString)"</tn>", 1));
+                FUNCDEBUG(__context__, FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, "<tn>", "</tn>", 1));
 
                 while (Functions.Find("</ar>", ASRESPONSE__DOLLAR__) > 0)
                 {
@@ -853,7 +853,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             {
                 // <alid> is read before the items are removed, so the album ID of the first track
                 // in the reply is kept.
-                DATA.SARTISTALBUMID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<alid>", (CrestronString)"</alid>", 1));
+                DATA.SARTISTALBUMID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, "<alid>", "</alid>", 1));
 
                 while (Functions.Find("</tr>", ASRESPONSE__DOLLAR__) > 0)
                 {
@@ -865,7 +865,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             }
             else if (Functions.Find("</getPlayerTracks>", ASRESPONSE__DOLLAR__) > 0)
             {
-                DATA.SARTISTALBUMID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<alid>", (CrestronString)"</alid>", 1));
+                DATA.SARTISTALBUMID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, "<alid>", "</alid>", 1));
 
                 while (Functions.Find("</tr>", ASRESPONSE__DOLLAR__) > 0)
                 {
@@ -923,7 +923,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
 
                 // For Tidal playlist tracks, the first <id> in the reply is stored as the
                 // album/artist ID.
-                DATA.SARTISTALBUMID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, (CrestronString)"<id>", (CrestronString)"</id>", 1));
+                DATA.SARTISTALBUMID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, "<id>", "</id>", 1));
 
                 while (Functions.Find("</tr>", ASRESPONSE__DOLLAR__) > 0)
                 {
@@ -1081,7 +1081,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 && Functions.Find("grid", ASRESPONSE__DOLLAR__) == 0)
             {
                 NO_SEARCH_RESULTS_FB.Value = 1;
-                ((CrestronString)POPUP_MESSAGE__DOLLAR__).UpdateValue("No search results for: " + DATA.SSEARCHSTRING);
+                POPUP_MESSAGE__DOLLAR__.UpdateValue("No search results for: " + DATA.SSEARCHSTRING);
                 Functions.Delay(300);
                 NO_SEARCH_RESULTS_FB.Value = 0;
             }
@@ -1094,9 +1094,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 {
                     for (I = (ushort)(ICOUNT + 1); I <= DATA.ILISTSIZE; I++)
                     {
-                        ((CrestronString)LIST__DOLLAR__[I]).UpdateValue("");
+                        LIST__DOLLAR__[I].UpdateValue("");
                         GLIST__DOLLAR__[I].UpdateValue("");
-                        ((CrestronString)LIST_SUB__DOLLAR__[I]).UpdateValue("");
+                        LIST_SUB__DOLLAR__[I].UpdateValue("");
                         ITEMS[I].SARTISTID.UpdateValue("");
                         ITEMS[I].SALBUMID.UpdateValue("");
                         ITEMS[I].STRACKID.UpdateValue("");

@@ -48,7 +48,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 6802;
                             __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6802;
-                            ((CrestronString)LIST_HEADER__DOLLAR__) . UpdateValue ( "Search Artists"  ) ; 
+                            LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Artists"  ) ; 
                             }
                         
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 15) ) ) ) 
@@ -56,7 +56,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 6803;
                             __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6803;
-                            ((CrestronString)LIST_HEADER__DOLLAR__) . UpdateValue ( "Search Artists"  ) ; 
+                            LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Artists"  ) ; 
                             }
                         
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 16) ) ) ) 
@@ -64,7 +64,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 6804;
                             __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6804;
-                            ((CrestronString)LIST_HEADER__DOLLAR__) . UpdateValue ( "Search Artists"  ) ; 
+                            LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Artists"  ) ; 
                             }
                         
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 9) ) ) ) 
@@ -72,7 +72,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 6805;
                             __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6805;
-                            ((CrestronString)LIST_HEADER__DOLLAR__) . UpdateValue ( "Search Artists"  ) ; 
+                            LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Artists"  ) ; 
                             }
                         
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 4) ) ) ) 
@@ -80,7 +80,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 6806;
                             __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6806;
-                            ((CrestronString)LIST_HEADER__DOLLAR__) . UpdateValue ( "Search Playlists"  ) ; 
+                            LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Playlists"  ) ; 
                             }
                         
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 11) ) ) ) 
@@ -88,7 +88,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 6807;
                             __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6807;
-                            ((CrestronString)LIST_HEADER__DOLLAR__) . UpdateValue ( "Search Playlists"  ) ; 
+                            LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Playlists"  ) ; 
                             }
                         
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 2) ) ) ) 
@@ -96,7 +96,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 6808;
                             __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6808;
-                            ((CrestronString)LIST_HEADER__DOLLAR__) . UpdateValue ( "Search Albums"  ) ; 
+                            LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Albums"  ) ; 
                             }
                         
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 10) ) ) ) 
@@ -104,7 +104,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 6809;
                             __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6809;
-                            ((CrestronString)LIST_HEADER__DOLLAR__) . UpdateValue ( "Search Albums"  ) ; 
+                            LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Albums"  ) ; 
                             }
                         
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 8) ) ) ) 
@@ -112,7 +112,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 6810;
                             __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6810;
-                            ((CrestronString)LIST_HEADER__DOLLAR__) . UpdateValue ( "Search Composers"  ) ; 
+                            LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Composers"  ) ; 
                             }
                         
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 3) ) ) ) 
@@ -120,7 +120,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 6811;
                             __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6811;
-                            ((CrestronString)LIST_HEADER__DOLLAR__) . UpdateValue ( "Search Tracks"  ) ; 
+                            LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Tracks"  ) ; 
                             }
                         
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 11) ) ) ) 
@@ -131,7 +131,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             // example, an active name of "Jazz" gives "Search Jazz Tracks". An
                             // empty name gives "Search  Tracks" with two spaces.
                             __context__.SourceCodeLine = 6812;
-                            ((CrestronString)LIST_HEADER__DOLLAR__) . UpdateValue ( "Search " + DATA.SACTIVENAME + " Tracks" ) ; 
+                            LIST_HEADER__DOLLAR__ . UpdateValue ( "Search " + DATA.SACTIVENAME + " Tracks" ) ; 
                             }
                         
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 23) ) ) ) 
@@ -379,7 +379,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     // together so the panel never shows text from an earlier search.
                     DATA . SSEARCHSTRING  .UpdateValue ( ""  ) ; 
                     __context__.SourceCodeLine = 6856;
-                    ((CrestronString)SEARCH_STRING__DOLLAR__) . UpdateValue ( ""  ) ; 
+                    SEARCH_STRING__DOLLAR__ . UpdateValue ( ""  ) ; 
                     }
                 
                 
@@ -430,7 +430,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             // from the previous query.
             DATA . SSEARCHSTRING  .UpdateValue ( ""  ) ; 
             __context__.SourceCodeLine = 6867;
-            ((CrestronString)SEARCH_STRING__DOLLAR__) . UpdateValue ( ""  ) ; 
+            SEARCH_STRING__DOLLAR__ . UpdateValue ( ""  ) ; 
             
             
         }
@@ -469,7 +469,7 @@ private object STREAMING_DEEZER_SEARCH_ALBUMS_OnPush_49(object __EventInfo__)
         __context__.SourceCodeLine = 6876;
         DATA . SSEARCHSTRING  .UpdateValue ( ""  ) ; 
         __context__.SourceCodeLine = 6877;
-        ((CrestronString)SEARCH_STRING__DOLLAR__) . UpdateValue ( ""  ) ; 
+        SEARCH_STRING__DOLLAR__ . UpdateValue ( ""  ) ; 
         
         
     }
@@ -508,7 +508,7 @@ private object STREAMING_DEEZER_SEARCH_TRACKS_OnPush_50(object __EventInfo__)
         __context__.SourceCodeLine = 6886;
         DATA . SSEARCHSTRING  .UpdateValue ( ""  ) ; 
         __context__.SourceCodeLine = 6887;
-        ((CrestronString)SEARCH_STRING__DOLLAR__) . UpdateValue ( ""  ) ; 
+        SEARCH_STRING__DOLLAR__ . UpdateValue ( ""  ) ; 
         
         
     }
@@ -548,7 +548,7 @@ private object STREAMING_TIDAL_SEARCH_PLAYLISTS_OnPush_51(object __EventInfo__)
         __context__.SourceCodeLine = 6896;
         DATA . SSEARCHSTRING  .UpdateValue ( ""  ) ; 
         __context__.SourceCodeLine = 6897;
-        ((CrestronString)SEARCH_STRING__DOLLAR__) . UpdateValue ( ""  ) ; 
+        SEARCH_STRING__DOLLAR__ . UpdateValue ( ""  ) ; 
         
         
     }
@@ -587,7 +587,7 @@ private object STREAMING_TIDAL_SEARCH_ARTISTS_OnPush_52(object __EventInfo__)
         __context__.SourceCodeLine = 6906;
         DATA . SSEARCHSTRING  .UpdateValue ( ""  ) ; 
         __context__.SourceCodeLine = 6907;
-        ((CrestronString)SEARCH_STRING__DOLLAR__) . UpdateValue ( ""  ) ; 
+        SEARCH_STRING__DOLLAR__ . UpdateValue ( ""  ) ; 
         
         
     }
@@ -625,7 +625,7 @@ private object STREAMING_TIDAL_SEARCH_ALBUMS_OnPush_53(object __EventInfo__)
         __context__.SourceCodeLine = 6916;
         DATA . SSEARCHSTRING  .UpdateValue ( ""  ) ; 
         __context__.SourceCodeLine = 6917;
-        ((CrestronString)SEARCH_STRING__DOLLAR__) . UpdateValue ( ""  ) ; 
+        SEARCH_STRING__DOLLAR__ . UpdateValue ( ""  ) ; 
         
         
     }
@@ -665,7 +665,7 @@ private object STREAMING_TIDAL_SEARCH_TRACKS_OnPush_54(object __EventInfo__)
         __context__.SourceCodeLine = 6926;
         DATA . SSEARCHSTRING  .UpdateValue ( ""  ) ; 
         __context__.SourceCodeLine = 6927;
-        ((CrestronString)SEARCH_STRING__DOLLAR__) . UpdateValue ( ""  ) ; 
+        SEARCH_STRING__DOLLAR__ . UpdateValue ( ""  ) ; 
         
         
     }

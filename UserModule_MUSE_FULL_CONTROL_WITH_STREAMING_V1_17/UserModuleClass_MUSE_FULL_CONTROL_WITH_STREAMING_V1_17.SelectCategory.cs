@@ -163,7 +163,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         __context__.SourceCodeLine = 3332;
                         DATA . IMODULELISTPOS = (int) ( 1 ) ; 
                         __context__.SourceCodeLine = 3333;
-                        ( DATA . SSEARCHSTRING as ISplusString).UpdateValue ( "" ) ; 
+                        DATA . SSEARCHSTRING.UpdateValue ( "" ) ; 
                         __context__.SourceCodeLine = 3335;
                         // Lists, items, the stored list and the delete flags are all cleared
                         // before the new data arrives. This keeps rows from the previous view from
@@ -223,7 +223,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 3359;
                             LIST_HEADER__DOLLAR__  .UpdateValue ( "Add Songs to '" + DATA.SNEWPLAYLISTNAME + "'" ) ; 
                             __context__.SourceCodeLine = 3360;
-                            ( DATA.SPREVIOUSLISTHEADER as ISplusString).UpdateValue ( "Add Songs to '" + DATA.SNEWPLAYLISTNAME + "'" ) ; 
+                            DATA.SPREVIOUSLISTHEADER.UpdateValue ( "Add Songs to '" + DATA.SNEWPLAYLISTNAME + "'" ) ; 
                             } 
                         
                         else 
@@ -262,7 +262,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                         __context__.SourceCodeLine = 3373;
                                         LIST_HEADER__DOLLAR__  .UpdateValue ( "Artists" ) ; 
                                         __context__.SourceCodeLine = 3374;
-                                        ( DATA.SPREVIOUSLISTHEADER as ISplusString).UpdateValue ( "Artists" ) ; 
+                                        DATA.SPREVIOUSLISTHEADER.UpdateValue ( "Artists" ) ; 
                                         } 
                                     
                                     __context__.SourceCodeLine = 3377;
@@ -283,7 +283,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                             __context__.SourceCodeLine = 3385;
                                             LIST_HEADER__DOLLAR__  .UpdateValue ( "Albums" ) ; 
                                             __context__.SourceCodeLine = 3386;
-                                            ( DATA.SPREVIOUSLISTHEADER as ISplusString).UpdateValue ( "Albums" ) ; 
+                                            DATA.SPREVIOUSLISTHEADER.UpdateValue ( "Albums" ) ; 
                                             } 
                                         
                                         __context__.SourceCodeLine = 3388;
@@ -304,7 +304,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                 __context__.SourceCodeLine = 3396;
                                                 LIST_HEADER__DOLLAR__  .UpdateValue ( "Tracks" ) ; 
                                                 __context__.SourceCodeLine = 3397;
-                                                ( DATA.SPREVIOUSLISTHEADER as ISplusString).UpdateValue ( "Tracks" ) ; 
+                                                DATA.SPREVIOUSLISTHEADER.UpdateValue ( "Tracks" ) ; 
                                                 } 
                                             
                                             __context__.SourceCodeLine = 3399;
@@ -327,7 +327,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                     __context__.SourceCodeLine = 3407;
                                                     LIST_HEADER__DOLLAR__  .UpdateValue ( "Playlists" ) ; 
                                                     __context__.SourceCodeLine = 3408;
-                                                    ( DATA.SPREVIOUSLISTHEADER as ISplusString).UpdateValue ( "Playlists" ) ; 
+                                                    DATA.SPREVIOUSLISTHEADER.UpdateValue ( "Playlists" ) ; 
                                                     __context__.SourceCodeLine = 3409;
                                                     SEARCH_BUTTON_AVAILABLE_FB  .Value = (ushort) ( 1 ) ; 
                                                     __context__.SourceCodeLine = 3410;
@@ -343,7 +343,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                     __context__.SourceCodeLine = 3413;
                                                     LIST_HEADER__DOLLAR__  .UpdateValue ( "Delete Songs" ) ; 
                                                     __context__.SourceCodeLine = 3414;
-                                                    ( DATA.SCURRENTLISTHEADER as ISplusString).UpdateValue ( "Delete Songs" ) ; 
+                                                    DATA.SCURRENTLISTHEADER.UpdateValue ( "Delete Songs" ) ; 
                                                     __context__.SourceCodeLine = 3415;
                                                     DATA . ISTATE = (int) ( 11 ) ; 
                                                     // The clear, delete, rename and paging handlers of
@@ -411,7 +411,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                         __context__.SourceCodeLine = 3443;
                                                         LIST_HEADER__DOLLAR__  .UpdateValue ( "Genres" ) ; 
                                                         __context__.SourceCodeLine = 3444;
-                                                        ( DATA.SPREVIOUSLISTHEADER as ISplusString).UpdateValue ( "Genres" ) ; 
+                                                        DATA.SPREVIOUSLISTHEADER.UpdateValue ( "Genres" ) ; 
                                                         } 
                                                     
                                                     __context__.SourceCodeLine = 3446;
@@ -432,7 +432,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                         __context__.SourceCodeLine = 3453;
                                                         LIST_HEADER__DOLLAR__  .UpdateValue ( "Radio Stations" ) ; 
                                                         __context__.SourceCodeLine = 3454;
-                                                        ( DATA.SPREVIOUSLISTHEADER as ISplusString).UpdateValue ( "Radio Stations" ) ; 
+                                                        DATA.SPREVIOUSLISTHEADER.UpdateValue ( "Radio Stations" ) ; 
                                                         __context__.SourceCodeLine = 3455;
                                                         SEARCH_BUTTON_AVAILABLE_FB  .Value = (ushort) ( 0 ) ; 
                                                         __context__.SourceCodeLine = 3456;
@@ -455,7 +455,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                                 __context__.SourceCodeLine = 3465;
                                                                 LIST_HEADER__DOLLAR__  .UpdateValue ( "Composers" ) ; 
                                                                 __context__.SourceCodeLine = 3466;
-                                                                ( DATA.SPREVIOUSLISTHEADER as ISplusString).UpdateValue ( "Composers" ) ; 
+                                                                DATA.SPREVIOUSLISTHEADER.UpdateValue ( "Composers" ) ; 
                                                                 } 
                                                             
                                                             __context__.SourceCodeLine = 3468;
@@ -475,7 +475,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                                 __context__.SourceCodeLine = 3475;
                                                                 LIST_HEADER__DOLLAR__  .UpdateValue ( "Queue" ) ; 
                                                                 __context__.SourceCodeLine = 3476;
-                                                                ( DATA.SPREVIOUSLISTHEADER as ISplusString).UpdateValue ( "Queue" ) ; 
+                                                                DATA.SPREVIOUSLISTHEADER.UpdateValue ( "Queue" ) ; 
                                                                 __context__.SourceCodeLine = 3477;
                                                                 SEARCH_BUTTON_AVAILABLE_FB  .Value = (ushort) ( 0 ) ; 
                                                                 __context__.SourceCodeLine = 3478;
@@ -497,7 +497,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                                     __context__.SourceCodeLine = 3486;
                                                                     LIST_HEADER__DOLLAR__  .UpdateValue ( "Login to streaming account" ) ; 
                                                                     __context__.SourceCodeLine = 3487;
-                                                                    ( DATA.SPREVIOUSLISTHEADER as ISplusString).UpdateValue ( "Login to streaming account" ) ; 
+                                                                    DATA.SPREVIOUSLISTHEADER.UpdateValue ( "Login to streaming account" ) ; 
                                                                     __context__.SourceCodeLine = 3488;
                                                                     SEARCH_BUTTON_AVAILABLE_FB  .Value = (ushort) ( 0 ) ; 
                                                                     __context__.SourceCodeLine = 3489;
@@ -533,7 +533,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                                         __context__.SourceCodeLine = 3503;
                                                                         LIST_HEADER__DOLLAR__  .UpdateValue ( "Deezer" ) ; 
                                                                         __context__.SourceCodeLine = 3504;
-                                                                        ( DATA.SPREVIOUSLISTHEADER as ISplusString).UpdateValue ( "Deezer" ) ; 
+                                                                        DATA.SPREVIOUSLISTHEADER.UpdateValue ( "Deezer" ) ; 
                                                                         __context__.SourceCodeLine = 3505;
                                                                         SEARCH_BUTTON_AVAILABLE_FB  .Value = (ushort) ( 1 ) ; 
                                                                         __context__.SourceCodeLine = 3506;
@@ -578,7 +578,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                                             __context__.SourceCodeLine = 3526;
                                                                             LIST_HEADER__DOLLAR__  .UpdateValue ( "Tidal" ) ; 
                                                                             __context__.SourceCodeLine = 3527;
-                                                                            ( DATA.SPREVIOUSLISTHEADER as ISplusString).UpdateValue ( "Tidal" ) ; 
+                                                                            DATA.SPREVIOUSLISTHEADER.UpdateValue ( "Tidal" ) ; 
                                                                             __context__.SourceCodeLine = 3528;
                                                                             SEARCH_BUTTON_AVAILABLE_FB  .Value = (ushort) ( 1 ) ; 
                                                                             __context__.SourceCodeLine = 3529;
@@ -636,7 +636,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         __context__.SourceCodeLine = 3546;
                         // This is the only send in the handler. Whatever SBUFFER holds is sent,
                         // including an empty string on the streaming paths.
-                        GCLIENT . SendData ( ((object)(DATA.SBUFFER)).ToString() ) ; 
+                        GCLIENT . SendData ( DATA.SBUFFER.ToString() ) ; 
                         
                         __context__.SourceCodeLine = 3548;
                         // In SIMPL+, the delay is in hundredths of a second, so 50 means 0.5 s.

@@ -61,7 +61,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     while ( Functions.TestForTrue  ( ( SELECT_LIST[ I ] .Value )  ) ) 
                         { 
                         __context__.SourceCodeLine = 4726;
-                        GDELAY = (ushort) ( Functions.Add( GDELAY, 1 ) ) ; 
+                        GDELAY = (ushort) ( (GDELAY + 1) ) ; 
                         __context__.SourceCodeLine = 4727;
                         Functions.Delay (  (int) ( 1 ) ) ; 
                         __context__.SourceCodeLine = 4728;
@@ -320,13 +320,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 __context__.SourceCodeLine = 4807;
                                 MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><addToPlayer><id>{1}</id><app>off</app><items><rdid>{2}</rdid></items></addToPlayer></fn></sireq>" , CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , ITEMS[ I ].SRADIOID ) ; 
                                 __context__.SourceCodeLine = 4808;
-                                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                 __context__.SourceCodeLine = 4809;
                                 Functions.Delay ( (int) ( 25 ) ) ; 
                                 __context__.SourceCodeLine = 4810;
                                 MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><play><id>{1}</id></play></fn></sireq>" , CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ ) ; 
                                 __context__.SourceCodeLine = 4811;
-                                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                 } 
                             
                             } 
@@ -341,13 +341,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 __context__.SourceCodeLine = 4814;
                                 MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><addToPlayer><id>{1}</id><app>off</app><items><rdid>{2}</rdid></items></addToPlayer></fn></sireq>" , CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , ITEMS[ I ].STRACKID ) ; 
                                 __context__.SourceCodeLine = 4815;
-                                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                 __context__.SourceCodeLine = 4816;
                                 Functions.Delay ( (int) ( 25 ) ) ; 
                                 __context__.SourceCodeLine = 4817;
                                 MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><play><id>{1}</id></play></fn></sireq>" , CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ ) ; 
                                 __context__.SourceCodeLine = 4818;
-                                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                 } 
                             
                             } 
@@ -363,13 +363,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 __context__.SourceCodeLine = 4821;
                                 MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><addToPlayer><id>{1}</id><app>off</app><items><trid>{2}</trid></items></addToPlayer></fn></sireq>" , CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , ITEMS[ I ].STRACKID ) ; 
                                 __context__.SourceCodeLine = 4822;
-                                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                 __context__.SourceCodeLine = 4823;
                                 Functions.Delay ( (int) ( 25 ) ) ; 
                                 __context__.SourceCodeLine = 4824;
                                 MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><play><id>{1}</id></play></fn></sireq>" , CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ ) ; 
                                 __context__.SourceCodeLine = 4825;
-                                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                 } 
                             
                             } 
@@ -431,7 +431,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                     }
                                 
                                 __context__.SourceCodeLine = 4833;
-                                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                 __context__.SourceCodeLine = 4835;
                                 // The name is kept for the popup at the end, because the reply to
                                 // the list asked for below rewrites GLIST.
@@ -549,7 +549,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 // asked for in the form setUserStreamQuality is sent in.
                                 MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getUserStreamQuality><uid>{1}</uid><ty>1</ty></getUserStreamQuality></fn></sireq>" , CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ ) ; 
                                 __context__.SourceCodeLine = 4864;
-                                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                 } 
                             
                             else 
@@ -724,19 +724,19 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 __context__.SourceCodeLine = 4896;
                                 MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><addPlaylistToPlayer><id>{1}</id><uid>{2}</uid><app>off</app><plid>{3}</plid></addPlaylistToPlayer></fn></sireq>" , CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , ITEMS[ I ].STRACKID ) ; 
                                 __context__.SourceCodeLine = 4897;
-                                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                 __context__.SourceCodeLine = 4898;
                                 Functions.Delay ( (int) ( 20 ) ) ; 
                                 __context__.SourceCodeLine = 4899;
                                 MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><stop><id>{1}</id></stop></fn></sireq>" , CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ ) ; 
                                 __context__.SourceCodeLine = 4900;
-                                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                 __context__.SourceCodeLine = 4901;
                                 Functions.Delay ( (int) ( 10 ) ) ; 
                                 __context__.SourceCodeLine = 4902;
                                 MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><play><id>{1}</id></play></fn></sireq>" , CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ ) ; 
                                 __context__.SourceCodeLine = 4903;
-                                GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                                GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                                 } 
                             
                             } 
@@ -1258,7 +1258,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         
                     __context__.SourceCodeLine = 5037;
                     // Every path into this block built SBUFFER above; the menus send it empty.
-                    GCLIENT.SendData( ((object)DATA.SBUFFER ).ToString() ) ; 
+                    GCLIENT.SendData( DATA.SBUFFER.ToString() ) ; 
                     } 
                 
                 __context__.SourceCodeLine = 5039;

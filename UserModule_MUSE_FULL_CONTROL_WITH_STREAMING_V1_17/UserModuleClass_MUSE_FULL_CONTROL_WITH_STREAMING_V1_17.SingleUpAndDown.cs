@@ -686,7 +686,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         __context__.SourceCodeLine = 4483;
                         // The buffer is sent whether or not the branch above rewrote it, so the
                         // last request built is what goes out.
-                        GCLIENT . SendData ( ((object)(DATA.SBUFFER)).ToString() ) ; 
+                        GCLIENT . SendData ( DATA.SBUFFER.ToString() ) ; 
                         }
                     
                     __context__.SourceCodeLine = 4486;

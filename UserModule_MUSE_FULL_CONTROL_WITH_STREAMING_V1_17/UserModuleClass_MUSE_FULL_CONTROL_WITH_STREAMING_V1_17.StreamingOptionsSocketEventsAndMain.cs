@@ -119,7 +119,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         while ( Functions.TestForTrue  ( ( NOW_PLAYING_ARTWORK_HOLD  .Value)  ) ) 
                             { 
                             __context__.SourceCodeLine = 8044;
-                            GDELAY = (ushort) ( Functions.Add( GDELAY, 1 ) ) ; 
+                            GDELAY = (ushort) ( (GDELAY + 1) ) ; 
                             __context__.SourceCodeLine = 8045;
                             // One tick is a hundredth of a second. The Delay also yields while the
                             // loop waits, so the release of the button can be seen.
@@ -369,7 +369,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                     __context__.SourceCodeLine = 8160;
                                                     FUNCDEBUG (  __context__ , Functions.Mid( AARGS.Data, (int)( IDX ), (int)( 255 ) ) ) ; 
                                                     __context__.SourceCodeLine = 8161;
-                                                    IDX = (ushort) ( Functions.Add( IDX, 255 ) ) ; 
+                                                    IDX = (ushort) ( (IDX + 255) ) ; 
                                                     __context__.SourceCodeLine = 8158;
                                                     } 
                                                 

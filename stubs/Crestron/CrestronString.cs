@@ -10,12 +10,7 @@ namespace Crestron.Logos.SplusObjects
         eEncodingUTF8
     }
 
-    public interface ISplusString
-    {
-        void UpdateValue(string value);
-    }
-
-    public class CrestronString : ISplusString
+    public class CrestronString
     {
         private readonly int capacity;
         private string value = "";
@@ -55,11 +50,6 @@ namespace Crestron.Logos.SplusObjects
             CrestronString result = new CrestronString(Math.Max((text ?? "").Length, 1), null);
             result.UpdateValue(text);
             return result;
-        }
-
-        public static explicit operator CrestronString(StringOutput output)
-        {
-            return output.Buffer;
         }
 
         public static string operator +(CrestronString a, CrestronString b)

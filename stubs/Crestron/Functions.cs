@@ -71,7 +71,6 @@ namespace Crestron.Logos.SplusLibrary
         public static string ItoA(int value) => value.ToString();
         public static string Chr(int code) => ((char)code).ToString();
         public static int ToLongInteger(int value) => value;
-        public static int Add(ushort a, int b) => a + b;
 
         /// <summary>Waits the given hundredths of a second, letting the module's other events run meanwhile.</summary>
         public static void Delay(int hundredths)

@@ -43,7 +43,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 { 
                 __context__.SourceCodeLine = 955;
                 ushort __FN_FORSTART_VAL__1 = (ushort) (1);
-                ushort __FN_FOREND_VAL__1 = (ushort) (10);
+                ushort __FN_FOREND_VAL__1 = (ushort) (MAX_MUSE_ITEMS);
                 int __FN_FORSTEP_VAL__1 = (int)1; 
                 // Walks slots 1 to 10, the fixed number of visible list entries; index 0 is never
                 // used.

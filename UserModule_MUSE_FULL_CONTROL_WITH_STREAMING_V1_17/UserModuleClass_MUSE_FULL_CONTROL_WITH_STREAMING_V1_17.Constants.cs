@@ -8,8 +8,8 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
     {
         #region Local Constants
         /// <summary>
-        /// Upper bound of the per-row delete loops, so it must not exceed the number of delete
-        /// feedback outputs.
+        /// Upper bound of the per-row loops, so it must not exceed the number of rows of the list
+        /// outputs and their feedback.
         /// </summary>
         const ushort MAX_MUSE_ITEMS = 10;
         const ushort MUSE_PORT = 32000;

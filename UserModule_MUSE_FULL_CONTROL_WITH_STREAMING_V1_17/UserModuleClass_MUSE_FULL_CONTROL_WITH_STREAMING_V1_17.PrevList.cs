@@ -1302,25 +1302,25 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 7889;
                             NEW_PLAYLIST_BUTTON_AVAILABLE_FB  .Value = (ushort) ( 0 ) ; 
                             __context__.SourceCodeLine = 7891;
-                            LIST__DOLLAR__ [ 1] .UpdateValue ( "Top Albums/Tracks"  ) ; 
+                            LIST__DOLLAR__ [ TYBA_TIDAL_ALBUMS_TRACKS] .UpdateValue ( "Top Albums/Tracks"  ) ; 
                             __context__.SourceCodeLine = 7892;
-                            LIST__DOLLAR__ [ 2] .UpdateValue ( "What's New"  ) ; 
+                            LIST__DOLLAR__ [ TYBA_TIDAL_WHATS_NEW] .UpdateValue ( "What's New"  ) ; 
                             __context__.SourceCodeLine = 7893;
-                            LIST__DOLLAR__ [ 3] .UpdateValue ( "Rising"  ) ; 
+                            LIST__DOLLAR__ [ TYBA_TIDAL_TIDAL_RISING] .UpdateValue ( "Rising"  ) ; 
                             __context__.SourceCodeLine = 7894;
-                            LIST__DOLLAR__ [ 4] .UpdateValue ( "Library"  ) ; 
+                            LIST__DOLLAR__ [ TYBA_TIDAL_LIBRARY] .UpdateValue ( "Library"  ) ; 
                             __context__.SourceCodeLine = 7895;
-                            LIST__DOLLAR__ [ 5] .UpdateValue ( "Settings"  ) ; 
+                            LIST__DOLLAR__ [ TYBA_TIDAL_CONFIGURE] .UpdateValue ( "Settings"  ) ; 
                             __context__.SourceCodeLine = 7896;
-                            GLIST__DOLLAR__ [ 1]  .UpdateValue ( "Top Albums/Tracks"  ) ; 
+                            GLIST__DOLLAR__ [ TYBA_TIDAL_ALBUMS_TRACKS]  .UpdateValue ( "Top Albums/Tracks"  ) ; 
                             __context__.SourceCodeLine = 7897;
-                            GLIST__DOLLAR__ [ 2]  .UpdateValue ( "What's New"  ) ; 
+                            GLIST__DOLLAR__ [ TYBA_TIDAL_WHATS_NEW]  .UpdateValue ( "What's New"  ) ; 
                             __context__.SourceCodeLine = 7898;
-                            GLIST__DOLLAR__ [ 3]  .UpdateValue ( "Rising"  ) ; 
+                            GLIST__DOLLAR__ [ TYBA_TIDAL_TIDAL_RISING]  .UpdateValue ( "Rising"  ) ; 
                             __context__.SourceCodeLine = 7899;
-                            GLIST__DOLLAR__ [ 4]  .UpdateValue ( "Library"  ) ; 
+                            GLIST__DOLLAR__ [ TYBA_TIDAL_LIBRARY]  .UpdateValue ( "Library"  ) ; 
                             __context__.SourceCodeLine = 7900;
-                            GLIST__DOLLAR__ [ 5]  .UpdateValue ( "Settings"  ) ; 
+                            GLIST__DOLLAR__ [ TYBA_TIDAL_CONFIGURE]  .UpdateValue ( "Settings"  ) ; 
                             } 
                         
                         else if (__SPLS_TMPVAR__SWITCHEXPR__48__ == 24) 

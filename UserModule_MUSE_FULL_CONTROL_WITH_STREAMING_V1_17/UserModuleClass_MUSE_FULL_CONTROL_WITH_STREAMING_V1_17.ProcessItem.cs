@@ -63,7 +63,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     else 
                         {
                         __context__.SourceCodeLine = 985;
-                        if ( Functions.TestForTrue  ( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt( Functions.Find( "<sm>2</sm>" , ASITEM ) > 0 ) ) && Functions.TestForTrue( Functions.BoolToInt( STREAMING_TYPE.Value == 2 ) ) )  ) ) 
+                        if ( Functions.TestForTrue  ( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt( Functions.Find( "<sm>2</sm>" , ASITEM ) > 0 ) ) && Functions.TestForTrue( Functions.BoolToInt( STREAMING_TYPE.Value == STREAMING_TIDAL ) ) )  ) ) 
                             {
                             __context__.SourceCodeLine = 987;
                             STREAMING_ICON_FB [ DATA.IMODULELISTPOS]. Value = (ushort) ( 1 ) ; 

@@ -141,7 +141,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             // 39). Any other value leaves the panel unchanged.
             if (Functions.Find("</userAccountLogin>", ASRESPONSE__DOLLAR__) > 0 && Functions.Find("<ret>1</ret>", ASRESPONSE__DOLLAR__) > 0)
             {
-                if (GSTREAMINGREQUEST == 1)
+                if (GSTREAMINGREQUEST == DEEZER_LOGIN)
                 {
                     STREAMING_TYPE.Value = 1;
                     DEEZER_LOGIN_SUBPAGE_FB.Value = 0;
@@ -176,7 +176,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 }
                 else if (GSTREAMINGREQUEST == 2)
                 {
-                    STREAMING_TYPE.Value = 2;
+                    STREAMING_TYPE.Value = STREAMING_TIDAL;
                     DEEZER_LOGIN_SUBPAGE_FB.Value = 0;
                     TIDAL_LOGIN_SUBPAGE_FB.Value = 0;
 
@@ -190,16 +190,16 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     NOW_PLAYING_BUTTON_STATE.Value = 0;
                     NEW_PLAYLIST_BUTTON_AVAILABLE_FB.Value = 0;
 
-                    LIST__DOLLAR__[1].UpdateValue("Top Albums/Tracks");
-                    LIST__DOLLAR__[2].UpdateValue("What's New");
-                    LIST__DOLLAR__[3].UpdateValue("Tidal Rising");
-                    LIST__DOLLAR__[4].UpdateValue("Library");
-                    LIST__DOLLAR__[5].UpdateValue("Settings");
-                    GLIST__DOLLAR__[1].UpdateValue("Top Albums/Tracks");
-                    GLIST__DOLLAR__[2].UpdateValue("What's New");
-                    GLIST__DOLLAR__[3].UpdateValue("Tidal Rising");
-                    GLIST__DOLLAR__[4].UpdateValue("Library");
-                    GLIST__DOLLAR__[5].UpdateValue("Settings");
+                    LIST__DOLLAR__[TYBA_TIDAL_ALBUMS_TRACKS].UpdateValue("Top Albums/Tracks");
+                    LIST__DOLLAR__[TYBA_TIDAL_WHATS_NEW].UpdateValue("What's New");
+                    LIST__DOLLAR__[TYBA_TIDAL_TIDAL_RISING].UpdateValue("Tidal Rising");
+                    LIST__DOLLAR__[TYBA_TIDAL_LIBRARY].UpdateValue("Library");
+                    LIST__DOLLAR__[TYBA_TIDAL_CONFIGURE].UpdateValue("Settings");
+                    GLIST__DOLLAR__[TYBA_TIDAL_ALBUMS_TRACKS].UpdateValue("Top Albums/Tracks");
+                    GLIST__DOLLAR__[TYBA_TIDAL_WHATS_NEW].UpdateValue("What's New");
+                    GLIST__DOLLAR__[TYBA_TIDAL_TIDAL_RISING].UpdateValue("Tidal Rising");
+                    GLIST__DOLLAR__[TYBA_TIDAL_LIBRARY].UpdateValue("Library");
+                    GLIST__DOLLAR__[TYBA_TIDAL_CONFIGURE].UpdateValue("Settings");
 
                     SEARCH_BUTTON_AVAILABLE_FB.Value = 1;
                 }
@@ -686,7 +686,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             {
                 DATA.SNEWPLAYLISTID.UpdateValue(FUNCEXTRACT(__context__, ASRESPONSE__DOLLAR__, "<id>", "</id>", 1));
             }
-            else if (DATA.ISTATE == 59)
+            else if (DATA.ISTATE == TYBA_SEARCH_PLAYLIST)
             {
                 DATA.ISTATE = 0;
 
@@ -736,7 +736,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     DATA.ISTATE = DATA.IPREVIOUSSTATE;
                 }
             }
-            else if (DATA.ISTATE == 60)
+            else if (DATA.ISTATE == TYBA_PLAYLIST)
             {
                 DATA.ISTATE = 0;
 

@@ -133,7 +133,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 }
                             
                             __context__.SourceCodeLine = 3323;
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( STREAMING_TYPE  .Value == 2 ))  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( STREAMING_TYPE  .Value == STREAMING_TIDAL ))  ) ) 
                                 {
                                 __context__.SourceCodeLine = 3323;
                                 ISTATETEMP = (ushort) ( 39 ) ;
@@ -588,25 +588,25 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                                             __context__.SourceCodeLine = 3531;
                                                                             NEW_PLAYLIST_BUTTON_AVAILABLE_FB  .Value = (ushort) ( 0 ) ; 
                                                                             __context__.SourceCodeLine = 3533;
-                                                                            LIST__DOLLAR__ [ 1 ]  .UpdateValue ( "Top Albums/Tracks"  ) ; 
+                                                                            LIST__DOLLAR__ [ TYBA_TIDAL_ALBUMS_TRACKS ]  .UpdateValue ( "Top Albums/Tracks"  ) ; 
                                                                             __context__.SourceCodeLine = 3534;
-                                                                            LIST__DOLLAR__ [ 2 ]  .UpdateValue ( "What's New"  ) ; 
+                                                                            LIST__DOLLAR__ [ TYBA_TIDAL_WHATS_NEW ]  .UpdateValue ( "What's New"  ) ; 
                                                                             __context__.SourceCodeLine = 3535;
-                                                                            LIST__DOLLAR__ [ 3 ]  .UpdateValue ( "Tidal Rising"  ) ; 
+                                                                            LIST__DOLLAR__ [ TYBA_TIDAL_TIDAL_RISING ]  .UpdateValue ( "Tidal Rising"  ) ; 
                                                                             __context__.SourceCodeLine = 3536;
-                                                                            LIST__DOLLAR__ [ 4 ]  .UpdateValue ( "Library"  ) ; 
+                                                                            LIST__DOLLAR__ [ TYBA_TIDAL_LIBRARY ]  .UpdateValue ( "Library"  ) ; 
                                                                             __context__.SourceCodeLine = 3537;
-                                                                            LIST__DOLLAR__ [ 5 ]  .UpdateValue ( "Settings"  ) ; 
+                                                                            LIST__DOLLAR__ [ TYBA_TIDAL_CONFIGURE ]  .UpdateValue ( "Settings"  ) ; 
                                                                             __context__.SourceCodeLine = 3538;
-                                                                            GLIST__DOLLAR__ [ 1] . UpdateValue ( "Top Albums/Tracks" ) ; 
+                                                                            GLIST__DOLLAR__ [ TYBA_TIDAL_ALBUMS_TRACKS] . UpdateValue ( "Top Albums/Tracks" ) ; 
                                                                             __context__.SourceCodeLine = 3539;
-                                                                            GLIST__DOLLAR__ [ 2] . UpdateValue ( "What's New" ) ; 
+                                                                            GLIST__DOLLAR__ [ TYBA_TIDAL_WHATS_NEW] . UpdateValue ( "What's New" ) ; 
                                                                             __context__.SourceCodeLine = 3540;
-                                                                            GLIST__DOLLAR__ [ 3] . UpdateValue ( "Tidal Rising" ) ; 
+                                                                            GLIST__DOLLAR__ [ TYBA_TIDAL_TIDAL_RISING] . UpdateValue ( "Tidal Rising" ) ; 
                                                                             __context__.SourceCodeLine = 3541;
-                                                                            GLIST__DOLLAR__ [ 4] . UpdateValue ( "Library" ) ; 
+                                                                            GLIST__DOLLAR__ [ TYBA_TIDAL_LIBRARY] . UpdateValue ( "Library" ) ; 
                                                                             __context__.SourceCodeLine = 3542;
-                                                                            GLIST__DOLLAR__ [ 5] . UpdateValue ( "Settings" ) ; 
+                                                                            GLIST__DOLLAR__ [ TYBA_TIDAL_CONFIGURE] . UpdateValue ( "Settings" ) ; 
                                                                             } 
                                                                         
                                                                         }

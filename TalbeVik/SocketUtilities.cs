@@ -64,7 +64,7 @@ namespace TalbeVik
         protected TCPClient mClient;
 
         // connection variables
-        protected string mReceievedData = "<empty>";
+        protected string mReceivedData = "<empty>";
         protected string mIPAddress;
         protected int mPort;
         protected int mBufferLen;

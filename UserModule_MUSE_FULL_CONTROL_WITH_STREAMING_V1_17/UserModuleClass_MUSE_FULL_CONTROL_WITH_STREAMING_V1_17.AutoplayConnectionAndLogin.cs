@@ -550,7 +550,7 @@ private void PROCESSRX (  SplusExecutionContext __context__, CrestronString ARX_
     __context__.SourceCodeLine = 2887;
     // Guards against re-entry. A call made while a pass is running only appends its data; the
     // running loop picks it up on its next check.
-    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( GNEW == 1 ))  ) ) 
+    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( GRXBUSY == 1 ))  ) ) 
         {
         __context__.SourceCodeLine = 2887;
         return ; 
@@ -559,7 +559,7 @@ private void PROCESSRX (  SplusExecutionContext __context__, CrestronString ARX_
     __context__.SourceCodeLine = 2889;
     // The busy flag has to be set before the loop and cleared on every exit, or all later data
     // would only pile up in the buffer.
-    GNEW = (ushort) ( 1 ) ; 
+    GRXBUSY = (ushort) ( 1 ) ; 
     __context__.SourceCodeLine = 2891;
     while ( Functions.TestForTrue  ( ( Functions.BoolToInt( (Functions.TestForTrue( Functions.Find( "</siresp>" , GBUFFER__DOLLAR__ ) ) || Functions.TestForTrue( Functions.Find( "</sievnt>" , GBUFFER__DOLLAR__ ) )) ))  ) ) 
         { 
@@ -632,7 +632,7 @@ private void PROCESSRX (  SplusExecutionContext __context__, CrestronString ARX_
             __context__.SourceCodeLine = 2925;
             GBUFFER__DOLLAR__  .UpdateValue ( ""  ) ; 
             __context__.SourceCodeLine = 2926;
-            GNEW = (ushort) ( 0 ) ; 
+            GRXBUSY = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 2927;
             return ; 
             } 
@@ -641,7 +641,7 @@ private void PROCESSRX (  SplusExecutionContext __context__, CrestronString ARX_
         } 
     
     __context__.SourceCodeLine = 2931;
-    GNEW = (ushort) ( 0 ) ; 
+    GRXBUSY = (ushort) ( 0 ) ; 
     
     }
     

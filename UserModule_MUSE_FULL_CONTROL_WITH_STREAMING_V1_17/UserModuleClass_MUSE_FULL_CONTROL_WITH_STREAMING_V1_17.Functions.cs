@@ -263,24 +263,19 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
         private CrestronString FUNCFORMATUTF8 (  SplusExecutionContext __context__, CrestronString SUTF8 )
             {
             ushort I = 0;
-            ushort J = 0;
-            ushort K = 0;
-            ushort L = 0;
-            ushort M = 0;
+            ushort ILEADBYTE = 0;
+            ushort INEXTBYTE = 0;
+            ushort ICODEPOINT = 0;
             
             CrestronString SFORMATTEDMETA;
-            CrestronString STEMP;
             // The output can be longer than the input, since each decoded pair grows into a
             // numeric reference of six or more characters. The buffer is capped at 4096
             // characters.
             SFORMATTEDMETA  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 4096, this ); 
-            STEMP  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 500, this ); 
             
             
-            __context__.SourceCodeLine = 610;
-            M = (ushort) ( 1 ) ; 
             __context__.SourceCodeLine = 612;
-            ushort __FN_FORSTART_VAL__1 = (ushort) ( M ) ;
+            ushort __FN_FORSTART_VAL__1 = (ushort) ( 1 ) ;
             ushort __FN_FOREND_VAL__1 = (ushort)Functions.Length( SUTF8 ) ;
             int __FN_FORSTEP_VAL__1 = (int)1; 
             for ( I  = __FN_FORSTART_VAL__1; (__FN_FORSTEP_VAL__1 > 0)  ? ( (I  >= __FN_FORSTART_VAL__1) && (I  <= __FN_FOREND_VAL__1) ) : ( (I  <= __FN_FORSTART_VAL__1) && (I  >= __FN_FOREND_VAL__1) ) ; I  += (ushort)__FN_FORSTEP_VAL__1) 
@@ -294,18 +289,18 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ((Byte( SUTF8 , (int)( I ) ) > 193) && (Byte( SUTF8 , (int)( I ) ) != 226)))  ) ) 
                     {
                     __context__.SourceCodeLine = 616;
-                    J = (ushort) ( Byte( SUTF8 , (int)( I ) ) ) ; 
+                    ILEADBYTE = (ushort) ( Byte( SUTF8 , (int)( I ) ) ) ; 
                     __context__.SourceCodeLine = 618;
                     // Reads one byte past the lead byte; when the lead byte is the last character
                     // of the input, that read falls beyond the end of the string.
-                    K = (ushort) ( Byte( SUTF8 , (int)( (I + 1) ) ) ) ; 
+                    INEXTBYTE = (ushort) ( Byte( SUTF8 , (int)( (I + 1) ) ) ) ; 
                     __context__.SourceCodeLine = 620;
                     // Low five bits of the lead byte times 64 plus the low six bits of the
                     // continuation byte. For 0xC3 0xA9: (195 mod 32) * 64 + (169 mod 64) = 3 * 64
                     // + 41 = 233, written as "&#233;".
-                    L = (ushort) ( ((Mod( J , (int)( 32 ) ) * 64) + Mod( K , (int)( 64 ) )) ) ; 
+                    ICODEPOINT = (ushort) ( ((Mod( ILEADBYTE , (int)( 32 ) ) * 64) + Mod( INEXTBYTE , (int)( 64 ) )) ) ; 
                     __context__.SourceCodeLine = 622;
-                    SFORMATTEDMETA  .UpdateValue ( SFORMATTEDMETA + "&#" + Functions.ItoA (  (int) ( L ) ) + ";"  ) ; 
+                    SFORMATTEDMETA  .UpdateValue ( SFORMATTEDMETA + "&#" + Functions.ItoA (  (int) ( ICODEPOINT ) ) + ";"  ) ; 
                     __context__.SourceCodeLine = 624;
                     // Skips the continuation byte here; the loop's own increment then moves past
                     // the pair.
@@ -575,7 +570,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             
             }
             
-        private void FUNCCHANGESELECTEDSTATE (  SplusExecutionContext __context__, ushort ISTATE ) 
+        private void FUNCCHANGESELECTEDSTATE (  SplusExecutionContext __context__, ushort AISTATE ) 
             { 
             
             // Every source flag is lowered before one is raised, so the panel shows at most one
@@ -600,7 +595,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             __context__.SourceCodeLine = 733;
             STREAMING_FB  .Value = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 735;
-            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ISTATE == 1))  ) ) 
+            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (AISTATE == 1))  ) ) 
                 {
                 __context__.SourceCodeLine = 737;
                 ARTISTS_FB  .Value = (ushort) ( 1 ) ; 
@@ -608,7 +603,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             
             else 
                 {
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ISTATE == 2))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (AISTATE == 2))  ) ) 
                     {
                     __context__.SourceCodeLine = 738;
                     ALBUMS_FB  .Value = (ushort) ( 1 ) ; 
@@ -616,7 +611,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 
                 else 
                     {
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ISTATE == 3))  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (AISTATE == 3))  ) ) 
                         {
                         __context__.SourceCodeLine = 739;
                         TRACKS_FB  .Value = (ushort) ( 1 ) ; 
@@ -624,7 +619,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     
                     else 
                         {
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ISTATE == 5))  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt (AISTATE == 5))  ) ) 
                             {
                             __context__.SourceCodeLine = 740;
                             GENRES_FB  .Value = (ushort) ( 1 ) ; 
@@ -632,7 +627,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         
                         else 
                             {
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ISTATE == 4))  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (AISTATE == 4))  ) ) 
                                 {
                                 __context__.SourceCodeLine = 741;
                                 PLAYLISTS_FB  .Value = (ushort) ( 1 ) ; 
@@ -640,7 +635,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             
                             else 
                                 {
-                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ISTATE == 7))  ) ) 
+                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (AISTATE == 7))  ) ) 
                                     {
                                     __context__.SourceCodeLine = 742;
                                     RADIO_FB  .Value = (ushort) ( 1 ) ; 
@@ -648,7 +643,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 
                                 else 
                                     {
-                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ISTATE == 8))  ) ) 
+                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (AISTATE == 8))  ) ) 
                                         {
                                         __context__.SourceCodeLine = 743;
                                         COMPOSERS_FB  .Value = (ushort) ( 1 ) ; 
@@ -656,7 +651,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                     
                                     else 
                                         {
-                                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ISTATE == 14))  ) ) 
+                                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt (AISTATE == 14))  ) ) 
                                             {
                                             __context__.SourceCodeLine = 744;
                                             PLAYER_QUEUE_FB  .Value = (ushort) ( 1 ) ; 
@@ -664,7 +659,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                         
                                         else 
                                             {
-                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ISTATE == 38))  ) ) 
+                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (AISTATE == 38))  ) ) 
                                                 {
                                                 __context__.SourceCodeLine = 745;
                                                 STREAMING_FB  .Value = (ushort) ( 1 ) ; 
@@ -672,7 +667,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                             
                                             else 
                                                 {
-                                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ISTATE == 23))  ) ) 
+                                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (AISTATE == 23))  ) ) 
                                                     {
                                                     __context__.SourceCodeLine = 746;
                                                     STREAMING_FB  .Value = (ushort) ( 1 ) ; 
@@ -680,7 +675,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                 
                                                 else 
                                                     {
-                                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ISTATE == 39))  ) ) 
+                                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (AISTATE == 39))  ) ) 
                                                         {
                                                         __context__.SourceCodeLine = 747;
                                                         STREAMING_FB  .Value = (ushort) ( 1 ) ; 

@@ -22,8 +22,8 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             // every exit from this try block.
             try
             {
-                ushort I = 0;
-                ushort FIRST = 0;
+                ushort IDIR = 0;
+                ushort IREQUEST = 0;
                 
                 
                 __context__.SourceCodeLine = 3561;
@@ -39,9 +39,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt (PAGE_UP  .Value == 1) ) || Functions.TestForTrue ( Functions.BoolToInt (PAGE_DOWN  .Value == 1) ) ))  ) ) 
                     {
                     __context__.SourceCodeLine = 3568;
-                    FIRST = (ushort) (0) ;
+                    IREQUEST = (ushort) (0) ;
                     __context__.SourceCodeLine = 3569;
-                    I = (ushort) (0) ;
+                    IDIR = (ushort) (0) ;
                     __context__.SourceCodeLine = 3571;
                     // PAGE_DOWN selects the forward step and wins if both buttons are held;
                     // PAGE_UP alone steps back. The buttons are read again on every pass, so
@@ -49,18 +49,18 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt (PAGE_DOWN  .Value == 1))  )) 
                         {
                         __context__.SourceCodeLine = 3571;
-                        I = (ushort) (1) ;
+                        IDIR = (ushort) (1) ;
                         }
                     
                     __context__.SourceCodeLine = 3573;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (I == 1))  )) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (IDIR == 1))  )) 
                         { 
                         __context__.SourceCodeLine = 3575;
                         // A forward step always moves by one full list size and always sends a
                         // request. Nothing here compares the position with the length of the list.
                         DATA.IMUSELISTPOS = (ushort) ((DATA.IMUSELISTPOS + DATA.ILISTSIZE)) ; 
                         __context__.SourceCodeLine = 3576;
-                        FIRST = (ushort) (1) ; 
+                        IREQUEST = (ushort) (1) ; 
                         __context__.SourceCodeLine = 3577;
                         // The flag is set before the send at the end of this block. Any reset that
                         // other code makes after the send therefore cannot be overwritten here,
@@ -71,7 +71,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     else 
                         {
                         __context__.SourceCodeLine = 3579;
-                        // At position 0 a back step does nothing. FIRST stays 0, no request is
+                        // At position 0 a back step does nothing. IREQUEST stays 0, no request is
                         // sent and the flag stays clear, so holding PAGE_UP only idles in 0.2 s
                         // steps until it is released.
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt (DATA.IMUSELISTPOS > 0))  )) 
@@ -92,7 +92,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 } 
                             
                             __context__.SourceCodeLine = 3590;
-                            FIRST = (ushort) (1) ; 
+                            IREQUEST = (ushort) (1) ; 
                             __context__.SourceCodeLine = 3591;
                             DATA.IUPDOWNDISABLE = (ushort) (1) ; 
                             }
@@ -100,10 +100,10 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         }
                     
                     __context__.SourceCodeLine = 3594;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (FIRST == 1))  )) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (IREQUEST == 1))  )) 
                         { 
                         __context__.SourceCodeLine = 3596;
-                        FIRST = (ushort) (0) ; 
+                        IREQUEST = (ushort) (0) ; 
                         __context__.SourceCodeLine = 3597;
                         // IMODULELISTPOS goes back to 1 for every page that is newly requested.
                         DATA.IMODULELISTPOS = (ushort) (1) ; 
@@ -652,7 +652,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             
                             };
                         __context__.SourceCodeLine = 3848;
-                        // The buffer is sent once per page step, only when FIRST was set,
+                        // The buffer is sent once per page step, only when IREQUEST was set,
                         // whichever branch above built it.
                         GCLIENT.SendData( DATA.SBUFFER.ToString() ) ;
                         } 

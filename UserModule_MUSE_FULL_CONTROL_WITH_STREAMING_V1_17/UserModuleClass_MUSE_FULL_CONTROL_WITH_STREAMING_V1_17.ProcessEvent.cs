@@ -15,11 +15,11 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
         /// </summary>
         private void FUNCPROCESSEVENT ( SplusExecutionContext __context__, Crestron.Logos.SplusObjects.CrestronString ASEVENT ) 
             { 
-            ushort A = 0;
+            ushort IDX = 0;
             
             
             __context__.SourceCodeLine = 1646;
-            A = (ushort) ( 1 ) ; 
+            IDX = (ushort) ( 1 ) ; 
             __context__.SourceCodeLine = 1648;
             // This is set before any parsing so that other code can tell an event is in progress.
             GCLIENT . mProcessingEvent = (ushort) ( 1 ) ; 
@@ -29,12 +29,12 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             // Debug output is sent in slices of 255 characters. For example, a 600-character event
             // prints slices starting at 1, 256 and 511, and the last slice holds 90 characters. An
             // empty event prints nothing.
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (A <= Functions.Length( ASEVENT )))  ) ) 
+            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (IDX <= Functions.Length( ASEVENT )))  ) ) 
                 { 
                 __context__.SourceCodeLine = 1654;
-                FUNCDEBUG (  __context__ , Functions.Mid( ASEVENT, (int)(A), (int)(255) )) ; 
+                FUNCDEBUG (  __context__ , Functions.Mid( ASEVENT, (int)(IDX), (int)(255) )) ; 
                 __context__.SourceCodeLine = 1655;
-                A = (ushort) ( (A + 255) ) ; 
+                IDX = (ushort) ( (IDX + 255) ) ; 
                 __context__.SourceCodeLine = 1652;
                 } 
             

@@ -26,14 +26,14 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 // Cleared at the start of every press, so a page change happens only when a
                 // matching branch sets it. A state with no matching branch leaves the page and
                 // search text as they were.
-                ushort __iCHANGE_PAGE__ = 0;
+                ushort ICHANGEPAGE = 0;
                 
                 
                 __context__.SourceCodeLine = 6798;
                 // States 1, 15, 16 and 9 share the artist header. 4 and 11 share the playlist
                 // header, 2 and 10 the album header, 8 the composer header and 3 the tracks
                 // header.
-                __iCHANGE_PAGE__ = (ushort) ( 0 ) ; 
+                ICHANGEPAGE = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 6800;
                 
                     {
@@ -46,7 +46,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 1) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 6802;
-                            __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
+                            ICHANGEPAGE = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6802;
                             LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Artists"  ) ; 
                             }
@@ -54,7 +54,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 15) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 6803;
-                            __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
+                            ICHANGEPAGE = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6803;
                             LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Artists"  ) ; 
                             }
@@ -62,7 +62,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 16) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 6804;
-                            __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
+                            ICHANGEPAGE = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6804;
                             LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Artists"  ) ; 
                             }
@@ -70,7 +70,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 9) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 6805;
-                            __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
+                            ICHANGEPAGE = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6805;
                             LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Artists"  ) ; 
                             }
@@ -78,7 +78,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 4) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 6806;
-                            __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
+                            ICHANGEPAGE = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6806;
                             LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Playlists"  ) ; 
                             }
@@ -86,7 +86,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 11) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 6807;
-                            __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
+                            ICHANGEPAGE = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6807;
                             LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Playlists"  ) ; 
                             }
@@ -94,7 +94,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 2) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 6808;
-                            __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
+                            ICHANGEPAGE = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6808;
                             LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Albums"  ) ; 
                             }
@@ -102,7 +102,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 10) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 6809;
-                            __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
+                            ICHANGEPAGE = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6809;
                             LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Albums"  ) ; 
                             }
@@ -110,7 +110,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 8) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 6810;
-                            __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
+                            ICHANGEPAGE = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6810;
                             LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Composers"  ) ; 
                             }
@@ -118,7 +118,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 3) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 6811;
-                            __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
+                            ICHANGEPAGE = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 6811;
                             LIST_HEADER__DOLLAR__ . UpdateValue ( "Search Tracks"  ) ; 
                             }
@@ -126,7 +126,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         else if ( Functions.TestForTrue ( Functions.BoolToInt ( __SPLS_TMPVAR__SWTCH_1__ == ( 11) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 6812;
-                            __iCHANGE_PAGE__ = (ushort) ( 1 ) ; 
+                            ICHANGEPAGE = (ushort) ( 1 ) ; 
                             // The header is built by joining the active name into the text. For
                             // example, an active name of "Jazz" gives "Search Jazz Tracks". An
                             // empty name gives "Search  Tracks" with two spaces.
@@ -365,7 +365,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 // above set the flag. States 23 to 58 only raise a subpage feedback and leave the
                 // current page and search text alone. Any state not listed does nothing at all
                 // apart from resetting the flag.
-                if ( Functions.TestForTrue  ( ( __iCHANGE_PAGE__)  ) ) 
+                if ( Functions.TestForTrue  ( ( ICHANGEPAGE)  ) ) 
                     { 
                     __context__.SourceCodeLine = 6854;
                     // The page is changed before the strings are emptied, so the blank search text

@@ -26,7 +26,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 ushort I = 0;
-                ushort GDELAY = 0;
+                ushort IHOLDTICKS = 0;
                 ushort INEWLIST = 0;
                 ushort IADDED = 0;
                 CrestronString SPLAYLISTNAME = new CrestronString( CrestronStringEncoding.eEncodingASCII, 1024, this );
@@ -56,16 +56,16 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt( ((DATA.ISTATE == 1) || (DATA.ISTATE == 2) || (DATA.ISTATE == 3) || (DATA.ISTATE == 5) || (DATA.ISTATE == 8) || (DATA.ISTATE == 9) || (DATA.ISTATE == 10) || (DATA.ISTATE == 11) || (DATA.ISTATE == 12) || (DATA.ISTATE == 14) || (DATA.ISTATE == 15) || (DATA.ISTATE == 16) || (DATA.ISTATE == 17)) ) )  ) ) 
                     { 
                     __context__.SourceCodeLine = 4724;
-                    GDELAY = (ushort) ( 1 ) ; 
+                    IHOLDTICKS = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 4725;
                     while ( Functions.TestForTrue  ( ( SELECT_LIST[ I ] .Value )  ) ) 
                         { 
                         __context__.SourceCodeLine = 4726;
-                        GDELAY = (ushort) ( (GDELAY + 1) ) ; 
+                        IHOLDTICKS = (ushort) ( (IHOLDTICKS + 1) ) ; 
                         __context__.SourceCodeLine = 4727;
                         Functions.Delay (  (int) ( 1 ) ) ; 
                         __context__.SourceCodeLine = 4728;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt (GDELAY > 100 ))  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt (IHOLDTICKS > 100 ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 4728;
                             break ; 
@@ -75,7 +75,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         } 
                     
                     __context__.SourceCodeLine = 4729;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (GDELAY > 100 ))  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt (IHOLDTICKS > 100 ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 4730;
                         LIST_ITEM_SUBPAGE_FB [ I] .Value = (ushort) ( 1 ) ; 

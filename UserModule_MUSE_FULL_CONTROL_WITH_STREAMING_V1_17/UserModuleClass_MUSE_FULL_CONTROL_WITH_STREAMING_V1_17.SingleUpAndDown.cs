@@ -17,7 +17,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort ISSEARCH = 0;
+                ushort IDIR = 0;
                 ushort IREQUEST = 0;
                 __context__.SourceCodeLine = 4196;
                 // A non-zero IUPDOWNDISABLE means a step is still waiting for its reply, so this
@@ -39,7 +39,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     // nothing.
                     IREQUEST = (ushort) ( 0 ) ; 
                     __context__.SourceCodeLine = 4204;
-                    ISSEARCH = (ushort) ( 0 ) ; 
+                    IDIR = (ushort) ( 0 ) ; 
                     __context__.SourceCodeLine = 4206;
                     // SINGLE_DOWN is tested alone and wins when both inputs are high. Down then
                     // always increases the position, whatever UP reads.
@@ -47,14 +47,14 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         Functions.TestForTrue ( SINGLE_DOWN  .Value )) 
                         { 
                         __context__.SourceCodeLine = 4206;
-                        ISSEARCH = (ushort) ( 1 ) ; 
+                        IDIR = (ushort) ( 1 ) ; 
                         } 
                     
                     __context__.SourceCodeLine = 4208;
                     // Down raises the position by one with no upper bound here. Any end-of-list
                     // limit has to come from whatever sets IMUSELISTPOS or reads the reply.
                     if ( 
-                        Functions.TestForTrue ( Functions.BoolToInt ( (ISSEARCH == 1) )) ) 
+                        Functions.TestForTrue ( Functions.BoolToInt ( (IDIR == 1) )) ) 
                         { 
                         __context__.SourceCodeLine = 4210;
                         DATA . IMUSELISTPOS = (ushort) ( (DATA.IMUSELISTPOS + 1) ) ; 
@@ -117,8 +117,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         int __SPLS_TMPVAR__SWTCH_7__ = ((int)DATA.ISTATE);
                         
                             { 
-                            int __SPLS_TMPVAR__CASENUM_7__ = 1;
-                            if( __SPLS_TMPVAR__SWTCH_7__ == __SPLS_TMPVAR__CASENUM_7__)
+                            if( __SPLS_TMPVAR__SWTCH_7__ == 1)
                                 {
                                 __context__.SourceCodeLine = 4238;
                                 // In most views an empty SSEARCHSTRING means plain browsing. A

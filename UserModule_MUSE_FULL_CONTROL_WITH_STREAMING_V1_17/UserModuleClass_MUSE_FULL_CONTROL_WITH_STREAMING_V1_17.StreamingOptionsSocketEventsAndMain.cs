@@ -107,19 +107,19 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     try
                     {
                         SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                        ushort GDELAY = 0;
+                        ushort IHOLDTICKS = 0;
                         
                         
                         __context__.SourceCodeLine = 8040;
                         // The counter starts at 1 and goes up once per 0.01 s tick while the
                         // button is held. The threshold of 100 is therefore reached after about
                         // one second.
-                        GDELAY = (ushort) ( 1 ) ; 
+                        IHOLDTICKS = (ushort) ( 1 ) ; 
                         __context__.SourceCodeLine = 8042;
                         while ( Functions.TestForTrue  ( ( NOW_PLAYING_ARTWORK_HOLD  .Value)  ) ) 
                             { 
                             __context__.SourceCodeLine = 8044;
-                            GDELAY = (ushort) ( (GDELAY + 1) ) ; 
+                            IHOLDTICKS = (ushort) ( (IHOLDTICKS + 1) ) ; 
                             __context__.SourceCodeLine = 8045;
                             // One tick is a hundredth of a second. The Delay also yields while the
                             // loop waits, so the release of the button can be seen.
@@ -128,7 +128,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             // Leaving the loop once the threshold is passed stops the counter from
                             // climbing while the button is still held. The ushort count cannot
                             // wrap.
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (GDELAY > 100 ))  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (IHOLDTICKS > 100 ))  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 8047;
                                 break ; 
@@ -140,7 +140,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         __context__.SourceCodeLine = 8050;
                         // This re-check tells a hold that passed the threshold apart from an early
                         // release. Both end the loop, and only the first opens a page.
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt (GDELAY > 100 ))  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt (IHOLDTICKS > 100 ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 8052;
                             // Icon type 1 opens the Deezer page and 2 opens the Tidal page. Any
@@ -533,7 +533,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                             __context__.SourceCodeLine = 8245;
                                             GPROCESSINGEVENT = (ushort) ( 0 ) ; 
                                             __context__.SourceCodeLine = 8246;
-                                            GNEW = (ushort) ( 0 ) ; 
+                                            GRXBUSY = (ushort) ( 0 ) ; 
                                             __context__.SourceCodeLine = 8247;
                                             GBUFFER__DOLLAR__  .UpdateValue ( ""  ) ; 
                                             __context__.SourceCodeLine = 8248;

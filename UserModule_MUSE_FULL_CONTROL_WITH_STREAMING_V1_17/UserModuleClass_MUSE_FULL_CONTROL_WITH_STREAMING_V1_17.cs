@@ -441,7 +441,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
         private ushort GDEEZERPREVNEXT;
         private ushort GRECONNECTING;
         private ushort GPROCESSINGEVENT;
-        private ushort GNEW;
+        private ushort GRXBUSY;
         private ushort GETTINGPLAYPROGRESS;
         private ushort GAIRPLAYSHOWN;
         private ushort GNEWVERSION;

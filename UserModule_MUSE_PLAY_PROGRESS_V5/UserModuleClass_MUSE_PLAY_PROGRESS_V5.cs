@@ -57,9 +57,9 @@ namespace UserModule_MUSE_PLAY_PROGRESS_V5
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SPLS_TMPVAR__EVENTARGSOBJECT__485__);
                 
-                uint __SPLS_TMPVAR__WAITLABEL_0_LVLOOPVAR__1__ = 0;
+                uint ELAPSED = 0;
                 
-                uint __SPLS_TMPVAR__WAITLABEL_1_LVLOOPVAR__2__ = 0;
+                uint REMAINING = 0;
                 
                 
                 __context__.SourceCodeLine = 42;
@@ -110,34 +110,30 @@ namespace UserModule_MUSE_PLAY_PROGRESS_V5
                                 // GCURRENT < GDURATION.
                                 OUTPUT  .Value = (ushort) ( (65535 / GDURATION) * GCURRENT ) ; 
                                 __context__.SourceCodeLine = 60;
-                                __SPLS_TMPVAR__WAITLABEL_0_LVLOOPVAR__1__ = (uint)( GCURRENT ) ; 
+                                ELAPSED = (uint)( GCURRENT ) ; 
                                 __context__.SourceCodeLine = 61;
-                                __SPLS_TMPVAR__WAITLABEL_1_LVLOOPVAR__2__ = (uint)( GDURATION ) ; 
+                                REMAINING = (uint)( GDURATION ) ; 
                                 __context__.SourceCodeLine = 63;
                                 {
                                     // Seconds are split into minutes and seconds, and the seconds
                                     // are padded to two digits. For example, 125 seconds becomes
                                     // "2:05".
-                                    object __funcArg1 = (object)( (short)( __SPLS_TMPVAR__WAITLABEL_0_LVLOOPVAR__1__ / 60 ) );
-                                    object __funcArg2 = (object)( (short)( Mod ( __SPLS_TMPVAR__WAITLABEL_0_LVLOOPVAR__1__, 60 ) ) );
+                                    object __funcArg1 = (object)( (short)( ELAPSED / 60 ) );
+                                    object __funcArg2 = (object)( (short)( Mod ( ELAPSED, 60 ) ) );
 
-                                    string __FuncArgVar__3__ = (string) ( "{0:d}:{1:d2}" );
-
-                                    MakeString ( TIME_PASSED__DOLLAR__, __FuncArgVar__3__, new object[] { __funcArg1, __funcArg2 } ) ;
+                                    MakeString ( TIME_PASSED__DOLLAR__, "{0:d}:{1:d2}", new object[] { __funcArg1, __funcArg2 } ) ;
                                 };
                                 __context__.SourceCodeLine = 65;
                                 // The remaining time is duration minus elapsed. For example, 200 -
                                 // 125 = 75 shows as "-1:15". The loop condition keeps GCURRENT
                                 // below GDURATION, so this never goes negative here.
-                                __SPLS_TMPVAR__WAITLABEL_1_LVLOOPVAR__2__ = (uint)( (__SPLS_TMPVAR__WAITLABEL_1_LVLOOPVAR__2__ - __SPLS_TMPVAR__WAITLABEL_0_LVLOOPVAR__1__) ) ; 
+                                REMAINING = (uint)( (REMAINING - ELAPSED) ) ; 
                                 __context__.SourceCodeLine = 67;
                                 {
-                                    object __funcArg1 = (object)( (short)( __SPLS_TMPVAR__WAITLABEL_1_LVLOOPVAR__2__ / 60 ) );
-                                    object __funcArg2 = (object)( (short)( Mod ( __SPLS_TMPVAR__WAITLABEL_1_LVLOOPVAR__2__, 60 ) ) );
+                                    object __funcArg1 = (object)( (short)( REMAINING / 60 ) );
+                                    object __funcArg2 = (object)( (short)( Mod ( REMAINING, 60 ) ) );
 
-                                    string __FuncArgVar__4__ = (string) ( "-{0:d}:{1:d2}" );
-
-                                    MakeString ( TIME_REMAINING__DOLLAR__, __FuncArgVar__4__, new object[] { __funcArg1, __funcArg2 } ) ;
+                                    MakeString ( TIME_REMAINING__DOLLAR__, "-{0:d}:{1:d2}", new object[] { __funcArg1, __funcArg2 } ) ;
                                 };
                                 __context__.SourceCodeLine = 68;
                                 // The count advances only after the outputs show the current
@@ -173,9 +169,9 @@ namespace UserModule_MUSE_PLAY_PROGRESS_V5
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SPLS_TMPVAR__EVENTARGSOBJECT__486__);
                 
-                uint __SPLS_TMPVAR__WAITLABEL_2_LVLOOPVAR__3__ = 0;
+                uint ELAPSED = 0;
                 
-                uint __SPLS_TMPVAR__WAITLABEL_3_LVLOOPVAR__4__ = 0;
+                uint REMAINING = 0;
                 
                 
                 __context__.SourceCodeLine = 86;
@@ -204,30 +200,26 @@ namespace UserModule_MUSE_PLAY_PROGRESS_V5
                         __context__.SourceCodeLine = 93;
                         OUTPUT  .Value = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 95;
-                        __SPLS_TMPVAR__WAITLABEL_2_LVLOOPVAR__3__ = (uint)( GCURRENT ) ; 
+                        ELAPSED = (uint)( GCURRENT ) ; 
                         __context__.SourceCodeLine = 96;
-                        __SPLS_TMPVAR__WAITLABEL_3_LVLOOPVAR__4__ = (uint)( GDURATION ) ; 
+                        REMAINING = (uint)( GDURATION ) ; 
                         __context__.SourceCodeLine = 98;
                         {
                             object __funcArg1 = (object)( (short)( 0 ) );
                             object __funcArg2 = (object)( (short)( 0 ) );
 
-                            string __FuncArgVar__5__ = (string) ( "{0:d}:{1:d2}" );
-
-                            MakeString ( TIME_PASSED__DOLLAR__, __FuncArgVar__5__, new object[] { __funcArg1, __funcArg2 } ) ;
+                            MakeString ( TIME_PASSED__DOLLAR__, "{0:d}:{1:d2}", new object[] { __funcArg1, __funcArg2 } ) ;
                         };
                         __context__.SourceCodeLine = 100;
                         // GCURRENT was just set to zero, so remaining equals the whole duration.
                         // For example, a 200 second track shows "-3:20".
-                        __SPLS_TMPVAR__WAITLABEL_3_LVLOOPVAR__4__ = (uint)( (__SPLS_TMPVAR__WAITLABEL_3_LVLOOPVAR__4__ - __SPLS_TMPVAR__WAITLABEL_2_LVLOOPVAR__3__) ) ; 
+                        REMAINING = (uint)( (REMAINING - ELAPSED) ) ; 
                         __context__.SourceCodeLine = 102;
                         {
-                            object __funcArg1 = (object)( (short)( __SPLS_TMPVAR__WAITLABEL_3_LVLOOPVAR__4__ / 60 ) );
-                            object __funcArg2 = (object)( (short)( Mod ( __SPLS_TMPVAR__WAITLABEL_3_LVLOOPVAR__4__, 60 ) ) );
+                            object __funcArg1 = (object)( (short)( REMAINING / 60 ) );
+                            object __funcArg2 = (object)( (short)( Mod ( REMAINING, 60 ) ) );
 
-                            string __FuncArgVar__6__ = (string) ( "-{0:d}:{1:d2}" );
-
-                            MakeString ( TIME_REMAINING__DOLLAR__, __FuncArgVar__6__, new object[] { __funcArg1, __funcArg2 } ) ;
+                            MakeString ( TIME_REMAINING__DOLLAR__, "-{0:d}:{1:d2}", new object[] { __funcArg1, __funcArg2 } ) ;
                         };
                         } 
                     
@@ -247,28 +239,24 @@ namespace UserModule_MUSE_PLAY_PROGRESS_V5
                             // track at 150 gives 218 * 150 = 32700.
                             OUTPUT  .Value = (ushort) ( (65535 / GDURATION) * GCURRENT ) ; 
                             __context__.SourceCodeLine = 109;
-                            __SPLS_TMPVAR__WAITLABEL_2_LVLOOPVAR__3__ = (uint)( GCURRENT ) ; 
+                            ELAPSED = (uint)( GCURRENT ) ; 
                             __context__.SourceCodeLine = 110;
-                            __SPLS_TMPVAR__WAITLABEL_3_LVLOOPVAR__4__ = (uint)( GDURATION ) ; 
+                            REMAINING = (uint)( GDURATION ) ; 
                             __context__.SourceCodeLine = 112;
                             {
-                                object __funcArg1 = (object)( (short)( __SPLS_TMPVAR__WAITLABEL_2_LVLOOPVAR__3__ / 60 ) );
-                                object __funcArg2 = (object)( (short)( Mod ( __SPLS_TMPVAR__WAITLABEL_2_LVLOOPVAR__3__, 60 ) ) );
+                                object __funcArg1 = (object)( (short)( ELAPSED / 60 ) );
+                                object __funcArg2 = (object)( (short)( Mod ( ELAPSED, 60 ) ) );
 
-                                string __FuncArgVar__7__ = (string) ( "{0:d}:{1:d2}" );
-
-                                MakeString ( TIME_PASSED__DOLLAR__, __FuncArgVar__7__, new object[] { __funcArg1, __funcArg2 } ) ;
+                                MakeString ( TIME_PASSED__DOLLAR__, "{0:d}:{1:d2}", new object[] { __funcArg1, __funcArg2 } ) ;
                             };
                             __context__.SourceCodeLine = 114;
-                            __SPLS_TMPVAR__WAITLABEL_3_LVLOOPVAR__4__ = (uint)( (__SPLS_TMPVAR__WAITLABEL_3_LVLOOPVAR__4__ - __SPLS_TMPVAR__WAITLABEL_2_LVLOOPVAR__3__) ) ; 
+                            REMAINING = (uint)( (REMAINING - ELAPSED) ) ; 
                             __context__.SourceCodeLine = 116;
                             {
-                                object __funcArg1 = (object)( (short)( __SPLS_TMPVAR__WAITLABEL_3_LVLOOPVAR__4__ / 60 ) );
-                                object __funcArg2 = (object)( (short)( Mod ( __SPLS_TMPVAR__WAITLABEL_3_LVLOOPVAR__4__, 60 ) ) );
+                                object __funcArg1 = (object)( (short)( REMAINING / 60 ) );
+                                object __funcArg2 = (object)( (short)( Mod ( REMAINING, 60 ) ) );
 
-                                string __FuncArgVar__8__ = (string) ( "-{0:d}:{1:d2}" );
-
-                                MakeString ( TIME_REMAINING__DOLLAR__, __FuncArgVar__8__, new object[] { __funcArg1, __funcArg2 } ) ;
+                                MakeString ( TIME_REMAINING__DOLLAR__, "-{0:d}:{1:d2}", new object[] { __funcArg1, __funcArg2 } ) ;
                             };
                             } 
                         

@@ -199,8 +199,6 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             STREAMING_DEEZER_SEARCH_TRACKS = new DigitalInput( STREAMING_DEEZER_SEARCH_TRACKS__DigitalInput__, this );
             m_DigitalInputList.Add( STREAMING_DEEZER_SEARCH_TRACKS__DigitalInput__, STREAMING_DEEZER_SEARCH_TRACKS );
             
-            // From here some joins come from named constants rather than literals. They must not
-            // collide with the literal joins on either side, 49 and 53.
             STREAMING_DEEZER_SEARCH_CANCEL = new DigitalInput( STREAMING_DEEZER_SEARCH_CANCEL__DigitalInput__, this );
             m_DigitalInputList.Add( STREAMING_DEEZER_SEARCH_CANCEL__DigitalInput__, STREAMING_DEEZER_SEARCH_CANCEL );
             
@@ -210,7 +208,6 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             STREAMING_TIDAL_SEARCH_ARTISTS = new DigitalInput( STREAMING_TIDAL_SEARCH_ARTISTS__DigitalInput__, this );
             m_DigitalInputList.Add( STREAMING_TIDAL_SEARCH_ARTISTS__DigitalInput__, STREAMING_TIDAL_SEARCH_ARTISTS );
             
-            // This join is a literal 53, in between joins given by constants.
             STREAMING_TIDAL_SEARCH_ALBUMS = new DigitalInput( STREAMING_TIDAL_SEARCH_ALBUMS__DigitalInput__, this );
             m_DigitalInputList.Add( STREAMING_TIDAL_SEARCH_ALBUMS__DigitalInput__, STREAMING_TIDAL_SEARCH_ALBUMS );
             
@@ -229,8 +226,6 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             STREAMING_SETTINGS_QUALITY_HIGH = new DigitalInput( STREAMING_SETTINGS_QUALITY_HIGH__DigitalInput__, this );
             m_DigitalInputList.Add( STREAMING_SETTINGS_QUALITY_HIGH__DigitalInput__, STREAMING_SETTINGS_QUALITY_HIGH );
             
-            // A literal 59 sits among joins set by constants. Keep it unique if those constants
-            // change.
             STREAMING_SETTINGS_LOGOUT = new DigitalInput( STREAMING_SETTINGS_LOGOUT__DigitalInput__, this );
             m_DigitalInputList.Add( STREAMING_SETTINGS_LOGOUT__DigitalInput__, STREAMING_SETTINGS_LOGOUT );
             

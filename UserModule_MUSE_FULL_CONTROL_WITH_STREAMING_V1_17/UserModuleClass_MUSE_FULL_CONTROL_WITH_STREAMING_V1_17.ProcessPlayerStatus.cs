@@ -26,8 +26,8 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( (Crestron.Logos.SplusLibrary.Functions.Find( "<servicePlayerStatus>" , ASPLAYERSTATUS ) > 0) ))  ) ) 
                 {
                 __context__.SourceCodeLine = 1453;
-                // Names are decoded as UTF-8 before storing, but the progress values at lines
-                // 50-52 are passed on raw.
+                // Names are decoded as UTF-8 before storing, but the progress values below are
+                // passed on raw.
                 LSARTISTNAME  .UpdateValue ( FUNCFORMATUTF8 (  __context__ , FUNCEXTRACT (  __context__ , ASPLAYERSTATUS, "<arnm>", "</arnm>", 1 ) )  ) ; 
                 __context__.SourceCodeLine = 1454;
                 LSALBUMNAME  .UpdateValue ( FUNCFORMATUTF8 (  __context__ , FUNCEXTRACT (  __context__ , ASPLAYERSTATUS, "<alnm>", "</alnm>", 1 ) )  ) ; 
@@ -36,7 +36,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 __context__.SourceCodeLine = 1457;
                 LSURL  .UpdateValue ( "http://" + IP_ADDRESS__DOLLAR__ + ":60000/getAirplayArt/?id=" + PLAYER_ID__DOLLAR__ + "&=.jpg"  ) ; 
                 __context__.SourceCodeLine = 1459;
-                // This must be compared before NOWPLAYING is overwritten at lines 42-46. If those
+                // This must be compared before NOWPLAYING is overwritten just below. If those
                 // assignments move above this test, it is always false and the art link is never
                 // pushed again.
                 if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( Crestron.Logos.SplusLibrary.Functions.TestForTrue ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( Crestron.Logos.SplusLibrary.Functions.TestForTrue ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( Crestron.Logos.SplusLibrary.Functions.TestForTrue ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (LSARTISTNAME != NOWPLAYING.SARTISTNAME) )) || Crestron.Logos.SplusLibrary.Functions.TestForTrue( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (LSALBUMNAME != NOWPLAYING.SALBUMNAME) )) ) ) || Crestron.Logos.SplusLibrary.Functions.TestForTrue( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (LSTRACKNAME != NOWPLAYING.STRACKNAME) )) ) ) ) )  ) )
@@ -113,7 +113,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         NOWPLAYING . SALBUMNAME  .UpdateValue ( FUNCFORMATUTF8 (  __context__ , FUNCEXTRACT (  __context__ , ASPLAYERSTATUS, "<alnm>", "</alnm>", 1 ) )  ) ; 
                         __context__.SourceCodeLine = 1507;
                         // The library path reads the track name from <trnm>, while the streaming
-                        // path at line 29 reads <title>.
+                        // path above reads <title>.
                         NOWPLAYING . STRACKNAME  .UpdateValue ( FUNCFORMATUTF8 (  __context__ , FUNCEXTRACT (  __context__ , ASPLAYERSTATUS, "<trnm>", "</trnm>", 1 ) )  ) ; 
                         __context__.SourceCodeLine = 1509;
                         // Here the art link comes from the message's <cv> tag, with the same
@@ -131,10 +131,11 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             } 
                         
                         __context__.SourceCodeLine = 1517;
-                        // Unlike line 87, this parses <dura> even when the tag is absent.
+                        // Unlike the guarded total update above, this parses <dura> even when the tag is
+                        // absent.
                         NOWPLAYING . IDURATION = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( FUNCEXTRACT (  __context__ , ASPLAYERSTATUS, "<dura>", "</dura>", 1 ) ) ) ; 
                         __context__.SourceCodeLine = 1519;
-                        // <ix> is stored as the last player position. Clearing at line 165 puts it
+                        // <ix> is stored as the last player position. The clearing branch below puts it
                         // back to 0.
                         DATA . ILASTPLAYERPOS = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( FUNCEXTRACT (  __context__ , ASPLAYERSTATUS, "<ix>", "</ix>", 1 ) ) ) ; 
                         __context__.SourceCodeLine = 1521;
@@ -155,11 +156,11 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         FUNCUPDATESELECTEDLIST (  __context__  ) ; 
                         __context__.SourceCodeLine = 1531;
                         // ITRACKPLAYING acts as a once-only latch, so the play-time request goes
-                        // out only on the first metadata message after a start. Pause (line 180)
-                        // and clearing (line 163) reset it to 0, so the next metadata message asks
-                        // again. Because this block runs before the play block at line 195, a
+                        // out only on the first metadata message after a start. Pause and the
+                        // clearing branch, both below, reset it to 0, so the next metadata message asks
+                        // again. Because this block runs before the <ply> block below, a
                         // message with both metadata and <ply>on</ply> still sends the request
-                        // before line 200 sets the latch.
+                        // before that block sets the latch.
                         if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( Crestron.Logos.SplusLibrary.Functions.TestForTrue ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (NOWPLAYING.ITRACKPLAYING == 0) )) && Crestron.Logos.SplusLibrary.Functions.TestForTrue( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (SHOW_PLAYING_PROGRESS  .Value == 1) )) ) )  ) )
                             { 
                             __context__.SourceCodeLine = 1532;
@@ -176,7 +177,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         // second, so 5 means 50 ms.
                         Crestron.Logos.SplusLibrary.Functions.Delay( (ushort) ( 5 )) ; 
                         __context__.SourceCodeLine = 1541;
-                        // The names sent here are the ones stored at lines 91-95, so this must
+                        // The names sent here are the ones stored above, so this must
                         // stay after them. Names are inserted as stored, with no escaping.
                         MakeString ( DATA . SBUFFER , "<sireq><cid>{0}</cid><fn><isTrackInLibrary><trnm>{1}</trnm><arnm>{2}</arnm><alnm>{3}</alnm></isTrackInLibrary></fn></sireq>", CLIENT_ID__DOLLAR__ , NOWPLAYING.STRACKNAME , NOWPLAYING.SARTISTNAME , NOWPLAYING.SALBUMNAME ) ; 
                         __context__.SourceCodeLine = 1542;
@@ -244,7 +245,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 }
             
             __context__.SourceCodeLine = 1576;
-            // This reads PAUSE_FB after lines 173-191 have set it, so the pause block must stay
+            // This reads PAUSE_FB after the pause block above has set it, so that block must stay
             // first. With pause on, <ply>on</ply> does not light play.
             if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( Crestron.Logos.SplusLibrary.Functions.TestForTrue ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (PAUSE_FB  .Value == 0) )) && Crestron.Logos.SplusLibrary.Functions.TestForTrue( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (Crestron.Logos.SplusLibrary.Functions.Find( "<ply>on</ply>" , ASPLAYERSTATUS ) > 0) )) ) )  ) )
                 {
@@ -257,8 +258,8 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             else 
                 {
                 __context__.SourceCodeLine = 1582;
-                // This is reached only when the test at line 195 failed, so in practice it fires
-                // on <ply>off</ply>. A message with neither <ply> tag leaves PLAY_FB as it was.
+                // This is reached only when the <ply>on</ply> test above failed, so in practice it
+                // fires on <ply>off</ply>. A message with neither <ply> tag leaves PLAY_FB as it was.
                 if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( Crestron.Logos.SplusLibrary.Functions.TestForTrue ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( Crestron.Logos.SplusLibrary.Functions.TestForTrue ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (PAUSE_FB  .Value == 0) )) && Crestron.Logos.SplusLibrary.Functions.TestForTrue( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (Crestron.Logos.SplusLibrary.Functions.Find( "<ply>on</ply>" , ASPLAYERSTATUS ) > 0) )) ) ) || Crestron.Logos.SplusLibrary.Functions.TestForTrue( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (Crestron.Logos.SplusLibrary.Functions.Find( "<ply>off</ply>" , ASPLAYERSTATUS ) > 0) )) ) )  ) )
                     {
                     __context__.SourceCodeLine = 1584;
@@ -280,8 +281,8 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 }
             
             __context__.SourceCodeLine = 1593;
-            // This is the mode-3 counterpart of line 215. <ply>on</ply> forces play on and pause
-            // off regardless of <pau>.
+            // This is the mode-3 counterpart of the <ply>on</ply> test above. <ply>on</ply> forces
+            // play on and pause off regardless of <pau>.
             if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( Crestron.Logos.SplusLibrary.Functions.TestForTrue ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (Crestron.Logos.SplusLibrary.Functions.Find( "<ply>on</ply>" , ASPLAYERSTATUS ) > 0) )) && Crestron.Logos.SplusLibrary.Functions.TestForTrue( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (DATA.IAUDIORADIOMODE == 3) )) ) )  ) )
                 {
                 __context__.SourceCodeLine = 1595;

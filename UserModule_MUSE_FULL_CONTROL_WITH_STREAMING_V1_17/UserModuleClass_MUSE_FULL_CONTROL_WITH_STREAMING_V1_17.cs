@@ -266,7 +266,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
         private Crestron.Logos.SplusObjects.DigitalInput CANCEL;
         /// <summary>
         /// When this input is 1, the first metadata message after a start sends a play-time request
-        /// (line 124). When it is 0, no request is sent.
+        /// (in FUNCPROCESSPLAYERSTATUS). When it is 0, no request is sent.
         /// </summary>
         private Crestron.Logos.SplusObjects.DigitalInput SHOW_PLAYING_PROGRESS;
         private Crestron.Logos.SplusObjects.DigitalInput CANCEL_KEYBOARD_ENTRY;
@@ -316,7 +316,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
         private Crestron.Logos.SplusObjects.AnalogInput DEBUG_MODE;
         /// <summary>
         /// The string inputs continue that run at 4 to 10, after the analog inputs.
-        /// This is sent as &lt;cid&gt; in every request this method builds.
+        /// This is sent as &lt;cid&gt; in every request the module builds.
         /// </summary>
         private Crestron.Logos.SplusObjects.StringInput CLIENT_ID__DOLLAR__;
         /// <summary>
@@ -449,8 +449,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
         private Crestron.Logos.SplusObjects.CrestronString GPID__DOLLAR__;
         private Crestron.Logos.SplusObjects.CrestronString GLASTEVENT;
         /// <summary>
-        /// Both requests built here go out through this client, each sent right after DATA.SBUFFER
-        /// is filled. The delay keeps them apart.
+        /// Every request goes out to the music server through this client.
         /// </summary>
         private TalbeVik.SeltatraClient GCLIENT;
         private TybaMD5.MD5Hash GMD5HASH;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Xunit;
 
-/// <summary>The full-control module's jobs, driven through its inputs against the music server stand-in.</summary>
+/// <summary>The full-control module's main uses, driven through its inputs against the music server stand-in.</summary>
 [Collection("music server port")]
 public class FullControlTests
 {

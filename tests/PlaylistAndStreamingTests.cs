@@ -195,7 +195,7 @@ public class PlaylistAndStreamingTests
         Assert.Contains("<removeDeezerTracksFromLibrary><uids><uid>P1</uid></uids>", sent.ToString());
     }
 
-    // Rules and branches the jobs rest on.
+    // Rules and branches those uses rest on.
 
     [Fact]
     public void WrongDeezerPasswordIsRefusedAndNothingShowsLoggedIn()

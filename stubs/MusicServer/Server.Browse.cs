@@ -11,12 +11,12 @@ namespace MusicServer
     {
         private const string ArtBase = "http://127.0.0.1:60000/art?id=";
 
-        /// <summary>The tags of a request item and what they name (§2.4, §2.6).</summary>
+        /// <summary>The tags of a request item and what they name.</summary>
         private static readonly Regex ItemTag = new Regex("<(trid|alid|arid|grid|cpid|plid)>(.*?)</\\1>");
 
         private int nextPlaylist;
 
-        // List items (PROTOCOL.md §3.2, §3.4). Streaming items carry <type>1</type> (Deezer) or
+        // List items. Streaming items carry <type>1</type> (Deezer) or
         // <type>2</type> (Tidal), which lights the row's streaming icon.
 
         private static string TypeTag(Catalogue catalogue) => catalogue.Type > 0 ? Xml.El("type", catalogue.Type) : "";
@@ -72,7 +72,7 @@ namespace MusicServer
         private static int KindOf(Playlist playlist) => playlist.Smart ? 2 : 0;
 
         /// <summary>
-        /// The module's search pattern (§2.3): a case-insensitive regular expression found anywhere
+        /// The module's search pattern: a case-insensitive regular expression found anywhere
         /// in the name, so "BE.*" means "contains BE" and "^B.*" "starts with B". Text that is
         /// found as it stands (a name with brackets, say) matches too.
         /// </summary>
@@ -129,7 +129,7 @@ namespace MusicServer
         }
 
         /// <summary>
-        /// Library search (§2.3, §3.3, §3.6). A reply with hits names its type in &lt;tys&gt;; an
+        /// Library search. A reply with hits names its type in &lt;tys&gt;; an
         /// empty first page leaves the type word out, so that the module shows "No search results";
         /// an empty later page keeps it, so that the module only blanks the rows. The type word
         /// must be the only one in the reply, so the query is not echoed.
@@ -155,7 +155,7 @@ namespace MusicServer
             return Listing("search", header, all.Count, page);
         }
 
-        // Playlist edits (§2.6). Read-only playlists refuse them with <ret>0</ret>.
+        // Playlist edits. Read-only playlists refuse them with <ret>0</ret>.
 
         private static int NumberOf(string id) => id != null && id.StartsWith("pl") && int.TryParse(id.Substring(2), out int n) ? n : 0;
 
@@ -189,7 +189,7 @@ namespace MusicServer
 
         /// <summary>
         /// A new playlist, empty or a copy of the items given. Only the reply to an empty one holds
-        /// "&lt;items&gt;&lt;/items&gt;", with the new ID as its first &lt;id&gt; (§3.4).
+        /// "&lt;items&gt;&lt;/items&gt;", with the new ID as its first &lt;id&gt;.
         /// </summary>
         private string CreatePlaylist(string body)
         {

@@ -10,7 +10,7 @@ namespace MusicServer
     public sealed partial class Server
     {
         /// <summary>
-        /// The fields of a status (§4.2, §4.3): ply, pau, shf, rep, then, while a queue track is
+        /// The fields of a status: ply, pau, shf, rep, then, while a queue track is
         /// playing or paused, its position, time, length, IDs, names and artwork. A stopped player
         /// or a radio has no track fields, so the module clears its now-playing text.
         /// </summary>
@@ -170,7 +170,7 @@ namespace MusicServer
         }
 
         /// <summary>
-        /// The transport verbs (§2.5), in both their plain and their "2" forms. play, pause and
+        /// The transport verbs, in both their plain and their "2" forms. play, pause and
         /// stop act on the current source (queue or radio); the radio verbs only on the radio;
         /// next and prev only on the queue. radioPlay may name a station (&lt;rdid&gt;); without one
         /// it resumes the current station.

@@ -12,7 +12,7 @@ namespace MusicServer
 
         /// <summary>
         /// Deezer answers only after a login: the module logs in before it shows the Deezer menu.
-        /// Tidal is always open, because the module's Tidal "login" sends nothing (§2.7).
+        /// Tidal is always open, because the module's Tidal "login" sends nothing.
         /// </summary>
         private static bool Open(Service service) => service.Type == 2 || service.LoggedIn;
 

@@ -24,7 +24,7 @@ namespace MusicServer
         /// <summary>Item text per list reply is kept under this, so that a message stays well under 8000 bytes.</summary>
         private const int MaxItemBytes = 7000;
 
-        // Words the module looks for anywhere in a reply (PROTOCOL.md §3.6); a client ID holding
+        // Words the module looks for anywhere in a reply; a client ID holding
         // one of them is not echoed in <cid>.
         private static readonly string[] TriggerWords =
         {
@@ -150,7 +150,7 @@ namespace MusicServer
         {
             switch (name)
             {
-                // Registration, status, time, version (PROTOCOL.md §2.1)
+                // Registration, status, time, version
                 case "regForEvents":
                     connection.Players.Add(Xml.Tag(body, "id") ?? "");
                     return Ack(name, true);
@@ -160,7 +160,7 @@ namespace MusicServer
                 case "getVersion": return "<getVersion><mj>5</mj><mi>1</mi><inc>0</inc></getVersion>";
                 case "isTrackInLibrary": return IsTrackInLibrary(body);
 
-                // Local library lists and search (§2.2, §2.3)
+                // Local library lists and search
                 case "getArtists": return Page(name, "", Library.Artists.Select(a => ArtistItem(Library, a)), body);
                 case "getAlbums": return Page(name, "", Library.Albums.Select(a => AlbumItem(Library, a)), body);
                 case "getTracks": return Page(name, "", Library.Tracks.Select(t => TrackItem(t)), body);
@@ -177,7 +177,7 @@ namespace MusicServer
                 case "getPlaylistTracks": return TracksOf(name, "plid", body);
                 case "search": return Search(body);
 
-                // Playlist editing (§2.6)
+                // Playlist editing
                 case "createPlaylist": return CreatePlaylist(body);
                 case "renamePlaylist": return RenamePlaylist(body);
                 case "deletePlaylists": return DeletePlaylists(body);
@@ -186,7 +186,7 @@ namespace MusicServer
                 case "deleteFromPlaylist": return DeleteFromPlaylist(body);
                 case "movePlaylistItem": return MovePlaylistItem(body);
 
-                // The player's queue (§2.4)
+                // The player's queue
                 case "addToPlayer":
                 case "addPlaylistToPlayer":
                     return AddToPlayer(name, body);
@@ -195,7 +195,7 @@ namespace MusicServer
                 case "movePlayerItem": return MovePlayerItem(body);
                 case "createPlayerPlaylist": return CreatePlayerPlaylist(body);
 
-                // Transport (§2.5)
+                // Transport
                 case "play":
                 case "play2":
                 case "pause":
@@ -214,7 +214,7 @@ namespace MusicServer
                 case "radioStop":
                     return Transport(name, body);
 
-                // Streaming services (§2.7)
+                // Streaming services
                 case "userAccountLogin": return Login(body);
                 case "userAccountLogout": return Logout();
                 case "setUserStreamQuality":
@@ -275,7 +275,7 @@ namespace MusicServer
         }
 
         /// <summary>
-        /// The items from i0 to i1; none when i0 is negative (a wrapped position, §3.3) or past the
+        /// The items from i0 to i1; none when i0 is negative (a wrapped position) or past the
         /// end. Without &lt;ixs&gt;, the whole list. Never more than <see cref="MaxItemBytes"/> of text.
         /// </summary>
         private static List<string> Slice(List<string> items, string body, out int first)

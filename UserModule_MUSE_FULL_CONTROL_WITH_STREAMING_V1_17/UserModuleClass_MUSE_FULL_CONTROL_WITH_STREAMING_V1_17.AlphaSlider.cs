@@ -69,7 +69,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         // This builds an anchored pattern. For "A" it gives "^A.*", which matches
                         // names starting with A. For "#" the search string is empty, giving "^.*",
                         // which matches every name.
-                        DATA . SSEARCHFORMAT  .UpdateValue ( "^" + DATA . SSEARCHSTRING + ".*" + "" ) ; 
+                        DATA . SSEARCHFORMAT  .UpdateValue ( "^" + DATA . SSEARCHSTRING + ".*" ) ; 
                         __context__.SourceCodeLine = 6407;
                         // With "#" in states 4 or 11 the full playlist list is fetched by index
                         // range, with no pattern, instead of running a search. State 11 is not

@@ -6,7 +6,6 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
 {
     public partial class UserModuleClass_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17 : Crestron.Logos.SplusObjects.SplusObject
     {
-#pragma warning disable 3021
 				
 			
 		private object KEY_OnPush_55(object __EventInfo__)
@@ -758,7 +757,6 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             return this;
             }
 			
-#pragma warning restore 3021
         
         
     }

@@ -62,14 +62,14 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         __context__.SourceCodeLine = 3893;
                         // Page down always advances by one secondary page with no upper bound
                         // here. For example, position 20 with ISECONDLISTSIZE 10 becomes 30.
-                        DATA . @IMUSELISTPOS = (ushort) ( (DATA.IMUSELISTPOS + DATA.ISECONDLISTSIZE) ) ; 
+                        DATA.IMUSELISTPOS = (ushort) ( (DATA.IMUSELISTPOS + DATA.ISECONDLISTSIZE) ) ; 
                         __context__.SourceCodeLine = 3894;
                         // Marks that the position changed, so a request is built and sent below.
                         IUPDOWNTOGGLESWITCH = (ushort) ( 1 ) ; 
                         __context__.SourceCodeLine = 3895;
                         // Set before the request goes out. The wait loop further down holds the
                         // next page until this flag is cleared back to 0.
-                        DATA . @ISECONDUPDOWNDISABLE = (ushort) ( 1 ) ; 
+                        DATA.ISECONDUPDOWNDISABLE = (ushort) ( 1 ) ; 
                         }
                     
                     else 
@@ -86,7 +86,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             if ( Functions.TestForTrue  ( Functions.BoolToInt ( ((DATA.IMUSELISTPOS - DATA.ISECONDLISTSIZE) >= 0) )  ) ) 
                                 {
                                 __context__.SourceCodeLine = 3901;
-                                DATA . @IMUSELISTPOS = (ushort) ( (DATA.IMUSELISTPOS - DATA.ISECONDLISTSIZE) ) ; 
+                                DATA.IMUSELISTPOS = (ushort) ( (DATA.IMUSELISTPOS - DATA.ISECONDLISTSIZE) ) ; 
                                 }
                             
                             else 
@@ -94,13 +94,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 __context__.SourceCodeLine = 3905;
                                 // A partial first page clamps to 0 rather than wrapping. For
                                 // example, position 5 with page size 10 lands on 0.
-                                DATA . @IMUSELISTPOS = (ushort) ( 0 ) ; 
+                                DATA.IMUSELISTPOS = (ushort) ( 0 ) ; 
                                 }
                             
                             __context__.SourceCodeLine = 3908;
                             IUPDOWNTOGGLESWITCH = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 3909;
-                            DATA . @ISECONDUPDOWNDISABLE = (ushort) ( 1 ) ; 
+                            DATA.ISECONDUPDOWNDISABLE = (ushort) ( 1 ) ; 
                             } 
                         
                         }
@@ -114,7 +114,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         IUPDOWNTOGGLESWITCH = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 3915;
                         // Resets the module's own list position to 1 for the page about to arrive.
-                        DATA . @IMODULELISTPOS = (ushort) ( 1 ) ; 
+                        DATA.IMODULELISTPOS = (ushort) ( 1 ) ; 
                         __context__.SourceCodeLine = 3917;
                         // ISTATE picks which list or search the page request targets. For a state
                         // not listed below, SBUFFER is left as it was and its previous contents
@@ -134,13 +134,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                     // though the step above uses ISECONDLISTSIZE. For example,
                                     // position 20 with ILISTSIZE 10 asks for i0 20 and i1 29. Both
                                     // bounds are cast to short before formatting.
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getArtists><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs></getArtists></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getArtists><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs></getArtists></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 else 
                                     {
                                     __context__.SourceCodeLine = 3922;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>artist</ty></tys></search></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>artist</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                     }
                                 
                                 } 
@@ -151,13 +151,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 3927;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getAlbums><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs></getAlbums></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getAlbums><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs></getAlbums></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 else 
                                     {
                                     __context__.SourceCodeLine = 3928;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>album</ty></tys></search></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>album</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                     }
                                 
                                 } 
@@ -171,7 +171,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                     // This state has only the browse form. With a non-empty search
                                     // string nothing is written here and SBUFFER keeps its
                                     // previous request.
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getArtistAlbums><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getArtistAlbums></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, DATA.SARTISTALBUMID, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getArtistAlbums><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getArtistAlbums></fn></sireq>", CLIENT_ID__DOLLAR__ , DATA.SARTISTALBUMID , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 } 
@@ -182,13 +182,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 3938;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getTracks><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs></getTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getTracks><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs></getTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 else 
                                     {
                                     __context__.SourceCodeLine = 3939;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                     }
                                 
                                 } 
@@ -201,13 +201,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                     __context__.SourceCodeLine = 3944;
                                     // Chart and streaming browse requests carry PLAYER_ID as uid.
                                     // Their search fallback is the generic track search.
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getDeezerTrackChart><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getDeezerTrackChart></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, PLAYER_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getDeezerTrackChart><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getDeezerTrackChart></fn></sireq>", CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 else 
                                     {
                                     __context__.SourceCodeLine = 3945;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                     }
                                 
                                 } 
@@ -218,13 +218,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 3950;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getDeezerArtistChart><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getDeezerArtistChart></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, PLAYER_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getDeezerArtistChart><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getDeezerArtistChart></fn></sireq>", CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 else 
                                     {
                                     __context__.SourceCodeLine = 3951;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                     }
                                 
                                 } 
@@ -235,13 +235,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 3956;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getDeezerAlbumChart><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getDeezerAlbumChart></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, PLAYER_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getDeezerAlbumChart><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getDeezerAlbumChart></fn></sireq>", CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 else 
                                     {
                                     __context__.SourceCodeLine = 3957;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                     }
                                 
                                 } 
@@ -252,13 +252,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 3962;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getDeezerPlaylistChart><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getDeezerPlaylistChart></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, PLAYER_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getDeezerPlaylistChart><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getDeezerPlaylistChart></fn></sireq>", CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 else 
                                     {
                                     __context__.SourceCodeLine = 3963;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                     }
                                 
                                 } 
@@ -272,7 +272,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                     // State 41 asks for the "top" category and state 46 asks for
                                     // the "new" category of the same call. Neither state has a
                                     // search form.
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalCategoryAlbums><uid>{1}</uid><id>top</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getTidalCategoryAlbums></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, PLAYER_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalCategoryAlbums><uid>{1}</uid><id>top</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getTidalCategoryAlbums></fn></sireq>", CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 } 
@@ -283,7 +283,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 3973;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalRisingAlbums><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getTidalRisingAlbums></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, PLAYER_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalRisingAlbums><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getTidalRisingAlbums></fn></sireq>", CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 } 
@@ -294,7 +294,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 3978;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalCategoryAlbums><uid>{1}</uid><id>new</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getTidalCategoryAlbums></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, PLAYER_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalCategoryAlbums><uid>{1}</uid><id>new</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getTidalCategoryAlbums></fn></sireq>", CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 } 
@@ -305,7 +305,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 3983;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalCategoryPlaylists><uid>{1}</uid><id>new</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getTidalCategoryPlaylists></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, PLAYER_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalCategoryPlaylists><uid>{1}</uid><id>new</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getTidalCategoryPlaylists></fn></sireq>", CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 } 
@@ -316,7 +316,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 3988;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalCategoryTracks><uid>{1}</uid><id>new</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getTidalCategoryTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, PLAYER_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalCategoryTracks><uid>{1}</uid><id>new</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getTidalCategoryTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 } 
@@ -327,7 +327,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 3993;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalCategoryTracks><uid>{1}</uid><id>top</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getTidalCategoryTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, PLAYER_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalCategoryTracks><uid>{1}</uid><id>top</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getTidalCategoryTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 } 
@@ -338,7 +338,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 3998;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalRisingTracks><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getTidalRisingTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, PLAYER_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalRisingTracks><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getTidalRisingTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 } 
@@ -351,7 +351,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                     __context__.SourceCodeLine = 4003;
                                     // States 43, 48 and 53 build the same request from SACTIVEID,
                                     // with CLIENT_ID filling both cid and uid.
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalAlbumTracks><uid>{1}</uid><id>{2}</id><ixs><i0>{3:d}</i0><i1>{4:d}</i1></ixs></getTidalAlbumTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, CLIENT_ID__DOLLAR__, DATA.SACTIVEID, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalAlbumTracks><uid>{1}</uid><id>{2}</id><ixs><i0>{3:d}</i0><i1>{4:d}</i1></ixs></getTidalAlbumTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , CLIENT_ID__DOLLAR__ , DATA.SACTIVEID , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 } 
@@ -362,7 +362,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 4008;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalAlbumTracks><uid>{1}</uid><id>{2}</id><ixs><i0>{3:d}</i0><i1>{4:d}</i1></ixs></getTidalAlbumTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, CLIENT_ID__DOLLAR__, DATA.SACTIVEID, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalAlbumTracks><uid>{1}</uid><id>{2}</id><ixs><i0>{3:d}</i0><i1>{4:d}</i1></ixs></getTidalAlbumTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , CLIENT_ID__DOLLAR__ , DATA.SACTIVEID , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 } 
@@ -373,7 +373,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 4013;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalAlbumTracks><uid>{1}</uid><id>{2}</id><ixs><i0>{3:d}</i0><i1>{4:d}</i1></ixs></getTidalAlbumTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, CLIENT_ID__DOLLAR__, DATA.SACTIVEID, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalAlbumTracks><uid>{1}</uid><id>{2}</id><ixs><i0>{3:d}</i0><i1>{4:d}</i1></ixs></getTidalAlbumTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , CLIENT_ID__DOLLAR__ , DATA.SACTIVEID , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 } 
@@ -384,7 +384,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 4018;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalPlaylistTracks><uid>{1}</uid><id>{2}</id><ixs><i0>{3:d}</i0><i1>{4:d}</i1></ixs></getTidalPlaylistTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, CLIENT_ID__DOLLAR__, DATA.SACTIVEID, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getTidalPlaylistTracks><uid>{1}</uid><id>{2}</id><ixs><i0>{3:d}</i0><i1>{4:d}</i1></ixs></getTidalPlaylistTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , CLIENT_ID__DOLLAR__ , DATA.SACTIVEID , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 } 
@@ -395,13 +395,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 4023;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getDeezerRadioMixes><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getDeezerRadioMixes></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, PLAYER_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getDeezerRadioMixes><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getDeezerRadioMixes></fn></sireq>", CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 else 
                                     {
                                     __context__.SourceCodeLine = 4024;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                     }
                                 
                                 } 
@@ -412,13 +412,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 4029;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getDeezerGenreLatestAlbums><uid>{1}</uid><id>0</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getDeezerGenreLatestAlbums></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, PLAYER_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getDeezerGenreLatestAlbums><uid>{1}</uid><id>0</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getDeezerGenreLatestAlbums></fn></sireq>", CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 else 
                                     {
                                     __context__.SourceCodeLine = 4030;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                     }
                                 
                                 } 
@@ -431,13 +431,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                     __context__.SourceCodeLine = 4035;
                                     // State 32 keys the album on SACTIVEPLAYLISTID, while state 37
                                     // below keys it on SARTISTALBUMID.
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getDeezerAlbumTracks><uid>{1}</uid><id>{2}</id><ixs><i0>{3:d}</i0><i1>{4:d}</i1></ixs></getDeezerAlbumTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, PLAYER_ID__DOLLAR__, DATA.SACTIVEPLAYLISTID, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getDeezerAlbumTracks><uid>{1}</uid><id>{2}</id><ixs><i0>{3:d}</i0><i1>{4:d}</i1></ixs></getDeezerAlbumTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , DATA.SACTIVEPLAYLISTID , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 else 
                                     {
                                     __context__.SourceCodeLine = 4036;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                     }
                                 
                                 } 
@@ -450,13 +450,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                     __context__.SourceCodeLine = 4041;
                                     // States 31 and 54 differ only in the type value passed to
                                     // getTracksByType.
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getTracksByType><type>1</type><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs></getTracksByType></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getTracksByType><type>1</type><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs></getTracksByType></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 else 
                                     {
                                     __context__.SourceCodeLine = 4042;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                     }
                                 
                                 } 
@@ -467,13 +467,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 4047;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getTracksByType><type>2</type><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs></getTracksByType></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getTracksByType><type>2</type><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs></getTracksByType></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 else 
                                     {
                                     __context__.SourceCodeLine = 4048;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>track</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                     }
                                 
                                 } 
@@ -484,55 +484,55 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 // The states from here to 58 always send a search request,
                                 // whatever SSEARCHSTRING holds. The leading space in these strings
                                 // is sent as part of the request.
-                                MakeString ( DATA . @SBUFFER , " <sireq><cid>{0}</cid><fn><searchDeezerArtists><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs><q>{4}</q></searchDeezerArtists></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                MakeString ( DATA.SBUFFER , " <sireq><cid>{0}</cid><fn><searchDeezerArtists><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs><q>{4}</q></searchDeezerArtists></fn></sireq>", CLIENT_ID__DOLLAR__ , CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 34) ) ) ) 
                                 {
                                 __context__.SourceCodeLine = 4058;
-                                MakeString ( DATA . @SBUFFER , " <sireq><cid>{0}</cid><fn><searchDeezerAlbums><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs><q>{4}</q></searchDeezerAlbums></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                MakeString ( DATA.SBUFFER , " <sireq><cid>{0}</cid><fn><searchDeezerAlbums><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs><q>{4}</q></searchDeezerAlbums></fn></sireq>", CLIENT_ID__DOLLAR__ , CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 35) ) ) ) 
                                 {
                                 __context__.SourceCodeLine = 4063;
-                                MakeString ( DATA . @SBUFFER , " <sireq><cid>{0}</cid><fn><searchDeezerTracks><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs><q>{4}</q></searchDeezerTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                MakeString ( DATA.SBUFFER , " <sireq><cid>{0}</cid><fn><searchDeezerTracks><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs><q>{4}</q></searchDeezerTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 55) ) ) ) 
                                 {
                                 __context__.SourceCodeLine = 4068;
-                                MakeString ( DATA . @SBUFFER , " <sireq><cid>{0}</cid><fn><tidalSearch><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs><q>{4}</q><tys><ty>playlist</ty></tys></tidalSearch></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                MakeString ( DATA.SBUFFER , " <sireq><cid>{0}</cid><fn><tidalSearch><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs><q>{4}</q><tys><ty>playlist</ty></tys></tidalSearch></fn></sireq>", CLIENT_ID__DOLLAR__ , CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 56) ) ) ) 
                                 {
                                 __context__.SourceCodeLine = 4073;
-                                MakeString ( DATA . @SBUFFER , " <sireq><cid>{0}</cid><fn><tidalSearch><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs><q>{4}</q><tys><ty>artist</ty></tys></tidalSearch></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                MakeString ( DATA.SBUFFER , " <sireq><cid>{0}</cid><fn><tidalSearch><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs><q>{4}</q><tys><ty>artist</ty></tys></tidalSearch></fn></sireq>", CLIENT_ID__DOLLAR__ , CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 57) ) ) ) 
                                 {
                                 __context__.SourceCodeLine = 4078;
-                                MakeString ( DATA . @SBUFFER , " <sireq><cid>{0}</cid><fn><tidalSearch><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs><q>{4}</q><tys><ty>album</ty></tys></tidalSearch></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                MakeString ( DATA.SBUFFER , " <sireq><cid>{0}</cid><fn><tidalSearch><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs><q>{4}</q><tys><ty>album</ty></tys></tidalSearch></fn></sireq>", CLIENT_ID__DOLLAR__ , CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 58) ) ) ) 
                                 {
                                 __context__.SourceCodeLine = 4083;
-                                MakeString ( DATA . @SBUFFER , " <sireq><cid>{0}</cid><fn><tidalSearch><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs><q>{4}</q><tys><ty>track</ty></tys></tidalSearch></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                MakeString ( DATA.SBUFFER , " <sireq><cid>{0}</cid><fn><tidalSearch><uid>{1}</uid><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs><q>{4}</q><tys><ty>track</ty></tys></tidalSearch></fn></sireq>", CLIENT_ID__DOLLAR__ , CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 36) ) ) ) 
                                 {
                                 __context__.SourceCodeLine = 4088;
-                                MakeString ( DATA . @SBUFFER , " <sireq><cid>{0}</cid><fn><getDeezerArtistAlbums><uid>{1}</uid><id>{2}</id><ixs><i0>{3:d}</i0><i1>{4:d}</i1></ixs></getDeezerArtistAlbums></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, CLIENT_ID__DOLLAR__, DATA.SFULLID, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                MakeString ( DATA.SBUFFER , " <sireq><cid>{0}</cid><fn><getDeezerArtistAlbums><uid>{1}</uid><id>{2}</id><ixs><i0>{3:d}</i0><i1>{4:d}</i1></ixs></getDeezerArtistAlbums></fn></sireq>", CLIENT_ID__DOLLAR__ , CLIENT_ID__DOLLAR__ , DATA.SFULLID , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 37) ) ) ) 
                                 {
                                 __context__.SourceCodeLine = 4093;
-                                MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getDeezerAlbumTracks><uid>{1}</uid><id>{2}</id><ixs><i0>{3:d}</i0><i1>{4:d}</i1></ixs></getDeezerAlbumTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, CLIENT_ID__DOLLAR__, DATA.SARTISTALBUMID, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getDeezerAlbumTracks><uid>{1}</uid><id>{2}</id><ixs><i0>{3:d}</i0><i1>{4:d}</i1></ixs></getDeezerAlbumTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , CLIENT_ID__DOLLAR__ , DATA.SARTISTALBUMID , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 4) ) ) ) 
@@ -544,13 +544,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                     // State 4 and state 13 use the same playlist call with
                                     // different filter values. Their search fallbacks are
                                     // identical.
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getPlaylists3><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><flt2><ro>1</ro><tys><ty>0</ty><ty>1</ty><ty>2</ty></tys></flt2></getPlaylists3></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getPlaylists3><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><flt2><ro>1</ro><tys><ty>0</ty><ty>1</ty><ty>2</ty></tys></flt2></getPlaylists3></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 else 
                                     {
                                     __context__.SourceCodeLine = 4104;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>playlist</ty></tys></search></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>playlist</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                     }
                                 
                                 } 
@@ -561,13 +561,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 4110;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getPlaylists3><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><flt2><ro>0</ro><tys><ty>0</ty></tys></flt2></getPlaylists3></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getPlaylists3><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><flt2><ro>0</ro><tys><ty>0</ty></tys></flt2></getPlaylists3></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 else 
                                     {
                                     __context__.SourceCodeLine = 4111;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>playlist</ty></tys></search></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>playlist</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                     }
                                 
                                 } 
@@ -578,13 +578,13 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( DATA.SSEARCHSTRING ) == 0 ))  ) 
                                     {
                                     __context__.SourceCodeLine = 4116;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getComposers2><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs></getComposers2></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getComposers2><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs></getComposers2></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                     }
                                 
                                 else 
                                     {
                                     __context__.SourceCodeLine = 4117;
-                                    MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>composer</ty></tys></search></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ), DATA.SSEARCHFORMAT}) ; 
+                                    MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><search><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs><q>{3}</q><tys><ty>composer</ty></tys></search></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) , DATA.SSEARCHFORMAT ) ; 
                                     }
                                 
                                 } 
@@ -595,49 +595,49 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 // Genres, radio stations and the ID-based track lists from here on
                                 // have no search form. They page the same way regardless of
                                 // SSEARCHSTRING.
-                                MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getGenres><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs></getGenres></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getGenres><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs></getGenres></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 7) ) ) ) 
                                 {
                                 __context__.SourceCodeLine = 4127;
-                                MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getRadioStations><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs></getRadioStations></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getRadioStations><ixs><i0>{1:d}</i0><i1>{2:d}</i1></ixs></getRadioStations></fn></sireq>", CLIENT_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 9) ) ) ) 
                                 {
                                 __context__.SourceCodeLine = 4132;
-                                MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getArtistTracks><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getArtistTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, DATA.SACTIVEID, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getArtistTracks><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getArtistTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , DATA.SACTIVEID , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 10) ) ) ) 
                                 {
                                 __context__.SourceCodeLine = 4137;
-                                MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getAlbumTracks><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getAlbumTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, DATA.SACTIVEID, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getAlbumTracks><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getAlbumTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , DATA.SACTIVEID , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 16) ) ) ) 
                                 {
                                 __context__.SourceCodeLine = 4142;
-                                MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getAlbumTracks><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getAlbumTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, DATA.SACTIVEID, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getAlbumTracks><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getAlbumTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , DATA.SACTIVEID , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 11) ) ) ) 
                                 {
                                 __context__.SourceCodeLine = 4147;
-                                MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getPlaylistTracks><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getPlaylistTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, DATA.SACTIVEID, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getPlaylistTracks><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getPlaylistTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , DATA.SACTIVEID , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 17) ) ) ) 
                                 {
                                 __context__.SourceCodeLine = 4152;
-                                MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getComposerTracks><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getComposerTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, DATA.SACTIVEID, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getComposerTracks><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getComposerTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , DATA.SACTIVEID , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 12) ) ) ) 
                                 {
                                 __context__.SourceCodeLine = 4157;
-                                MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getGenreTracks><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getGenreTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, DATA.SACTIVEID, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getGenreTracks><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getGenreTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , DATA.SACTIVEID , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                 } 
                             
                             else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_1__ == ( 14) ) ) ) 
@@ -645,7 +645,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                 __context__.SourceCodeLine = 4162;
                                 // Player tracks are keyed by PLAYER_ID rather than by a list item
                                 // id.
-                                MakeString ( DATA . @SBUFFER , "<sireq><cid>{0}</cid><fn><getPlayerTracks><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getPlayerTracks></fn></sireq>", new object[] {CLIENT_ID__DOLLAR__, PLAYER_ID__DOLLAR__, (object)((short)( DATA.IMUSELISTPOS ) ), (object)((short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) )}) ; 
+                                MakeString ( DATA.SBUFFER , "<sireq><cid>{0}</cid><fn><getPlayerTracks><id>{1}</id><ixs><i0>{2:d}</i0><i1>{3:d}</i1></ixs></getPlayerTracks></fn></sireq>", CLIENT_ID__DOLLAR__ , PLAYER_ID__DOLLAR__ , (short)( DATA.IMUSELISTPOS ) , (short)( (DATA.IMUSELISTPOS + (DATA.ILISTSIZE - 1)) ) ) ; 
                                 } 
                             
                             }

@@ -28,7 +28,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     __context__.SourceCodeLine = 7206;
                     NOW_PLAYING_BUTTON_STATE  .Value = (ushort) ( 0 ) ; 
                     __context__.SourceCodeLine = 7207;
-                    FUNCCHANGEPAGE (  __context__ , (int)( 2 )) ; 
+                    FUNCCHANGEPAGE (  __context__ , (ushort)( 2 )) ; 
                     __context__.SourceCodeLine = 7208;
                     DATA.SCURRENTLISTHEADER .UpdateValue ( "Playlists"  ) ; 
                     __context__.SourceCodeLine = 7209;
@@ -53,7 +53,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         __context__.SourceCodeLine = 7216;
                         NOW_PLAYING_BUTTON_STATE  .Value = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 7217;
-                        FUNCCHANGEPAGE (  __context__ , (int)( 4 )) ; 
+                        FUNCCHANGEPAGE (  __context__ , (ushort)( 4 )) ; 
                         __context__.SourceCodeLine = 7218;
                         DATA.SCURRENTLISTHEADER .UpdateValue ( DATA.SPREVIOUSLISTHEADER  ) ; 
                         __context__.SourceCodeLine = 7219;
@@ -78,7 +78,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 7226;
                             NOW_PLAYING_BUTTON_STATE  .Value = (ushort) ( 0 ) ; 
                             __context__.SourceCodeLine = 7227;
-                            FUNCCHANGEPAGE (  __context__ , (int)( 4 )) ; 
+                            FUNCCHANGEPAGE (  __context__ , (ushort)( 4 )) ; 
                             __context__.SourceCodeLine = 7228;
                             DATA.SCURRENTLISTHEADER .UpdateValue ( "Queue"  ) ; 
                             __context__.SourceCodeLine = 7229;

@@ -309,7 +309,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         __context__.SourceCodeLine = 7033;
                         // The module list position is 1-based, while the server list position
                         // starts at 0 after a reset.
-                        DATA.IMODULELISTPOS = (int) ( 1 ) ; 
+                        DATA.IMODULELISTPOS = (ushort) ( 1 ) ; 
                         __context__.SourceCodeLine = 7035;
                         // All three stores are emptied before the page change, so rows from the
                         // previous list cannot show while the new reply is pending.
@@ -376,9 +376,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 7061;
                             GCLIENT . SendData ( DATA.SBUFFER .ToString() ) ; 
                             __context__.SourceCodeLine = 7063;
-                            DATA.IMUSELISTPOS = (int) ( 0 ) ; 
+                            DATA.IMUSELISTPOS = (ushort) ( 0 ) ; 
                             __context__.SourceCodeLine = 7064;
-                            DATA.IMODULELISTPOS = (int) ( 1 ) ; 
+                            DATA.IMODULELISTPOS = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 7066;
                             FUNCCLEARLISTS (  __context__  ) ; 
                             __context__.SourceCodeLine = 7067;
@@ -425,9 +425,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             { 
                             __context__.SourceCodeLine = 7088;
                             // A new search always starts from the top of the results.
-                            DATA.IMUSELISTPOS = (int) ( 0 ) ; 
+                            DATA.IMUSELISTPOS = (ushort) ( 0 ) ; 
                             __context__.SourceCodeLine = 7089;
-                            DATA.IMODULELISTPOS = (int) ( 1 ) ; 
+                            DATA.IMODULELISTPOS = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 7091;
                             FUNCCLEARLISTS (  __context__  ) ; 
                             __context__.SourceCodeLine = 7092;
@@ -684,9 +684,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             __context__.SourceCodeLine = 7175;
                             // The browse list restarts at the first item, matching the search path
                             // above.
-                            DATA.IMUSELISTPOS = (int) ( 0 ) ; 
+                            DATA.IMUSELISTPOS = (ushort) ( 0 ) ; 
                             __context__.SourceCodeLine = 7176;
-                            DATA.IMODULELISTPOS = (int) ( 1 ) ; 
+                            DATA.IMODULELISTPOS = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 7178;
                             FUNCCLEARLISTS (  __context__  ) ; 
                             __context__.SourceCodeLine = 7179;

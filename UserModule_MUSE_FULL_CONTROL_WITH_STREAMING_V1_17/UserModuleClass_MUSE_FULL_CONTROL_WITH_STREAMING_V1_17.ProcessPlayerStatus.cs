@@ -211,7 +211,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         __context__.SourceCodeLine = 1558;
                         // This resets the stored position together with the latch, so the next
                         // metadata message starts from 0.
-                        DATA . ILASTPLAYERPOS = (int) ( 0 ) ; 
+                        DATA . ILASTPLAYERPOS = (ushort) ( 0 ) ; 
                         }
                     
                     } 
@@ -297,7 +297,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( (Crestron.Logos.SplusLibrary.Functions.Find( "<shf>on</shf>" , ASPLAYERSTATUS ) > 0) ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 1599;
-                FUNCSHUFFLE (  __context__ , (int)( 1 )) ; 
+                FUNCSHUFFLE (  __context__ , (ushort)( 1 )) ; 
                 }
             
             else 
@@ -306,7 +306,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( (Crestron.Logos.SplusLibrary.Functions.Find( "<shf>off</shf>" , ASPLAYERSTATUS ) > 0) ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 1600;
-                    FUNCSHUFFLE (  __context__ , (int)( 0 )) ; 
+                    FUNCSHUFFLE (  __context__ , (ushort)( 0 )) ; 
                     }
                 
                 }
@@ -317,7 +317,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
             if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( (Crestron.Logos.SplusLibrary.Functions.Find( "<rep>off</rep>" , ASPLAYERSTATUS ) > 0) ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 1603;
-                FUNCREPEAT (  __context__ , (int)( 0 )) ; 
+                FUNCREPEAT (  __context__ , (ushort)( 0 )) ; 
                 }
             
             else 
@@ -326,7 +326,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                 if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( (Crestron.Logos.SplusLibrary.Functions.Find( "<rep>item</rep>" , ASPLAYERSTATUS ) > 0) ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 1604;
-                    FUNCREPEAT (  __context__ , (int)( 1 )) ; 
+                    FUNCREPEAT (  __context__ , (ushort)( 1 )) ; 
                     }
                 
                 else 
@@ -335,7 +335,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                     if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( (Crestron.Logos.SplusLibrary.Functions.Find( "<rep>all</rep>" , ASPLAYERSTATUS ) > 0) ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 1605;
-                        FUNCREPEAT (  __context__ , (int)( 2 )) ; 
+                        FUNCREPEAT (  __context__ , (ushort)( 2 )) ; 
                         }
                     
                     }

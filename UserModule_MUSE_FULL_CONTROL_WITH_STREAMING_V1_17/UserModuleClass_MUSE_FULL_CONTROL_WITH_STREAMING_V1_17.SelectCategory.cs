@@ -159,9 +159,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         // module's own list position starts at 1. The request ranges below are
                         // built from this zero, so they always run from 0 to ILISTSIZE-1. For
                         // example, ILISTSIZE 10 asks for items 0 to 9.
-                        DATA . IMUSELISTPOS = (int) ( 0 ) ; 
+                        DATA . IMUSELISTPOS = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 3332;
-                        DATA . IMODULELISTPOS = (int) ( 1 ) ; 
+                        DATA . IMODULELISTPOS = (ushort) ( 1 ) ; 
                         __context__.SourceCodeLine = 3333;
                         DATA . SSEARCHSTRING.UpdateValue ( "" ) ; 
                         __context__.SourceCodeLine = 3335;
@@ -190,7 +190,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DATA . ISTATE == 14 ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 3346;
-                            FUNCCHANGEPAGE (  __context__ , (int)( 4 )) ; 
+                            FUNCCHANGEPAGE (  __context__ , (ushort)( 4 )) ; 
                             __context__.SourceCodeLine = 3347;
                             CLEAR_PLAYLIST_BUTTON_AVAILABLE_FB  .Value = (ushort) ( 0 ) ; 
                             __context__.SourceCodeLine = 3348;
@@ -204,7 +204,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                         else 
                             { 
                             __context__.SourceCodeLine = 3353;
-                            FUNCCHANGEPAGE (  __context__ , (int)( 2 )) ; 
+                            FUNCCHANGEPAGE (  __context__ , (ushort)( 2 )) ; 
                             } 
                         
                         
@@ -234,7 +234,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue  ( ( Functions.BoolToInt (DATA.INEWPLAYLISTMODE == 1)) ) && Functions.TestForTrue ( ( Functions.BoolToInt ( Functions.Length ( DATA.SNEWPLAYLISTID ) == 0 ) )) ))  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 3363;
-                                DATA . INEWPLAYLISTMODE = (int) ( 0 ) ; 
+                                DATA . INEWPLAYLISTMODE = (ushort) ( 0 ) ; 
                                 __context__.SourceCodeLine = 3364;
                                 NOW_PLAYING_BUTTON_STATE  .Value = (ushort) ( 0 ) ; 
                                 } 
@@ -345,7 +345,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                     __context__.SourceCodeLine = 3414;
                                                     DATA.SCURRENTLISTHEADER.UpdateValue ( "Delete Songs" ) ; 
                                                     __context__.SourceCodeLine = 3415;
-                                                    DATA . ISTATE = (int) ( 11 ) ; 
+                                                    DATA . ISTATE = (ushort) ( 11 ) ; 
                                                     // The clear, delete, rename and paging handlers of
                                                     // state 11 act on SACTIVEID, so it names the new
                                                     // playlist here.
@@ -361,9 +361,9 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                     // stores 0.
                                                     DATA . IPREVIOUSMUSELISTPOS = (ushort) ( DATA.IMUSELISTPOS ) ; 
                                                     __context__.SourceCodeLine = 3420;
-                                                    DATA . IMUSELISTPOS = (int) ( 0 ) ; 
+                                                    DATA . IMUSELISTPOS = (ushort) ( 0 ) ; 
                                                     __context__.SourceCodeLine = 3421;
-                                                    DATA . IMODULELISTPOS = (int) ( 1 ) ; 
+                                                    DATA . IMODULELISTPOS = (ushort) ( 1 ) ; 
                                                     __context__.SourceCodeLine = 3422;
                                                     SEARCH_BUTTON_AVAILABLE_FB  .Value = (ushort) ( 0 ) ; 
                                                     __context__.SourceCodeLine = 3424;
@@ -390,7 +390,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( LIST_PAGE_FB  .Value == 0 ))  ) ) 
                                                         {
                                                         __context__.SourceCodeLine = 3434;
-                                                        FUNCCHANGEPAGE (  __context__ , (int)( 2 )) ;
+                                                        FUNCCHANGEPAGE (  __context__ , (ushort)( 2 )) ;
                                                         }
                                                     
                                                     __context__.SourceCodeLine = 3435;
@@ -436,7 +436,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                         __context__.SourceCodeLine = 3455;
                                                         SEARCH_BUTTON_AVAILABLE_FB  .Value = (ushort) ( 0 ) ; 
                                                         __context__.SourceCodeLine = 3456;
-                                                        DATA . INEWPLAYLISTMODE = (int) ( 0 ) ; 
+                                                        DATA . INEWPLAYLISTMODE = (ushort) ( 0 ) ; 
                                                         __context__.SourceCodeLine = 3457;
                                                         NOW_PLAYING_BUTTON_STATE  .Value = (ushort) ( 0 ) ; 
                                                         __context__.SourceCodeLine = 3458;
@@ -479,7 +479,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                                 __context__.SourceCodeLine = 3477;
                                                                 SEARCH_BUTTON_AVAILABLE_FB  .Value = (ushort) ( 0 ) ; 
                                                                 __context__.SourceCodeLine = 3478;
-                                                                DATA . INEWPLAYLISTMODE = (int) ( 0 ) ; 
+                                                                DATA . INEWPLAYLISTMODE = (ushort) ( 0 ) ; 
                                                                 __context__.SourceCodeLine = 3479;
                                                                 NOW_PLAYING_BUTTON_STATE  .Value = (ushort) ( 0 ) ; 
                                                                 __context__.SourceCodeLine = 3480;
@@ -501,7 +501,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                                     __context__.SourceCodeLine = 3488;
                                                                     SEARCH_BUTTON_AVAILABLE_FB  .Value = (ushort) ( 0 ) ; 
                                                                     __context__.SourceCodeLine = 3489;
-                                                                    DATA . INEWPLAYLISTMODE = (int) ( 0 ) ; 
+                                                                    DATA . INEWPLAYLISTMODE = (ushort) ( 0 ) ; 
                                                                     __context__.SourceCodeLine = 3490;
                                                                     NOW_PLAYING_BUTTON_STATE  .Value = (ushort) ( 0 ) ; 
                                                                     __context__.SourceCodeLine = 3491;
@@ -537,7 +537,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                                         __context__.SourceCodeLine = 3505;
                                                                         SEARCH_BUTTON_AVAILABLE_FB  .Value = (ushort) ( 1 ) ; 
                                                                         __context__.SourceCodeLine = 3506;
-                                                                        DATA . INEWPLAYLISTMODE = (int) ( 0 ) ; 
+                                                                        DATA . INEWPLAYLISTMODE = (ushort) ( 0 ) ; 
                                                                         __context__.SourceCodeLine = 3507;
                                                                         NOW_PLAYING_BUTTON_STATE  .Value = (ushort) ( 0 ) ; 
                                                                         __context__.SourceCodeLine = 3508;
@@ -582,7 +582,7 @@ namespace UserModule_MUSE_FULL_CONTROL_WITH_STREAMING_V1_17
                                                                             __context__.SourceCodeLine = 3528;
                                                                             SEARCH_BUTTON_AVAILABLE_FB  .Value = (ushort) ( 1 ) ; 
                                                                             __context__.SourceCodeLine = 3529;
-                                                                            DATA . INEWPLAYLISTMODE = (int) ( 0 ) ; 
+                                                                            DATA . INEWPLAYLISTMODE = (ushort) ( 0 ) ; 
                                                                             __context__.SourceCodeLine = 3530;
                                                                             NOW_PLAYING_BUTTON_STATE  .Value = (ushort) ( 0 ) ; 
                                                                             __context__.SourceCodeLine = 3531;

@@ -444,7 +444,7 @@ private object NOW_PLAYING_OnPush_46(object __EventInfo__)
         if (Functions.TestForTrue(Functions.BoolToInt( DATA . IAUDIORADIOMODE == 3 )))
             {
             __context__.SourceCodeLine = 6747;
-            FUNCCHANGEPAGE (  __context__ , (int)( 5 )) ; 
+            FUNCCHANGEPAGE (  __context__ , (ushort)( 5 )) ; 
             }
         
         else 
@@ -455,7 +455,7 @@ private object NOW_PLAYING_OnPush_46(object __EventInfo__)
             if (Functions.TestForTrue(Functions.BoolToInt( DATA . INEWPLAYLISTMODE == 0 )))
                 {
                 __context__.SourceCodeLine = 6750;
-                FUNCCHANGEPAGE (  __context__ , (int)( 1 )) ; 
+                FUNCCHANGEPAGE (  __context__ , (ushort)( 1 )) ; 
                 __context__.SourceCodeLine = 6752;
                 ARTIST__DOLLAR__  .UpdateValue ( NOWPLAYING . SARTISTNAME  ) ; 
                 __context__.SourceCodeLine = 6753;
@@ -505,7 +505,7 @@ private object NOW_PLAYING_OnPush_46(object __EventInfo__)
                 __context__.SourceCodeLine = 6774;
                 NOW_PLAYING_BUTTON_STATE  .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 6776;
-                FUNCCHANGEPAGE (  __context__ , (int)( 2 )) ; 
+                FUNCCHANGEPAGE (  __context__ , (ushort)( 2 )) ; 
                 __context__.SourceCodeLine = 6778;
                 // The requested range is i0 = IMUSELISTPOS to i1 = IMUSELISTPOS + ILISTSIZE - 1.
                 // For example, with IMUSELISTPOS 0 and ILISTSIZE 10, it asks for 0 to 9, which is
